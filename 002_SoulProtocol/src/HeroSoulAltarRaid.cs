@@ -182,7 +182,18 @@ namespace SoulProtocol
             [ProtoEnum(Name=@"CantGetTargetSouls", Value=8)]
             CantGetTargetSouls = 8,
             [ProtoEnum(Name=@"ErrorSoulCount", Value=9)]
-            ErrorSoulCount = 9
+            ErrorSoulCount = 9,
+            // The serializer's names for the same wire numbers.
+            NONE = 0,
+            SUCCESS = 1,
+            FAILURE = 2,
+            NO_ALTAR_INFO = 3,
+            MY_SOUL_NO_UNUSE_POS = 4,
+            NOT_EXIST_ROB_SOUL = 5,
+            CANNT_ROB_NOT_CORE_SOUL = 6,
+            SOUL_IS_FULL = 7,
+            RAID_TIMES_NOT_ENOUGH = 8,
+            NO_ANGER_EVIL_INFO = 9
         }
     }
 

@@ -71,7 +71,13 @@ namespace SoulProtocol
             [ProtoEnum(Name=@"RaidSomeoneSuccess", Value=4)]
             RaidSomeoneSuccess = 4,
             [ProtoEnum(Name=@"RaidSomeoneFailed", Value=5)]
-            RaidSomeoneFailed = 5
+            RaidSomeoneFailed = 5,
+            // The serializer's names for the same wire numbers.
+            enemy_robor_snatch = 1,
+            enemy_raid = 2,
+            enemy_fallback = 3,
+            my_snatch = 4,
+            my_raid = 5
         }
     }
     /// <summary>

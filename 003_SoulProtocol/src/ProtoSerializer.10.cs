@@ -2,6 +2,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
   /// <summary>
   /// Reads one DressInfoMsg from the reader's current position. The loop ends when ReadFieldHeader

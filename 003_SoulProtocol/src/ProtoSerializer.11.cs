@@ -3,6 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Writes an EnterSightMsg as protobuf fields 1 to 12. Scalar fields are always written, even

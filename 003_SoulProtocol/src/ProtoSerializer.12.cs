@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(SoulProtocol.ExchangeMsg obj, ProtoBuf.ProtoWriter dest) {
 		// Only the exact type is accepted. A subclass would have fields this writer does not know

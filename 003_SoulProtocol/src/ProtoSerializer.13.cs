@@ -1,4 +1,5 @@
 using System;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>

@@ -1,5 +1,6 @@
 #pragma warning disable CS1591, CS0612
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>

@@ -6,6 +6,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	private static void Write(FuncOpenReq obj, ProtoWriter dest)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-public sealed class ProtoSerializer : ProtoBuf.Meta.TypeModel
+namespace SoulProtocol;
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Objects are created lazily in each case and after the loop, so a caller can pass an existing

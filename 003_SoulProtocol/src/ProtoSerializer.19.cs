@@ -1,6 +1,7 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 		private static void Write(global::SoulProtocol.Guild_Operator_req a, ProtoBuf.ProtoWriter b) {

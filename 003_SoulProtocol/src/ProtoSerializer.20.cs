@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
   /// <summary>
   /// Reads a Guild_Role_Info_rsp. Field 1 is the int type, and field 2 is a repeated int that can

@@ -3,13 +3,14 @@
 #pragma warning disable 612
 #pragma warning disable 1587
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Builds or fills one ranking entry from the current message or sub-item. A non-null obj is
 	/// merged into: only fields present on the wire are overwritten, and the others keep their
 	/// values.
 	/// </summary>
-	private static global::SoulProtocol.GWRankInfoRsp.GWRankInfo Read__SoulProtocol_GWRankInfoRsp_GWRankInfo(global::SoulProtocol.GWRankInfoRsp.GWRankInfo obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.GWRankInfoRsp.GWRankInfo Read(global::SoulProtocol.GWRankInfoRsp.GWRankInfo obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		// ReadFieldHeader returns 0 at the end of the message or of the enclosing sub-item, which
 		// ends the loop.
@@ -119,7 +120,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.GWRankListReq Read__SoulProtocol_GWRankListReq(global::SoulProtocol.GWRankListReq obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.GWRankListReq Read(global::SoulProtocol.GWRankListReq obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			int value;
@@ -173,7 +174,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.GWSNotifySelfMemInfoMsg Read__SoulProtocol_GWSNotifySelfMemInfoMsg(global::SoulProtocol.GWSNotifySelfMemInfoMsg obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.GWSNotifySelfMemInfoMsg Read(global::SoulProtocol.GWSNotifySelfMemInfoMsg obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(field != 1) {
@@ -198,7 +199,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// A null instance is passed, so every entry is a fresh object rather than a
 					// merge into an earlier one.
-					global::SoulProtocol.GWStageMemInfo item = ProtoSerializer.Read__SoulProtocol_GWStageMemInfo((global::SoulProtocol.GWStageMemInfo)null, reader);
+					global::SoulProtocol.GWStageMemInfo item = ProtoSerializer.Read((global::SoulProtocol.GWStageMemInfo)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
@@ -239,7 +240,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.GWStageInfoMsg Read__SoulProtocol_GWStageInfoMsg(global::SoulProtocol.GWStageInfoMsg obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.GWStageInfoMsg Read(global::SoulProtocol.GWStageInfoMsg obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			string text;
@@ -259,7 +260,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						fieldNumber = reader.FieldNumber;
 						do {
 							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-							global::SoulProtocol.GWStageMemInfo item = ProtoSerializer.Read__SoulProtocol_GWStageMemInfo((global::SoulProtocol.GWStageMemInfo)null, reader);
+							global::SoulProtocol.GWStageMemInfo item = ProtoSerializer.Read((global::SoulProtocol.GWStageMemInfo)null, reader);
 							ProtoBuf.ProtoReader.EndSubItem(token, reader);
 							list.Add(item);
 						} while(reader.TryReadFieldHeader(fieldNumber));
@@ -328,7 +329,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.GWStageMemInfo Read__SoulProtocol_GWStageMemInfo(global::SoulProtocol.GWStageMemInfo obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.GWStageMemInfo Read(global::SoulProtocol.GWStageMemInfo obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			string text;
@@ -411,7 +412,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.HeartBeatMsg Read__SoulProtocol_HeartBeatMsg(global::SoulProtocol.HeartBeatMsg obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.HeartBeatMsg Read(global::SoulProtocol.HeartBeatMsg obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(field != 1) {
@@ -443,7 +444,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.HeartBeatReq Read__SoulProtocol_HeartBeatReq(global::SoulProtocol.HeartBeatReq obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.HeartBeatReq Read(global::SoulProtocol.HeartBeatReq obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(field != 1) {
@@ -485,7 +486,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.HeroSoulAltarAbsorb Read__SoulProtocol_HeroSoulAltarAbsorb(global::SoulProtocol.HeroSoulAltarAbsorb obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.HeroSoulAltarAbsorb Read(global::SoulProtocol.HeroSoulAltarAbsorb obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			bool isRaidAltar;
@@ -553,7 +554,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 	}
 
-	private static global::SoulProtocol.HeroSoulAltarAllState Read__SoulProtocol_HeroSoulAltarAllState(global::SoulProtocol.HeroSoulAltarAllState obj, ProtoBuf.ProtoReader reader) {
+	private static global::SoulProtocol.HeroSoulAltarAllState Read(global::SoulProtocol.HeroSoulAltarAllState obj, ProtoBuf.ProtoReader reader) {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(field != 1) {
@@ -571,7 +572,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				int fieldNumber = reader.FieldNumber;
 				do {
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::SoulProtocol.HeroSoulAltarState item = ProtoSerializer.Read__SoulProtocol_HeroSoulAltarState((global::SoulProtocol.HeroSoulAltarState)null, reader);
+					global::SoulProtocol.HeroSoulAltarState item = ProtoSerializer.Read((global::SoulProtocol.HeroSoulAltarState)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));

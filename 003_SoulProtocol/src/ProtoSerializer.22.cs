@@ -1,6 +1,7 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	private static SoulProtocol.HeroSoulAltarRank Read(SoulProtocol.HeroSoulAltarRank instance, ProtoReader reader)

@@ -1,6 +1,7 @@
 using global::System;
 using global::ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 /// <summary>

@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
             	private static void Write(SoulProtocol.MailOpenReq obj, ProtoBuf.ProtoWriter dest)

@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(SoulProtocol.NotifyUpdateMsg message, ProtoBuf.ProtoWriter writer) {
         // Only the exact type is accepted. A subclass instance throws here because this writer

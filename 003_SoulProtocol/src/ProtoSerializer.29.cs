@@ -6,6 +6,7 @@ using ProtoBuf.Meta;
 
 #pragma warning disable 1591, 0612, 3021
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>

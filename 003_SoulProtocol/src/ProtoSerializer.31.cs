@@ -4,6 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Merge-style decoder: if instance is non-null, fields present in the stream overwrite it and

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 #pragma warning disable 1591
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
 	/// <summary>
 	/// Reads a PartnerInfoReq. Any existing instance passed in is filled rather than replaced.

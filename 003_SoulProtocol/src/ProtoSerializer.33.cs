@@ -2,6 +2,7 @@ using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     private static SoulProtocol.PataRankListMsg.SingleMsg Read(SoulProtocol.PataRankListMsg.SingleMsg value, ProtoBuf.ProtoReader source)

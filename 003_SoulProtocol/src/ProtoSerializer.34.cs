@@ -3,6 +3,7 @@ using ProtoBuf;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// A request with no known fields: every field that arrives is kept as extension data rather

@@ -4,6 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using NS = global::SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     static NS.PExploreMessage Read(NS.PExploreMessage obj, ProtoReader reader)
@@ -242,7 +243,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Each element is read with null, so a fresh PExploreItem is created per
                         // entry. Entries are never merged into existing list items.
-                        oValue = Read(null, reader);
+                        oValue = Read((NS.PExploreItem)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         oValues.Add(oValue);
                     }
@@ -541,7 +542,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         NS.PHuntdevilCard oValue;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        oValue = Read(null, reader);
+                        oValue = Read((NS.PHuntdevilCard)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         oValues.Add(oValue);
                     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
     private static void Write(SoulProtocol.PHuntdevilOnInit instance, ProtoBuf.ProtoWriter dest)

@@ -3,6 +3,7 @@ using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>

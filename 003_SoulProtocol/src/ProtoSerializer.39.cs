@@ -1,5 +1,6 @@
 using System;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
 		/// <summary>

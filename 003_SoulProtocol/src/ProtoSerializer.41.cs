@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     private static SoulProtocol.PTeamMember Read(SoulProtocol.PTeamMember message, ProtoReader reader) {
         int field;

@@ -4,6 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Runtime.CompilerServices;
 using SoulProtocol;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	/// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Hashtable = System.Collections.Generic.Dictionary<object, object>;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Reads a PWarFameWaitRsp from the current message or group; the loop ends when

@@ -7,6 +7,7 @@ using global::System.Threading;
 using global::System.Threading.Tasks;
 using global::ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     private static void Write(SoulProtocol.ReelMaskMsg instance, global::ProtoBuf.ProtoWriter dest)
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
 	private static void Write(SoulProtocol.RoleDetailMsg.Partner.Equipment PS, ProtoBuf.ProtoWriter PW)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Decodes an Item field by field. A non-null message is filled in place, so values from the

@@ -1,5 +1,6 @@
 using System;
 using ProtoBuf.Meta;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	private static void Write(SoulProtocol.RspSigninInfo obj, ProtoBuf.ProtoWriter writer)

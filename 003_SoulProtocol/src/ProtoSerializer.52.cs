@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
 using ProtoBuf.Serializers;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	/// <summary>

@@ -1,4 +1,5 @@
 using ProtoBuf.Meta;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     private static void Write(global::SoulProtocol.SoulMarketInfoMsg obj, global::ProtoBuf.ProtoWriter writer)

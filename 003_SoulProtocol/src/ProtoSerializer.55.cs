@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>

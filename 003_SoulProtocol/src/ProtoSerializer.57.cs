@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
   private static void Write(SoulProtocol.SpeakerReq value, ProtoBuf.ProtoWriter writer) {
     // Only the exact type is written. A subclass throws, because its extra members would have no

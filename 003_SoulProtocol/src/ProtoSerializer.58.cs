@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 private static void Write(SoulProtocol.StarupMsg.Hole obj, ProtoWriter writer){
 if(obj.GetType() != typeof(SoulProtocol.StarupMsg.Hole)) ThrowUnexpectedSubtype(typeof(SoulProtocol.StarupMsg.Hole),obj.GetType());

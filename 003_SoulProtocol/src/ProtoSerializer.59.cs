@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
   private static void Write(SoulProtocol.SyncNetDelayReq message, ProtoBuf.ProtoWriter writer) {
     // Only the exact type is accepted. This writer knows only this type's fields, so a subclass

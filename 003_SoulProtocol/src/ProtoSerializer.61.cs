@@ -5,6 +5,7 @@ using ProtoBuf;
 using ProtoBuf.Serializers;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 

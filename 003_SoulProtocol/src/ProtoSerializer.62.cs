@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Writes an UpEconomyMsg, skipping every field whose value is -1, so -1 can never be sent and

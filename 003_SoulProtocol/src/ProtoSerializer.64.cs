@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
   /// <summary>
   /// Reads a VipBadge: field 1 is lv and field 2 is active, both unsigned varints. A later copy of

@@ -3,6 +3,7 @@ using ProtoBuf;
 using SoulProtocol;
 using System;
 using System.Collections.Generic;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
 
     static void Write(global::SoulProtocol.WingSelectReq obj, ProtoWriter writer)

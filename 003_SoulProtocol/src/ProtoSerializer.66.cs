@@ -1,6 +1,7 @@
 using System;
 using ProtoBuf;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Entry point for writing one value: key selects which type's writer runs, and value must be
@@ -9,7 +10,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// dest. This override only chooses the writer; the bytes themselves come from the matching
     /// Write overload.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // The switch has no default branch. A key outside 0 to 657 falls through, writes nothing
         // to dest and raises no error, so a caller passing a wrong or stale key gets an empty

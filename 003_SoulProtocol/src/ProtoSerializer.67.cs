@@ -1,3 +1,4 @@
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
@@ -7,7 +8,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     /// The value is either an existing instance to merge the stream into or null, and the result is
     /// the instance that was filled.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Each key maps to exactly one reader, with no fall-through. The cast is on the object
         // passed in, so a value of the wrong type for its key throws an InvalidCastException here,

@@ -2,6 +2,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	internal static object _222(object value, ProtoReader source)

@@ -6,6 +6,7 @@ using ProtoBuf.Meta;
 
 using SoulProtocol;
 
+namespace SoulProtocol;
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         ///<summary>
         ///Static constructor to initialize KnownTypes table

@@ -4,6 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 using SoulProtocol;
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
   
   /// <summary>

@@ -3,6 +3,7 @@ using ProtoBuf.Meta;
 
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>

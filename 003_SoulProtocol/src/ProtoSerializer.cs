@@ -4,6 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	private static void Write(AdvanceMsg message, ProtoWriter writer)

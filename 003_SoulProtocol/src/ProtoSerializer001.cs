@@ -5,6 +5,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     private static void Write(SoulProtocol.IsGetFirstRechargeMsg a, ProtoBuf.ProtoWriter b) {
     	// The check is for the exact type, not assignability. A subclass would carry fields this

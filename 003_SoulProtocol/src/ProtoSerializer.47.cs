@@ -3,6 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using SoulProtocol;
 
+namespace SoulProtocol;
 public sealed partial class ProtoSerializer : TypeModel {
     	/// <summary>
     	/// The exact-type check rejects subclasses, because this method writes only the fields

@@ -1,0 +1,20 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"ActivityStateMsg")]
+  public partial class ActivityStateMsg : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"index", DataFormat = DataFormat.TwosComplement)]
+    public uint index { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"state", DataFormat = DataFormat.TwosComplement)]
+    public uint state { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,37 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"BlackListMsg")]
+  public partial class BlackListMsg : IExtensible
+  {
+    [ProtoMember(1, Name=@"blacks", DataFormat = DataFormat.Default)]
+    public List<BlackListMsg.Black> blacks { get; set; } = new List<BlackListMsg.Black>();
+    [Serializable, ProtoContract(Name=@"Black")]
+    public partial class Black : IExtensible
+    {
+      [ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+      public uint id { get; set; }
+      [ProtoMember(2, IsRequired = true, Name=@"tid", DataFormat = DataFormat.TwosComplement)]
+      public uint tid { get; set; }
+      [ProtoMember(3, IsRequired = true, Name=@"level", DataFormat = DataFormat.TwosComplement)]
+      public uint level { get; set; }
+      [ProtoMember(4, IsRequired = true, Name=@"name", DataFormat = DataFormat.Default)]
+      public string name { get; set; }
+      [ProtoMember(5, IsRequired = true, Name=@"online", DataFormat = DataFormat.TwosComplement)]
+      public int online { get; set; }
+      [ProtoMember(6, IsRequired = true, Name=@"scene", DataFormat = DataFormat.TwosComplement)]
+      public int scene { get; set; }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"Buff_Add_rsp")]
+  public partial class Buff_Add_rsp : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"buff_id", DataFormat = DataFormat.TwosComplement)]
+    public uint buff_id { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"buff_start_time", DataFormat = DataFormat.TwosComplement)]
+    public uint buff_start_time { get; set; }
+    [ProtoMember(3, IsRequired = true, Name=@"buff_dur_time", DataFormat = DataFormat.TwosComplement)]
+    public uint buff_dur_time { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,31 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"DailyDiscountInfoMsg")]
+  public partial class DailyDiscountInfoMsg : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"day", DataFormat = DataFormat.TwosComplement)]
+    public uint day { get; set; }
+    [ProtoMember(2, Name=@"items", DataFormat = DataFormat.Default)]
+    public List<DailyDiscountInfoMsg.item> items { get; set; } = new List<DailyDiscountInfoMsg.item>();
+    [Serializable, ProtoContract(Name=@"item")]
+    public partial class item : IExtensible
+    {
+      [ProtoMember(1, IsRequired = true, Name=@"index", DataFormat = DataFormat.TwosComplement)]
+      public uint index { get; set; }
+      [ProtoMember(2, IsRequired = true, Name=@"num", DataFormat = DataFormat.TwosComplement)]
+      public uint num { get; set; }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

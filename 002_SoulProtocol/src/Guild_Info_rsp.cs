@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"Guild_Info_rsp")]
+  public partial class Guild_Info_rsp : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+    public int type { get; set; }
+    [ProtoMember(2, Name=@"param", DataFormat = DataFormat.TwosComplement)]
+    public List<int> param { get; set; } = new List<int>();
+    [ProtoMember(3, IsRequired = true, Name=@"params", DataFormat = DataFormat.Default)]
+    public string @params { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"PHunterBossTenMsg")]
+  public partial class PHunterBossTenMsg : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    public uint id { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"num", DataFormat = DataFormat.TwosComplement)]
+    public uint num { get; set; }
+    [ProtoMember(3, IsRequired = true, Name=@"actor", DataFormat = DataFormat.Default)]
+    public PHunterBossActor actor { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

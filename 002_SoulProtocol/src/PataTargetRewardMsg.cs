@@ -1,0 +1,18 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"PataTargetRewardMsg")]
+  public partial class PataTargetRewardMsg : IExtensible
+  {
+    [ProtoMember(1, Name=@"levels", DataFormat = DataFormat.TwosComplement)]
+    public List<int> levels { get; set; } = new List<int>();
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

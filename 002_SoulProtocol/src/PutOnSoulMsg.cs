@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"PutOnSoulMsg")]
+  public partial class PutOnSoulMsg : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"from", DataFormat = DataFormat.TwosComplement)]
+    public int from { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"to", DataFormat = DataFormat.TwosComplement)]
+    public int to { get; set; }
+    [ProtoMember(3, IsRequired = true, Name=@"take_down", DataFormat = DataFormat.TwosComplement)]
+    public int take_down { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

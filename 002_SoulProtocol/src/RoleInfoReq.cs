@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"RoleInfoReq")]
+  public partial class RoleInfoReq : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    public uint id { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"scene", DataFormat = DataFormat.TwosComplement)]
+    public int scene { get; set; }
+    [ProtoMember(3, IsRequired = true, Name=@"where", DataFormat = DataFormat.TwosComplement)]
+    public int where { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,36 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"SearchRoleMsg")]
+  public partial class SearchRoleMsg : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = DataFormat.TwosComplement)]
+    public int result { get; set; }
+    [ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(0)]
+    public uint id { get; set; }
+    [ProtoMember(3, IsRequired = false, Name=@"tid", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(0)]
+    public uint tid { get; set; }
+    [ProtoMember(4, IsRequired = false, Name=@"level", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(0)]
+    public uint level { get; set; }
+    [ProtoMember(5, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+    [DefaultValue("")]
+    public string name { get; set; } = "";
+    [ProtoMember(6, IsRequired = false, Name=@"scene", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(0)]
+    public int scene { get; set; }
+    [ProtoMember(7, IsRequired = false, Name=@"relative", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(0)]
+    public int relative { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,22 @@
+// Protocol contract written from ProtoSerializer's Write/Read for this type.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace SoulProtocol
+{
+  [Serializable, ProtoContract(Name=@"UpdateTaskProgress")]
+  public partial class UpdateTaskProgress : IExtensible
+  {
+    [ProtoMember(1, IsRequired = true, Name=@"t", DataFormat = DataFormat.TwosComplement)]
+    public int t { get; set; }
+    [ProtoMember(2, IsRequired = true, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    public int id { get; set; }
+    [ProtoMember(3, IsRequired = true, Name=@"val", DataFormat = DataFormat.TwosComplement)]
+    public int val { get; set; }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
