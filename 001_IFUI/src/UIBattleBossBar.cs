@@ -4,7 +4,7 @@ using IFUI;
 using System;
 using UnityEngine;
 
-public class UIBattleBossBar : IFUI.LSingleton<UIBattleBossBar>
+public class UIBattleBossBar : LSingleton<UIBattleBossBar>
 {
 
     private float mLastUpdate = 0.0f;

@@ -1,0 +1,9 @@
+namespace IFUI
+{
+    /// <summary>Digit sets a UIFontSprite draws numbers with.</summary>
+    public enum EFontSpriteStyle
+    {
+        Hurt,
+        HPGood,
+    }
+}

@@ -1,0 +1,132 @@
+using UnityEngine;
+
+namespace IFUI
+{
+    /// <summary>
+    /// Base of every window. CreateUI builds WindowParent under the window's layer of the UI root
+    /// (see FUITool), a Center object under it at the screen centre, then calls OnCreateUI,
+    /// plays the OnActiveTween animation (0: none) and calls OnCreateDone. Creating a window that is
+    /// open rebuilds it. DestoryUI calls BeforeDestoryUI, destroys WindowParent, calls
+    /// OnDestoryUI and, when the player closed it (mIsPlayerClose) and it was opened with a back
+    /// window, reopens that window with DoJumpUi(backArg).
+    /// </summary>
+    public abstract class FUIManage
+    {
+        protected GameObject WindowParent;
+        protected GameObject Center;
+        protected bool mIsPlayerClose = false;
+
+        private FUIManage mBackUi;
+        private object mBackArg;
+
+        /// <summary>Layer under the UI root: Main, UI, Tips or Error.</summary>
+        protected abstract string LayerName { get; }
+
+        public bool IsActive
+        {
+            get { return WindowParent != null && WindowParent.activeInHierarchy; }
+        }
+
+        public bool isActive
+        {
+            get { return IsActive; }
+        }
+
+        /// <summary>Shows or hides an open window without destroying it.</summary>
+        public bool RealActive
+        {
+            get { return IsActive; }
+            set { if (WindowParent != null) WindowParent.SetActive(value); }
+        }
+
+        public GameObject GameObj
+        {
+            get { return WindowParent; }
+        }
+
+        public Vector3 LocalPosition
+        {
+            get { return WindowParent != null ? WindowParent.transform.localPosition : Vector3.zero; }
+            set { if (WindowParent != null) WindowParent.transform.localPosition = value; }
+        }
+
+        public Vector3 LocalScal
+        {
+            get { return WindowParent != null ? WindowParent.transform.localScale : Vector3.one; }
+            set { if (WindowParent != null) WindowParent.transform.localScale = value; }
+        }
+
+        public void CreateUI()
+        {
+            CreateUI(null, null);
+        }
+
+        /// <summary>Opens the window; closing it by the player later reopens backUi with backArg.</summary>
+        public void CreateUI(FUIManage backUi, object backArg)
+        {
+            if (WindowParent != null)
+            {
+                FUIManage keepBack = mBackUi;
+                object keepArg = mBackArg;
+                mIsPlayerClose = false;
+                DestoryUI();
+                if (backUi == null)
+                {
+                    backUi = keepBack;
+                    backArg = keepArg;
+                }
+            }
+            mBackUi = backUi;
+            mBackArg = backArg;
+            mIsPlayerClose = false;
+            WindowParent = FUITool.AddEmptyObject(FUITool.GetLayer(LayerName), GetType().Name);
+            Center = FUITool.AddEmptyObject(WindowParent, "Center");
+            OnCreateUI();
+            uint tween = OnActiveTween();
+            if (tween > 0 && WindowParent != null)
+                FUITool.UIAnimation(WindowParent.transform, (int)tween);
+            OnCreateDone();
+        }
+
+        /// <summary>A full-screen frame behind the window's content that takes clicks outside it.</summary>
+        public void CreateUiFrame()
+        {
+            if (WindowParent == null) return;
+            Vector3 screen = FUITool.GetScreenScal();
+            FUIPanel frame = new FUIPanel(WindowParent, "frame", screen);
+            frame.AddCollider();
+            frame.transform.SetAsFirstSibling();
+        }
+
+        public void DestoryUI()
+        {
+            if (WindowParent == null) return;
+            BeforeDestoryUI();
+            GameObject.DestroyImmediate(WindowParent);
+            WindowParent = null;
+            Center = null;
+            OnDestoryUI();
+            bool playerClose = mIsPlayerClose;
+            FUIManage back = mBackUi;
+            object arg = mBackArg;
+            mIsPlayerClose = false;
+            mBackUi = null;
+            mBackArg = null;
+            if (playerClose && back != null)
+                back.DoJumpUi(arg);
+        }
+
+        /// <summary>Opens the window for a jump from another window; the default just opens it.</summary>
+        public virtual void DoJumpUi(object arg)
+        {
+            CreateUI();
+        }
+
+        protected virtual void OnCreateUI() { }
+        protected virtual void OnCreateDone() { }
+        protected virtual void BeforeDestoryUI() { }
+        protected virtual void OnDestoryUI() { }
+        /// <summary>The FUITool.UIAnimation type played when the window opens (0: none).</summary>
+        protected virtual uint OnActiveTween() { return 0; }
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+namespace IFUI
+{
+    /// <summary>
+    /// Item buttons: an item's icon in the standard frame (sprite 14502), scaled, at pos, with the
+    /// count (when 0 or more) at the bottom right. The kit does not read the item table itself:
+    /// ItemIcon gives an item's icon id (default: the item id) and ItemClick, when set, is called
+    /// with (item id, back window, back argument) when an item button with tips is clicked.
+    /// </summary>
+    public class IFUIEx
+    {
+        public const int ItemFrameID = 14502;
+
+        public delegate int ItemIconHandle(uint itemID);
+        public delegate void ItemClickHandle(uint itemID, FUIManage backUi, object backArg);
+
+        public static ItemIconHandle ItemIcon;
+        public static ItemClickHandle ItemClick;
+
+        public static FUIButton ButtonItem(uint itemID, GameObject parent, Vector2 pos, float scale = 1f, int count = -1,
+            bool showTips = true, int fontID = 10102315, FUIManage backUi = null, object backArg = null)
+        {
+            int icon = ItemIcon != null ? ItemIcon(itemID) : (int)itemID;
+            FUIButton btn = new FUIButton(parent, icon, ItemFrameID, count >= 0 ? count.ToString() : "", fontID);
+            btn.Name = itemID.ToString();
+            Vector3 s = btn.LocalScal;
+            btn.Label.Pivot = UIWidget.Pivot.BottomRight;
+            btn.Label.SetVector2Pos(s.x / 2 - 4, -s.y / 2 + 4);
+            btn.transform.localScale = new Vector3(scale, scale, 1f);
+            btn.SetVector2Pos(pos.x, pos.y);
+            if (showTips)
+            {
+                object[] args = new object[] { itemID, backUi, backArg };
+                btn.AddEvent(FEventType.OnClick, OnItemClick, args);
+            }
+            return btn;
+        }
+
+        private static void OnItemClick(object receiveObj, object arguments, object backArg)
+        {
+            object[] args = (object[])arguments;
+            if (ItemClick != null)
+                ItemClick((uint)args[0], (FUIManage)args[1], args[2]);
+        }
+    }
+}
