@@ -57,4 +57,28 @@ public static class FileList
             return null;
         }
     }
+
+    /// <summary>
+    /// A UI or audio asset: the main asset of the bundle at path (under the data folder) if it is
+    /// there, else Resources.Load of path without its extension (isLoadedFromResource true); null if
+    /// neither has it.
+    /// </summary>
+    public static UnityEngine.Object QueryUIOrAudio(string path, out bool isLoadedFromResource)
+    {
+        string full = FullPath(path);
+        if (File.Exists(full) || Directory.Exists(full))
+        {
+            isLoadedFromResource = false;
+            AssetBundle bundle = AssetBundle.LoadFromFile(full);
+            UnityEngine.Object obj = bundle != null ? bundle.mainAsset : null;
+            if (bundle != null)
+                bundle.Unload(false);
+            return obj;
+        }
+        isLoadedFromResource = true;
+        string rel = path;
+        if (rel.StartsWith(Application.dataPath))
+            rel = rel.Substring(Application.dataPath.Length).TrimStart('/', '\\');
+        return Resources.Load(Path.ChangeExtension(rel, null));
+    }
 }

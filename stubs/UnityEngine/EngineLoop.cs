@@ -29,12 +29,14 @@ namespace UnityEngine
 
         public static void Tick()
         {
-            // Start for scripts that have not started yet, then Update, then coroutines, LateUpdate,
+            // Start for scripts that have not started yet, then FixedUpdate (one step a frame), Update, then coroutines, LateUpdate,
             // end-of-frame coroutines, the destroy queue; then the clock moves on.
             AndroidJavaObject.DeliverAnswers();
             MonoBehaviour[] now = behaviours.ToArray();
             foreach (MonoBehaviour mb in now)
                 if (!mb.started && Alive(mb) && mb.awoken && mb.isActiveAndEnabled) mb.RunStart();
+            foreach (MonoBehaviour mb in now)
+                if (mb.started && Alive(mb) && mb.isActiveAndEnabled) mb.CallMessage("FixedUpdate");
             foreach (MonoBehaviour mb in now)
                 if (mb.started && Alive(mb) && mb.isActiveAndEnabled) mb.CallMessage("Update");
             RunInvokes();

@@ -27,6 +27,16 @@ namespace IFUI
             return Create(parent, iconId, pos, pivot);
         }
 
+        /// <summary>A sprite showing a loose texture rather than an atlas icon: the sprite name is the texture's name.</summary>
+        public static FUISprite Create(GameObject parent, Texture2D tex, UIWidget.Pivot pivot)
+        {
+            FUISprite sp = new FUISprite(parent, 0);
+            sp.mSprite.spriteName = tex != null ? tex.name : "";
+            sp.gameObj.name = "sprite_" + sp.mSprite.spriteName;
+            sp.Pivot = pivot;
+            return sp;
+        }
+
         public FUISprite(GameObject parent, int iconId)
         {
             gameObj = FUITool.AddEmptyObject(parent, "sprite_" + iconId);

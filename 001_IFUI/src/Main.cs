@@ -1,0 +1,76 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The client's start, the script the engine runs first. Awake reads the settings (data folder's
+/// settings.txt) and the config tables, builds the strings, the camera, the scene loader, the asset
+/// loader and the SDK callback object, and registers every controller's message handlers. Start
+/// connects to the gate server (a failure is only logged) and, once connected, asks for the
+/// day's sign-in state; then it starts the SDK, whose init leads to the
+/// sign-in. Update hands the received messages to their handlers.
+/// </summary>
+public class Main : MonoBehaviour
+{
+    public static Main Instance;
+    public static AssetLoader AssetLoader;
+    /// <summary>The String table's texts by key.</summary>
+    public static Hashtable ChineseStr = new Hashtable();
+
+    public Camera camera;
+    public SceneLoader SceneLoader;
+    GameObject finger;
+
+    void Awake()
+    {
+        Instance = this;
+        SConfig.Load();
+        LSingleton<MCsv>.Instance.Init();
+        ChineseStr.Clear();
+        foreach (KeyValuePair<string, ECsvBase> row in LSingleton<MCsv>.Instance.GetSIdDict<ECsvString>())
+            ChineseStr[row.Key] = ((ECsvString)row.Value).value;
+
+        GameObject cameraObj = new GameObject("Main Camera");
+        cameraObj.transform.parent = transform;
+        camera = cameraObj.AddComponent<Camera>();
+        finger = new GameObject("Finger");
+        finger.transform.parent = transform;
+        finger.SetActive(false);
+        SceneLoader = new SceneLoader();
+        AssetLoader = gameObject.AddComponent<AssetLoader>();
+        AssetLoader.Init();
+
+        GameObject sdk = new GameObject("SdkCallBack");
+        sdk.transform.parent = transform;
+        sdk.AddComponent<SdkCallBack>();
+
+        LSingleton<CSignin>.Instance.Register();
+        LSingleton<CShop>.Instance.Register();
+        // CActivity.Register joins here once CActivity compiles (it needs UIActivity and UIRoleBack).
+    }
+
+    void Start()
+    {
+        if (LSingleton<CGateServer>.Instance.Connect())
+            LSingleton<CSignin>.Instance.SendGetInfo();
+        LSingleton<CCenterServer>.Instance.IsSceneLoadEnd = true;
+        SdkFunc.Instance.InitSdk();
+    }
+
+    void Update()
+    {
+        LSingleton<MessageDispatcher>.Instance.Dispatch();
+    }
+
+    void OnDestroy()
+    {
+        LSingleton<CGateServer>.Instance.Close();
+        if (Instance == this) Instance = null;
+    }
+
+    /// <summary>Shows or hides the guide finger.</summary>
+    public void SetFingerActive(bool active)
+    {
+        finger.SetActive(active);
+    }
+}

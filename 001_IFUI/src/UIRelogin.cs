@@ -1,0 +1,24 @@
+using IFUI;
+
+/// <summary>
+/// The box shown when the session is lost (account switched or logged out): "ok" closes it and signs
+/// in again through the SDK.
+/// </summary>
+public class UIRelogin : ErrorSingleton<UIRelogin>
+{
+    const int FontId = 11102315, ButtonId = 6027;
+
+    public void OnReLoginFunc()
+    {
+        CreateUI();
+    }
+
+    protected override void OnCreateUI()
+    {
+        FUILabel text = new FUILabel(Center, LSingleton<MCsv>.Instance.Str("relogin"), FontId, new FVector2(0f, 40f));
+        text.Name = "text";
+        FUIButton ok = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("ok"), FontId);
+        ok.Name = "ok";
+        ok.AddEvent(FEventType.OnClick, (r, a, b) => { DestoryUI(); SdkFunc.Instance.Login(); });
+    }
+}

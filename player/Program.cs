@@ -1,0 +1,58 @@
+// The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data),
+// creates the GameObject holding Main and runs frames (30 a second). Each line on standard input names a
+// GameObject path that UICamera clicks; after a few frames the UI tree (every active widget under
+// the UI root: path, then text or sprite) is printed. End of input ends the player.
+using System;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+static class Program
+{
+    static void Main(string[] args)
+    {
+        EngineLoop.SetDataFolder(args.Length > 0 ? args[0] : Path.Combine("..", "001_IFUI", "Data"));
+        new GameObject("Main").AddComponent<global::Main>();
+        RunFrames(30);
+        PrintTree();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0) continue;
+            GameObject go = GameObject.Find(line);
+            if (go == null) Console.WriteLine("# no active " + line);
+            else UICamera.Notify(go, "OnClick", null);
+            RunFrames(30);
+            PrintTree();
+        }
+    }
+
+    // Frames at the engine's pace (1/30 s each), so network answers arrive as they would in the game.
+    static void RunFrames(int n)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            EngineLoop.Tick();
+            Thread.Sleep(33);
+        }
+    }
+
+    static void PrintTree()
+    {
+        Console.WriteLine("--- UI");
+        GameObject root = GameObject.Find("UI Root");
+        if (root != null) Print(root.transform, "UI Root");
+    }
+
+    static void Print(Transform t, string path)
+    {
+        if (!t.gameObject.activeInHierarchy) return;
+        UILabel label = t.GetComponent<UILabel>();
+        UISprite sprite = t.GetComponent<UISprite>();
+        if (label != null) Console.WriteLine(path + " \"" + label.text + "\"");
+        else if (sprite != null) Console.WriteLine(path + " [" + sprite.spriteName + "]");
+        for (int i = 0; i < t.childCount; i++)
+            Print(t.GetChild(i), path + "/" + t.GetChild(i).name);
+    }
+}
