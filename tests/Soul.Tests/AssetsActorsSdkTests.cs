@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
+using UnityEngine;
+using Xunit;
+
+public class AssetsActorsSdkTests : IDisposable
+{
+    public void Dispose() { EngineLoop.Reset(); }
+
+    [Fact]
+    public void SdkSignInReachesTheCenterServerLogin()
+    {
+        var probe = TestData.Listen();
+        int port = TestData.Port(probe);
+        probe.Stop();
+        var http = new HttpListener();
+        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        http.Start();
+        try
+        {
+            TestData.Fresh(TestData.MainData);
+            SdkFunc.isInited = SdkFunc.isLogined = false;
+            new GameObject("Main").AddComponent<Main>();
+            SConfig.GatePort = 1;
+            SConfig.UrlCenterServer = "http://127.0.0.1:" + port + "/center";
+            Task<HttpListenerContext> got = http.GetContextAsync();
+            Assert.True(TestData.TickUntil(() => got.IsCompleted));
+            string form = new StreamReader(got.Result.Request.InputStream).ReadToEnd();
+            Assert.Contains("act=login", form);
+            Assert.Contains("uid=10001", form);
+            got.Result.Response.Close();
+        }
+        finally { http.Stop(); }
+    }
+
+    [Fact]
+    public void CharactersLoadOnceAndUnknownNamesNeverAnswer()
+    {
+        TestData.StartMain();
+        var loaded = new List<UnityEngine.Object>();
+        Main.AssetLoader.LoadCharacter(new[] { "knight" }, objs => loaded.AddRange(objs.Values));
+        Assert.True(TestData.TickUntil(() => loaded.Count == 1));
+        Assert.Equal("knight", loaded[0].name);
+
+        Main.AssetLoader.LoadCharacter(new[] { "knight" }, objs => loaded.AddRange(objs.Values));
+        Main.AssetLoader.LoadCharacter(new[] { "no_such_role" }, objs => loaded.AddRange(objs.Values));
+        EngineLoop.Tick(10);
+        Assert.Equal(2, loaded.Count);
+        Assert.Same(loaded[0], loaded[1]);
+    }
+
+    [Fact]
+    public void PooledEffectsAreReusedAfterDespawn()
+    {
+        TestData.StartMain();
+        var parent = new GameObject("parent").transform;
+        var fx = AssetManager<FxManager>.Instance;
+        AssetHandler first = fx.ReqEasySpawn(45, Vector3.one, Vector3.forward, parent);
+        Assert.True(TestData.TickUntil(() => first.IsSucc()));
+        Assert.Same(parent, first.GO.transform.parent);
+        int id = first.InstanceID;
+
+        fx.ReqDespawn(first);
+        Assert.False(first.GO.activeSelf);
+        AssetHandler again = fx.ReqEasySpawn(45, Vector3.zero, Vector3.forward, parent);
+        AssetHandler other = fx.ReqEasySpawn(45, Vector3.zero, Vector3.forward, parent);
+        Assert.True(TestData.TickUntil(() => again.IsSucc() && other.IsSucc()));
+        Assert.Equal(id, again.InstanceID);
+        Assert.NotEqual(id, other.InstanceID);
+    }
+
+    [Fact]
+    public void SceneAssetConfigIsReadAndApplied()
+    {
+        TestData.StartMain();
+        var scene = SceneAssetsManager.Instance;
+        Main.Instance.StartCoroutine(scene.Init());
+        Assert.True(TestData.TickUntil(() => scene.IsInit));
+        Assert.NotNull(scene.PrefabDepsMap["Tree01"].PrefabObj);
+        Assert.Equal("tree_d", scene.PrefabDepsMap["Tree01"].TexDeps[0].Name);
+        Assert.Equal(Shader.PropertyToID("_MainTex"), scene.TexMatMap["tree_d"].MatPropArray[0].PropNameId);
+    }
+
+    [Fact]
+    public void DownloadMovesThroughItsStatesAndCopiesTheFiles()
+    {
+        TestData.StartMain();
+        string src = Path.Combine(Path.GetTempPath(), "soul-dl-" + Guid.NewGuid().ToString("N"));
+        string dst = src + "-out";
+        Directory.CreateDirectory(src);
+        File.WriteAllText(Path.Combine(src, "version.txt"), "2");
+        File.WriteAllText(Path.Combine(src, "files.txt"), "a.txt\n");
+        File.WriteAllText(Path.Combine(src, "a.txt"), "data");
+        var ui = IFUI.UISingleton<UIDownLoad>.Instance;
+        var seen = new List<UIDownLoad.ProgressState>();
+        Main.Instance.StartCoroutine(ui.DownLoad(src, dst));
+        Assert.True(TestData.TickUntil(() => { if (!seen.Contains(ui.State)) seen.Add(ui.State); return !ui.isLoading; }));
+        Assert.Equal(UIDownLoad.ProgressState.VersionChecking, seen[0]);
+        Assert.Contains(UIDownLoad.ProgressState.Downloading, seen);
+        Assert.Equal(UIDownLoad.ProgressState.ChangingScene, seen[seen.Count - 1]);
+        Assert.Equal("data", File.ReadAllText(Path.Combine(dst, "a.txt")));
+        Assert.Equal("2", File.ReadAllText(Path.Combine(dst, "version.txt")));
+    }
+
+    [Fact]
+    public void ActorsTakeTheirAvatarAndAnimationStates()
+    {
+        TestData.StartMain();
+        var actor = new EActor(1, true);
+        Assert.Equal(1000u, actor.BaseAttr.hp);
+        LSingleton<CActor>.Instance.UpdateAvatar(actor, new SoulProtocol.PAvatar { mount = 8001, head = 99 });
+        Assert.Equal(8001u, actor.mount.Main.id);
+        Assert.Equal(99u, actor.avatar.Head.id);
+
+        UMecAnimCtrl.InitHashs();
+        var hero = new GameObject("hero");
+        var animator = hero.AddComponent<Animator>();
+        var ctrl = hero.AddComponent<UMecAnimCtrl>();
+        EngineLoop.Tick();
+        ctrl.PlayIdle(UIdle.Idle);
+        Assert.True(ctrl.IsIdle);
+        Assert.Equal(Animator.StringToHash("Base.Idle"), animator.GetCurrentAnimatorStateInfo(0).nameHash);
+        ctrl.PlayMove(UMove.Run);
+        Assert.True(ctrl.IsMoving);
+        Assert.Equal(Animator.StringToHash("Move.Run"), animator.GetCurrentAnimatorStateInfo(0).nameHash);
+    }
+}
