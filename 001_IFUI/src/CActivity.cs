@@ -61,8 +61,8 @@ public class CActivity : LSingleton<CActivity>
     {
         SoulProtocol.OnActInitMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.OnActInitMsg>(msg);
         LSingleton<MActivity>.Instance.InitActivityInfo(oMsg);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.SetPanelType(this.panelType);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.CreateUI();
+        IFUI.UISingleton<UIActivity>.Instance.SetPanelType(this.panelType);
+        IFUI.UISingleton<UIActivity>.Instance.CreateUI();
         LSingleton<UIMomentLoad>.Instance.DestoryUI();
     }
     //点击领取
@@ -89,7 +89,7 @@ public class CActivity : LSingleton<CActivity>
         switch (oState)
         {
             case EActivityRewardState.ERROR:
-                IFUI.UISingleton<IFActivity.UIActivity>.Instance.DestoryUI();
+                IFUI.UISingleton<UIActivity>.Instance.DestoryUI();
                 break;
             case EActivityRewardState.FAIL_CONT_REWARD:
                 LSingleton<MActivity>.Instance.RefreshOneActivityState(oMsg.id, oMsg.index, EActivityShowState.NotCont);
@@ -112,7 +112,7 @@ public class CActivity : LSingleton<CActivity>
         }
         // The tip runs for every state, ERROR included, even though ERROR has already closed the
         // panel.
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.ShowRewardTips(oMsg.id, oMsg.index, oState);
+        IFUI.UISingleton<UIActivity>.Instance.ShowRewardTips(oMsg.id, oMsg.index, oState);
     }
 
     #region 限时抢购
@@ -231,7 +231,7 @@ public class CActivity : LSingleton<CActivity>
             {
                 // ChooseId is set before the request so that the panel built in OnInit opens on
                 // entry 21.
-                IFUI.UISingleton<IFActivity.UIActivity>.Instance.ChooseId = 21;
+                IFUI.UISingleton<UIActivity>.Instance.ChooseId = 21;
                 CActivity.Instance.ReqActivity(EActivityPanelType.RechargeBack);
             }
             else
@@ -267,7 +267,7 @@ public class CActivity : LSingleton<CActivity>
     public void OnGetGroupActInfo(byte[] bytes)
     {
         SoulProtocol.GroupActInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.GroupActInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypeGroupBuy(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypeGroupBuy(oMsg);
     }
     //领取礼包
     public void GetGroupBox(uint type)
@@ -293,7 +293,7 @@ public class CActivity : LSingleton<CActivity>
     public void DailyDiscountInfoMsg(byte[] bytes)
     {
         SoulProtocol.DailyDiscountInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.DailyDiscountInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypeDailyDiscount(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypeDailyDiscount(oMsg);
     }
 
     //领取礼包
@@ -332,7 +332,7 @@ public class CActivity : LSingleton<CActivity>
     public void StoneSaleInfoMsg(byte[] bytes)
     {
         SoulProtocol.StoneSaleInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.StoneSaleInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypeStoneSale(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypeStoneSale(oMsg);
     }
 
     //领取礼包
@@ -373,7 +373,7 @@ public class CActivity : LSingleton<CActivity>
     public void AccumLoginInfoMsg(byte[] bytes)
     {
         SoulProtocol.AccumLoginInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.AccumLoginInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypeAccumLogin(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypeAccumLogin(oMsg);
     }
 
     //领取奖励
@@ -400,7 +400,7 @@ public class CActivity : LSingleton<CActivity>
     public void AccumBattleInfoMsg(byte[] bytes)
     {
        SoulProtocol.AccumBattleInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.AccumBattleInfoMsg>(bytes);
-       IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypeAccumBattle(oMsg);
+       IFUI.UISingleton<UIActivity>.Instance.RefreshTypeAccumBattle(oMsg);
     }
 
     //领取奖励
@@ -429,7 +429,7 @@ public class CActivity : LSingleton<CActivity>
     public void OnRoleBackAwardMsg(byte[] bytes)
     {
         SoulProtocol.RoleBackAwardMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.RoleBackAwardMsg>(bytes);
-        IFUI.UISingleton<IFRoleBack.UIRoleBack>.Instance.Show(oMsg);
+        IFUI.UISingleton<UIRoleBack>.Instance.Show(oMsg);
     }
     #endregion
 
@@ -446,7 +446,7 @@ public class CActivity : LSingleton<CActivity>
     public void PayAwardInfoMsg(byte[] bytes)
     {
         SoulProtocol.PayAwardInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.PayAwardInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypePayAward(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypePayAward(oMsg);
     }
 
     //领取奖励
@@ -472,7 +472,7 @@ public class CActivity : LSingleton<CActivity>
     public void PayRankInfoMsg(byte[] bytes)
     {
         SoulProtocol.PayRankInfoMsg oMsg = ProtobufNet.Deserialize<SoulProtocol.PayRankInfoMsg>(bytes);
-        IFUI.UISingleton<IFActivity.UIActivity>.Instance.RefreshTypePayRank(oMsg);
+        IFUI.UISingleton<UIActivity>.Instance.RefreshTypePayRank(oMsg);
     }
 
     //领取奖励

@@ -21,6 +21,8 @@ public class EActor
     public string title;
     public ActorRank rank;
     public CareerType career;
+    /// <summary>The career as an index (1-3) into per-job table columns.</summary>
+    public int job { get { return (int)career; } }
     public uint level;
     public uint exp;
     public uint aiId;
@@ -31,6 +33,18 @@ public class EActor
     public EAvatar avatar = new EAvatar();
     public EAvatar mount = new EAvatar();
     public ESkill eSkill = new ESkill();
+    /// <summary>Movement orders for the actor in the scene.</summary>
+    public UActorCtrl ctrl = new UActorCtrl();
+
+    /// <summary>The transform of the actor's model while a window shows it (ActorManager.UISpawn), else null.</summary>
+    public Transform xform
+    {
+        get
+        {
+            AssetHandler h = AssetManager<ActorManager>.Instance.ModelOf(this);
+            return h == null ? null : h.Xform;
+        }
+    }
 
     public EActor()
     {

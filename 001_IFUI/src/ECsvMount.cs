@@ -37,6 +37,10 @@ public class ECsvMount : ECsvBase
 	/// UI旋转
 	/// </summary>
 	public float[] uiRotate { get { return m_uiRotate; } }
+	private int m_diamond;
+	public int diamond { get { return m_diamond; } }
+	private int m_speed;
+	public int speed { get { return m_speed; } }
 	public override void SetField(string field, object obj)
 	{
 		switch (field)
@@ -48,6 +52,8 @@ public class ECsvMount : ECsvBase
 			case "wing": m_wing = ECsvBase.ToArray_UInt32(obj); break;
 			case "uiPos": m_uiPos = ECsvBase.ToArray_Single(obj); break;
 			case "uiRotate": m_uiRotate = ECsvBase.ToArray_Single(obj); break;
+			case "diamond": m_diamond = ECsvBase.ToInt32(obj); break;
+			case "speed": m_speed = ECsvBase.ToInt32(obj); break;
 		}
 	}
 	public override ECsvData this[string key]
@@ -63,6 +69,8 @@ public class ECsvMount : ECsvBase
 				case "wing": return new ECsvData(m_wing);
 				case "uiPos": return new ECsvData(m_uiPos);
 				case "uiRotate": return new ECsvData(m_uiRotate);
+				case "diamond": return new ECsvData(m_diamond);
+				case "speed": return new ECsvData(m_speed);
 				default: return null;
 			}
 		}

@@ -22,6 +22,16 @@ public class ECsvScene : ECsvBase
 	/// 关卡序号
 	/// </summary>
 	public uint stage_no { get { return m_stage_no; } }
+	private string m_resource;
+	/// <summary>
+	/// 场景资源
+	/// </summary>
+	public string resource { get { return m_resource; } }
+	private ESceneType m_type;
+	/// <summary>
+	/// 场景类型
+	/// </summary>
+	public ESceneType type { get { return m_type; } }
 	public override void SetField(string field, object obj)
 	{
 		switch (field)
@@ -30,6 +40,8 @@ public class ECsvScene : ECsvBase
 			case "name": m_name = ECsvBase.ToString(obj); break;
 			case "enter_id": m_enter_id = ECsvBase.ToUInt32(obj); break;
 			case "stage_no": m_stage_no = ECsvBase.ToUInt32(obj); break;
+			case "resource": m_resource = ECsvBase.ToString(obj); break;
+			case "type": m_type = (ESceneType)ECsvBase.ToInt32(obj); break;
 		}
 	}
 	public override ECsvData this[string key]
@@ -42,6 +54,8 @@ public class ECsvScene : ECsvBase
 				case "name": return new ECsvData(m_name);
 				case "enter_id": return new ECsvData(m_enter_id);
 				case "stage_no": return new ECsvData(m_stage_no);
+				case "resource": return new ECsvData(m_resource);
+				case "type": return new ECsvData((int)m_type);
 				default: return null;
 			}
 		}

@@ -78,6 +78,50 @@ public class FxManager : AssetManager<FxManager>
         return hanlder;
     }
 
+    /// <summary>
+    /// The same with the despawn callback too, an optional local scale (null: the effect's own), an
+    /// optional despawn delay (null: none), and with parentLayer the effect takes its parent's layer (so a window's camera draws it).
+    /// </summary>
+    public AssetHandler ReqEasySpawn(uint id, Vector3 pos, Vector3 dir, Transform parent, AssetHandler.HandlerCallBack callback,
+        AssetHandler.HandlerCallBack destroyCallback, Vector3? scale, float? destroyDelay, bool parentLayer)
+    {
+        AssetHandler hanlder = AssetHandler.Create(id, pos, dir, parent, destroyDelay ?? 0f);
+        hanlder.DestroyCallBack = destroyCallback;
+        hanlder.CreateCallBack = h =>
+        {
+            if (h.Xform != null)
+            {
+                if (scale.HasValue)
+                    h.Xform.localScale = scale.Value;
+                if (parentLayer && parent != null)
+                    SetLayer(h.Xform, parent.gameObject.layer);
+            }
+            if (callback != null)
+                callback(h);
+        };
+        ReqSpawn(hanlder);
+        return hanlder;
+    }
+
+    static void SetLayer(Transform t, int layer)
+    {
+        t.gameObject.layer = layer;
+        for (int i = 0; i < t.childCount; i++)
+            SetLayer(t.GetChild(i), layer);
+    }
+
+    /// <summary>Calls callback(arg) after seconds (frames of the engine loop, on Main).</summary>
+    public void DoAfterSeconds(object arg, float seconds, System.Action<object> callback)
+    {
+        Main.Instance.StartCoroutine(After(arg, seconds, callback));
+    }
+
+    static System.Collections.IEnumerator After(object arg, float seconds, System.Action<object> callback)
+    {
+        yield return new WaitForSeconds(seconds);
+        callback(arg);
+    }
+
     public void ReqDespawnArray(AssetHandler[] hanlders, float delay)
     {
         foreach (AssetHandler hanlder in hanlders)

@@ -457,7 +457,7 @@ public class MCsv : LSingleton<MCsv>
         return str;
     }
 
-    public string Str(string key, string[] replace = null)
+    public string Str(string key, params string[] replace)
     {
         string str = "";
         ECsvString csvStr = LSingleton<MCsv>.Instance.Get<ECsvString>(key);

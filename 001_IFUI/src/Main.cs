@@ -46,7 +46,19 @@ public class Main : MonoBehaviour
 
         LSingleton<CSignin>.Instance.Register();
         LSingleton<CShop>.Instance.Register();
-        // CActivity.Register joins here once CActivity compiles (it needs UIActivity and UIRoleBack).
+        LSingleton<CPartner>.Instance.Register();
+        LSingleton<CGoddess>.Instance.Register();
+        LSingleton<CHerosoul>.Instance.Register();
+        LSingleton<CHerosoulStage>.Instance.Register();
+        LSingleton<CMakeHuntdevil>.Instance.Register();
+        LSingleton<CVip>.Instance.Register();
+        LSingleton<CPackage>.Instance.Register();
+        LSingleton<CMount>.Instance.Register();
+        LSingleton<CWing>.Instance.Register();
+        LSingleton<CEquipment>.Instance.Register();
+        LSingleton<CGuild>.Instance.Register();
+        LSingleton<CWarFame>.Instance.Register();
+        LSingleton<CActivity>.Instance.Register();
     }
 
     void Start()

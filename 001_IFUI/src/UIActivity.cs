@@ -1533,9 +1533,9 @@ public class UIActivity : UISingleton<UIActivity>
                     gift4Pos = gift4Pos + offsetPos;
                 }
             }
-            FUIPanel line = new FUIPanel(Per3, "line", 5008);
-            line.LocalPosition = new Vector3(-402, -115.0f);
-            line.LocalScal = new Vector3(200, 5);
+            FUIPanel lineBar = new FUIPanel(Per3, "line", 5008);
+            lineBar.LocalPosition = new Vector3(-402, -115.0f);
+            lineBar.LocalScal = new Vector3(200, 5);
             new FUILabel(Per3, currItemConfig.name, 10101015, new FVector2(-495.0f, -142), UIWidget.Pivot.Left).color
                 = CPackage.GetItemColor(currItemConfig.color);
             StringBuilder needToBuyDes = new StringBuilder(MCsv.Instance.Str("limited_price"));

@@ -41,13 +41,13 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
         }
 		var tem = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(mEquipID, true);
 		
-		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip1", null),12101315, new FVector2(-5.1f,213.11f), FUI.Pivot_Center);
-		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip2", null),12102315, new FVector2(136.3f,214f), FUI.Pivot_Center);
+		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip1"),12101315, new FVector2(-5.1f,213.11f), FUI.Pivot_Center);
+		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip2"),12102315, new FVector2(136.3f,214f), FUI.Pivot_Center);
 		
-		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip3", null),10102315, new FVector2(30f,126.5f), FUI.Pivot_Center);
+		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip3"),10102315, new FVector2(30f,126.5f), FUI.Pivot_Center);
 		StringBuilder tem_cost = new StringBuilder();
 		tem_cost.Append(tem.cost);
-		tem_cost.Append(LSingleton<MCsv>.Instance.Str("Shop_Diamond", null));
+		tem_cost.Append(LSingleton<MCsv>.Instance.Str("Shop_Diamond"));
 		new FUILabel(total.GameObj,tem_cost.ToString(),10101015, new FVector2(94.38f,126.5f), FUI.Pivot_Center);
 		//line
 		var line = new FUIPanel(total.GameObj, "line", 5008);
@@ -57,7 +57,7 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 		var sub_back = new FUIPanel(total.GameObj, "up_attr", 3059);
 		sub_back.LocalScal = new Vector3(212,36);
 		sub_back.LocalPosition = new Vector3(105.1f,72.7f);
-		new FUILabel(sub_back.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip5", null),10101715,new FVector2(0,0), UIWidget.Pivot.TopLeft);
+		new FUILabel(sub_back.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip5"),10101715,new FVector2(0,0), UIWidget.Pivot.TopLeft);
 		FVector2 next_attr_pos = new FVector2(46f,28.2f);
 		var next_attr_offset = new FVector2(0,-36);
 		for(int i = 0 ;i<4;i++)
@@ -71,19 +71,19 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 			//有属性增加
 			SCommon.Attr tem_attr_name = (SCommon.Attr)(tem["attr"+i].ToInt());
 			int tem_attr_value = (int)(tem["value"+i].ToFloat());
-			new FUILabel(total.GameObj, LSingleton<MCsv>.Instance.Str(tem_attr_name.ToString(), null)+":", 10101815, next_attr_pos, FUI.Pivot_Center);
+			new FUILabel(total.GameObj, LSingleton<MCsv>.Instance.Str(tem_attr_name.ToString())+":", 10101815, next_attr_pos, FUI.Pivot_Center);
 			new FUILabel(total.GameObj, tem_attr_value.ToString(), 10102315, next_attr_pos+new FVector2(60,0), FUI.Pivot_Center);
 			next_attr_pos+=next_attr_offset;
 		}
 		new FUILabel(total.GameObj, tem.cost.ToString(),10102315, new FVector2(103f,-137.7f), FUI.Pivot_Right);
 		var diamond = new FUIPanel(total.GameObj, "diamond", 3023);
 		diamond.LocalPosition = new Vector3(139f,-135);
-		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip6", null),10102015, new FVector2(-135.8f,-261.8f), FUI.Pivot_Center);
+		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip6"),10102015, new FVector2(-135.8f,-261.8f), FUI.Pivot_Center);
 		
 		// The buy button only appears for items with access 0 or 11.
 		if(tem.access==0||tem.access == 11)
 		{
-			var charge = new FUIButton(total.GameObj, 3073, LSingleton<MCsv>.Instance.Str("Shop_Buy", null), 11111511);
+			var charge = new FUIButton(total.GameObj, 3073, LSingleton<MCsv>.Instance.Str("Shop_Buy"), 11111511);
 			charge.LocalPosition = new Vector3(114, -200);
 			charge.LocalScal = new Vector3(136,68);
 			charge.AddEvent(FEventType.OnClick,OnBuyEquip,mEquipID);
@@ -158,7 +158,7 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 		if(SCommon.MoneyCostEnough(SCommon.Money.diamond,(int)(temaa.cost)))
 		{
             ErrorSingleton<UIHintWindow>.Instance.CreateHintWindow(
-                string.Format(LSingleton<MCsv>.Instance.Str("SuitText23", null),temaa.cost,temaai.name), OnConfirmBuy, itemId);
+                string.Format(LSingleton<MCsv>.Instance.Str("SuitText23"),temaa.cost,temaai.name), OnConfirmBuy, itemId);
 		}
 	}
 	public void OnConfirmBuy(object obj, object args, object backargs)

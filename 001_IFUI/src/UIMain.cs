@@ -19,6 +19,24 @@ public class UIMain : MainSingleton<UIMain>
         m_RoleLabel = null;
     }
 
+    /// <summary>Makes the function button flicker to call the player back (the partner's training is full); true from then on.</summary>
+    public bool mFuncFlicker;
+
+    public void FuncFlicker()
+    {
+        mFuncFlicker = true;
+    }
+
+    /// <summary>The function the player chose last (a function button, or a mode in UIBattleEnterFan).</summary>
+    public EFunction PressedFunc;
+
+    /// <summary>A function button's handler: arg is the EFunction chosen.</summary>
+    public void OnFuncPress(object obj, object arg, object isPress)
+    {
+        PressedFunc = (EFunction)arg;
+        LUtil.Log("function chosen: " + PressedFunc);
+    }
+
     public void Refresh()
     {
         if (m_RoleLabel == null)

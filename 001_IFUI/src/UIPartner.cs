@@ -237,9 +237,9 @@ public class UIPartner : UISingleton<UIPartner>
 	{
 		// Actors spawned by an earlier draw are released first, since each redraw spawns new
 		// preview models.
-		foreach (var actor in mPartnerActors)
+		foreach (var oldActor in mPartnerActors)
 		{
-			AssetManager<ActorManager>.Instance.ReqDespawn(actor);
+			AssetManager<ActorManager>.Instance.ReqDespawn(oldActor);
 		}
 		mPartnerActors.Clear();
 

@@ -8,6 +8,14 @@ public class UIRelogin : ErrorSingleton<UIRelogin>
 {
     const int FontId = 11102315, ButtonId = 6027;
 
+    /// <summary>Leaves the game to sign in again (change role): closes the gate connection when closeGate, then signs in through the SDK.</summary>
+    public void ReLogin(bool closeGate)
+    {
+        if (closeGate)
+            LSingleton<CGateServer>.Instance.Close();
+        SdkFunc.Instance.Login();
+    }
+
     public void OnReLoginFunc()
     {
         CreateUI();

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using IFUI;
+using LitJson;
 
 /// <summary>
 /// Daily event panel: shows a countdown while mRemainTime is nonzero, otherwise a draggable heart,

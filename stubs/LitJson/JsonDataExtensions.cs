@@ -1,5 +1,5 @@
 // Stand-in for the members a modified LitJson gave JsonData that the served LitJson 0.19.0 lacks
-// (Inst_Object, ToInt32, ToUInt32, Contains): C# extension members over the real JsonData.
+// (Inst_Object, ToInt32, ToUInt32, ToFloat, Contains): C# extension members over the real JsonData.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -41,6 +41,19 @@ namespace LitJson
                     case JsonType.Double: return checked((uint)(double)d);
                     case JsonType.Boolean: return (bool)d ? 1u : 0u;
                     case JsonType.String: return uint.Parse(((string)d).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
+                    default: throw new InvalidCastException("JsonData of type " + d.GetJsonType() + " is not a number");
+                }
+            }
+
+            public float ToFloat()
+            {
+                switch (d.GetJsonType())
+                {
+                    case JsonType.Int: return (int)d;
+                    case JsonType.Long: return (long)d;
+                    case JsonType.Double: return (float)(double)d;
+                    case JsonType.Boolean: return (bool)d ? 1f : 0f;
+                    case JsonType.String: return float.Parse(((string)d).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
                     default: throw new InvalidCastException("JsonData of type " + d.GetJsonType() + " is not a number");
                 }
             }

@@ -44,6 +44,12 @@ namespace IFUI
             get { return WindowParent; }
         }
 
+        /// <summary>The window's root transform, null while the window is not built.</summary>
+        public Transform transform
+        {
+            get { return WindowParent != null ? WindowParent.transform : null; }
+        }
+
         public Vector3 LocalPosition
         {
             get { return WindowParent != null ? WindowParent.transform.localPosition : Vector3.zero; }

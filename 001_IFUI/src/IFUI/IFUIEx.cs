@@ -37,6 +37,12 @@ namespace IFUI
             return btn;
         }
 
+        /// <summary>The same button for an Item table row.</summary>
+        public static FUIButton ButtonItem(ECsvItem item, GameObject parent, Vector2 pos, float scale = 1f, int count = -1)
+        {
+            return ButtonItem(item.id, parent, pos, scale, count);
+        }
+
         private static void OnItemClick(object receiveObj, object arguments, object backArg)
         {
             object[] args = (object[])arguments;

@@ -1,0 +1,5 @@
+/// <summary>Fx table ids the windows spawn by name.</summary>
+public enum AssetFx
+{
+    Advance01 = 85,
+}

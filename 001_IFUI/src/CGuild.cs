@@ -1,0 +1,67 @@
+using System.Tool;
+using SoulProtocol;
+
+/// <summary>
+/// Guild requests (guild and member operations, rename) and the replies that fill MGuild and
+/// redraw the guild window when it is up.
+/// </summary>
+public class CGuild : LSingleton<CGuild>
+{
+    public void Register()
+    {
+        MessageDispatcher d = LSingleton<MessageDispatcher>.Instance;
+        d.Register(SMsgDefine.MSG_Guild_Data, OnGuildData);
+        d.Register(SMsgDefine.MSG_Guild_MemData, OnMemData);
+        d.Register(SMsgDefine.MSG_Guild_Role, OnRoleData);
+        d.Register(SMsgDefine.MSG_Guild_Page, OnPageData);
+    }
+
+    public void SendGuildOp(OP_GUILD_TYPE type, int param = 0, string text = "")
+    {
+        Guild_Operator_req req = new Guild_Operator_req();
+        req.type = (int)type;
+        req.param = param;
+        req.@params = text;
+        LSingleton<CGateServer>.Instance.RequestT<Guild_Operator_req>(req, SMsgDefine.REQ_Guild_Op);
+    }
+
+    public void SendMemOp(OP_GUILD_MEM_TYPE type, int memId)
+    {
+        Guild_Mem_Operator_req req = new Guild_Mem_Operator_req();
+        req.type = (int)type;
+        req.mem_id = memId;
+        LSingleton<CGateServer>.Instance.RequestT<Guild_Mem_Operator_req>(req, SMsgDefine.REQ_Guild_MemOp);
+    }
+
+    public void SendReName(string name)
+    {
+        Guild_ReName req = new Guild_ReName();
+        req.name = name;
+        LSingleton<CGateServer>.Instance.RequestT<Guild_ReName>(req, SMsgDefine.REQ_Guild_ReName);
+    }
+
+    void OnGuildData(byte[] msg)
+    {
+        LSingleton<MGuild>.Instance.SetGuildData(ProtobufNet.Deserialize<Guild_Data_rsp>(msg));
+        IFUI.UISingleton<UIGuildManage>.Instance.RefreshBaseInfo();
+    }
+
+    void OnMemData(byte[] msg)
+    {
+        Guild_Mem_Data_rsp rsp = ProtobufNet.Deserialize<Guild_Mem_Data_rsp>(msg);
+        LSingleton<MGuild>.Instance.SetMemData(rsp);
+        IFUI.UISingleton<UIGuildManage>.Instance.RefreshSelectPage(rsp.data_type == 1 ? GUILD_MAMAGE_PAGE.MANAGE_PAGE_REQUEST : GUILD_MAMAGE_PAGE.MANAGE_PAGE_MEMBER);
+    }
+
+    void OnRoleData(byte[] msg)
+    {
+        LSingleton<MGuild>.Instance.SetRoleData(ProtobufNet.Deserialize<Guild_Role_rsp>(msg));
+        IFUI.UISingleton<UIGuildManage>.Instance.RefreshBaseInfo();
+    }
+
+    void OnPageData(byte[] msg)
+    {
+        LSingleton<MGuild>.Instance.SetPageData(ProtobufNet.Deserialize<Guild_Page_Data_rsp>(msg));
+        IFUI.UISingleton<UIGuildManage>.Instance.RefreshSelectPage(GUILD_MAMAGE_PAGE.MANAGE_PAGE_WORLD_GUILD);
+    }
+}

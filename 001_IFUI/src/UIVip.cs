@@ -1,0 +1,27 @@
+using IFUI;
+
+/// <summary>VIP window: the player's VIP level and the privilege rows of the Vip table; mCurPage is the level whose page is shown (0 = the player's own).</summary>
+public class UIVip : UISingleton<UIVip>
+{
+    const int FontId = 11102315, ButtonId = 6027, BackId = 5016;
+    public uint mCurPage;
+
+    public void Show()
+    {
+        CreateUI();
+    }
+
+    protected override void OnCreateUI()
+    {
+        FUI.SpriteWithId(Center, BackId, UIWidget.Pivot.Center, new FVector4(800, 500, 0, 0)).AddCollider();
+        uint lv = LSingleton<MVip>.Instance.mLv;
+        new FUILabel(Center, "VIP " + lv, FontId, new FVector2(0f, 200f)).Name = "level";
+        ECsvVip page = LSingleton<MCsv>.Instance.Get<ECsvVip>(mCurPage != 0 ? mCurPage : lv, false);
+        if (page != null)
+            new FUILabel(Center, "VIP " + page.id + " : " + page.privilege18, FontId, new FVector2(0f, 100f)).Name = "page";
+        FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
+        close.Name = "close";
+        close.SetVector2Pos(0f, -200f);
+        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+    }
+}
