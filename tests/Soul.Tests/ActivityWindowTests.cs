@@ -11,18 +11,11 @@ using Xunit;
 
 public class ActivityWindowTests : IDisposable
 {
-    static string DataFolder()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (dir != null && !Directory.Exists(Path.Combine(dir, "001_IFUI", "Data"))) dir = Path.GetDirectoryName(dir);
-        return dir == null ? "/work/main/001_IFUI/Data" : Path.Combine(dir, "001_IFUI", "Data");
-    }
-
     public ActivityWindowTests()
     {
         EngineLoop.Reset();
         Version.version++;
-        EngineLoop.SetDataFolder(DataFolder());
+        EngineLoop.SetDataFolder(TestData.MainData);
         new GameObject("Main").AddComponent<Main>();
         EngineLoop.Tick();
     }

@@ -16,18 +16,11 @@ public class GuildSystemBattleTests : IDisposable
     TcpListener gate;
     TcpClient peer;
 
-    static string DataFolder()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (dir != null && !Directory.Exists(Path.Combine(dir, "001_IFUI", "Data"))) dir = Path.GetDirectoryName(dir);
-        return dir == null ? "/work/main/001_IFUI/Data" : Path.Combine(dir, "001_IFUI", "Data");
-    }
-
     public GuildSystemBattleTests()
     {
         EngineLoop.Reset();
         Version.version++;
-        EngineLoop.SetDataFolder(DataFolder());
+        EngineLoop.SetDataFolder(TestData.MainData);
         new GameObject("Main").AddComponent<Main>();
         EngineLoop.Tick();
         LSingleton<MRole>.Instance.eRole = new EActor { id = 7, level = 30, career = CareerType.Runner };

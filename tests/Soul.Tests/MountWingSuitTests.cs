@@ -15,18 +15,11 @@ public class MountWingSuitTests : IDisposable
     TcpListener listener;
     NetworkStream server;
 
-    static string DataFolder()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (dir != null && !Directory.Exists(Path.Combine(dir, "001_IFUI", "Data"))) dir = Path.GetDirectoryName(dir);
-        return dir == null ? "/work/main/001_IFUI/Data" : Path.Combine(dir, "001_IFUI", "Data");
-    }
-
     public MountWingSuitTests()
     {
         EngineLoop.Reset();
         Version.version++; // fresh models and controllers for each test
-        EngineLoop.SetDataFolder(DataFolder());
+        EngineLoop.SetDataFolder(TestData.MainData);
         new GameObject("Main").AddComponent<Main>();
         EngineLoop.Tick();
         listener = new TcpListener(IPAddress.Loopback, 0);
