@@ -277,7 +277,7 @@ public class GuildSystemBattleTests : IDisposable
         Assert.True(LSingleton<CScene>.Instance.IsMarked("door1"));
 
         Assert.True(doors.arrowsRoot != null);
-        doors.OnGoClick(null, null, false);
+        UICamera.Notify(doors.arrowsRoot.transform.Find("sprite_16011").gameObject, "OnPress", false);
         Assert.True(LSingleton<MRole>.Instance.eRole.ctrl.IsMoving);
         Assert.Equal(new Vector3(0, 0, 10), LSingleton<MRole>.Instance.eRole.ctrl.MoveTarget);
 

@@ -35,7 +35,6 @@ namespace IFUI
                     mPanelBase = AddEmptyObject(mRoot, "PanelBase");
                     mPanelBase.AddComponent<UIPanel>();
                     mCacheBase = AddEmptyObject(mRoot, "CacheBase");
-                    mCacheBase.SetActive(false);
                 }
                 return mRoot;
             }
@@ -47,7 +46,7 @@ namespace IFUI
             get { GameObject r = UIRoot; return mPanelBase; }
         }
 
-        /// <summary>An inactive object for keeping things that are not shown.</summary>
+        /// <summary>A root outside the window layers, for scene-bound pieces such as the door guide arrows.</summary>
         public static GameObject CacheBase
         {
             get { GameObject r = UIRoot; return mCacheBase; }
