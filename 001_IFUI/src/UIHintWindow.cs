@@ -1,8 +1,9 @@
 using IFUI;
 
 /// <summary>
-/// A question box: the text with "ok" and "cancel". Either button closes it and calls the handler
-/// given with (button, arg, cancelled): false for ok, true for cancel.
+/// A question box: the text with "ok" and "cancel". A button closes it and hands its handler the
+/// button's press and release, (button, arg, true) then (button, arg, false): the callers act on
+/// one of the two. Ok goes to onAnswer; cancel goes to onCancel where one is given.
 /// </summary>
 public class UIHintWindow : ErrorSingleton<UIHintWindow>
 {
@@ -20,15 +21,14 @@ public class UIHintWindow : ErrorSingleton<UIHintWindow>
     /// The same box with a title, button texts (empty: the defaults) and, for a type other than
     /// Default, a "don't ask again" box (checked: its start state); once it is ticked and ok is
     /// pressed, later questions of that type answer ok at once without opening the box.
-    /// With onCancel given, the cancel button calls it (with false) instead of onAnswer.
+    /// With onCancel given, the cancel button answers through it.
     /// </summary>
     public void CreateHintWindow(string text, FEventHandle onAnswer, object arg, FEventHandle onCancel, string title,
         string okText, string cancelText, NoMoreTipType noMore = NoMoreTipType.Default, bool noMoreChecked = false)
     {
         if (noMore != NoMoreTipType.Default && noMoreTicked.Contains(noMore))
         {
-            if (onAnswer != null)
-                onAnswer(this, arg, false);
+            Press(onAnswer, this, arg);
             return;
         }
         mNoMoreChecked = noMoreChecked;
@@ -80,17 +80,18 @@ public class UIHintWindow : ErrorSingleton<UIHintWindow>
 
     void Answer(object button, bool cancelled)
     {
-        FEventHandle onAnswer = mOnAnswer;
+        FEventHandle handler = cancelled ? mOnCancel : mOnAnswer;
         object arg = mArg;
         if (!cancelled && mNoMoreChecked && mNoMore != NoMoreTipType.Default)
             noMoreTicked.Add(mNoMore);
-        if (cancelled && mOnCancel != null)
-        {
-            onAnswer = mOnCancel;
-            cancelled = false;
-        }
         DestoryUI();
-        if (onAnswer != null)
-            onAnswer(button, arg, cancelled);
+        Press(handler, button, arg);
+    }
+
+    static void Press(FEventHandle handler, object button, object arg)
+    {
+        if (handler == null) return;
+        handler(button, arg, true);
+        handler(button, arg, false);
     }
 }

@@ -161,7 +161,7 @@ public class MountWingSuitTests : IDisposable
     }
 
     [Fact]
-    public void EquipRecommendShowsTheCostAndBuyAsksForConfirmation()
+    public void EquipRecommendShowsTheCostAndBuysOnConfirmation()
     {
         Money(0, 500);
         // UIEquipRecommend is internal (its opener, UISuit, is not in the build): reach it by name.
@@ -172,7 +172,9 @@ public class MountWingSuitTests : IDisposable
         Assert.Contains("100", Labels(w).Select(l => l.text));
 
         Click(w, Str("Shop_Buy"));
-        Assert.True(ErrorSingleton<UIHintWindow>.Instance.IsActive);
+        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
+        Assert.Equal(1u, Request<FashionBuyReq>(SMsgDefine.REQ_Fashion_Buy).id);
+        Assert.False(win.IsActive);
     }
 
     [Fact]

@@ -159,8 +159,7 @@ public class PartnerGoddessVipTests : IDisposable
 
         Click(w, Str("vipbadge5"));
         Assert.Contains(string.Format(Str("vipbadge6"), 300), Texts(Hint));
-        // DoActive goes on when the hint answers true, which this kit's hint window gives for its second button.
-        Click(Hint, Str("cancel"));
+        Click(Hint, Str("ok"));
         Assert.Equal(2u, Request<VipBadgeActiveReq>(SMsgDefine.REQ_VipBadge_Active).lv);
 
         Send(SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 });
