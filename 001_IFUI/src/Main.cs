@@ -59,6 +59,7 @@ public class Main : MonoBehaviour
         LSingleton<CGuild>.Instance.Register();
         LSingleton<CWarFame>.Instance.Register();
         LSingleton<CActivity>.Instance.Register();
+        LSingleton<CTask>.Instance.Register();
     }
 
     void Start()
