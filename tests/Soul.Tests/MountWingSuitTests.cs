@@ -17,16 +17,7 @@ public class MountWingSuitTests : IDisposable
 
     public MountWingSuitTests()
     {
-        EngineLoop.Reset();
-        Version.version++; // fresh models and controllers for each test
-        EngineLoop.SetDataFolder(TestData.MainData);
-        new GameObject("Main").AddComponent<Main>();
-        EngineLoop.Tick();
-        listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        Assert.True(LSingleton<CGateServer>.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-        server = listener.AcceptTcpClient().GetStream();
-        server.ReadTimeout = 3000;
+        server = TestData.StartMainWithGate(out listener);
         MRole role = LSingleton<MRole>.Instance;
         role.eRole = role.eActor = new EActor(1);
     }

@@ -36,6 +36,18 @@ static class TestData
         return main;
     }
 
+    /// <summary>Starts the client, then connects its gate to a loopback listener; returns the server's side.</summary>
+    public static NetworkStream StartMainWithGate(out TcpListener listener)
+    {
+        StartMain();
+        listener = Listen();
+        if (!LSingleton<CGateServer>.Instance.Connect("127.0.0.1", Port(listener)))
+            throw new IOException("the gate did not connect");
+        NetworkStream s = listener.AcceptTcpClient().GetStream();
+        s.ReadTimeout = 3000;
+        return s;
+    }
+
     public static TcpListener Listen()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
