@@ -1,7 +1,9 @@
 // The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data),
-// creates the GameObject holding Main and runs frames (30 a second). Each line on standard input names a
+// creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
+// first frame and after the first second. Each line on standard input names a
 // GameObject path that UICamera clicks; after a few frames the UI tree (every active widget under
-// the UI root: path, then text or sprite) is printed. End of input ends the player.
+// the UI root: path, then text or sprite) is printed. End of input, or the client's
+// Application.Quit, ends the player.
 using System;
 using System.IO;
 using System.Threading;
@@ -13,10 +15,12 @@ static class Program
     {
         EngineLoop.SetDataFolder(args.Length > 0 ? args[0] : Path.Combine("..", "001_IFUI", "Data"));
         new GameObject("Main").AddComponent<global::Main>();
-        RunFrames(30);
+        RunFrames(1);
+        PrintTree();
+        RunFrames(29);
         PrintTree();
         string line;
-        while ((line = Console.ReadLine()) != null)
+        while (!Application.isQuitting && (line = Console.ReadLine()) != null)
         {
             line = line.Trim();
             if (line.Length == 0) continue;
@@ -26,6 +30,7 @@ static class Program
             RunFrames(30);
             PrintTree();
         }
+        if (Application.isQuitting) Console.WriteLine("# quit");
     }
 
     // Frames at the engine's pace (1/30 s each), so network answers arrive as they would in the game.

@@ -79,6 +79,7 @@ public class CCenterServer
         uint id;
         if (answer.TryGetValue("merge_id", out v) && uint.TryParse(v, out id)) m.CurServer.merge_id = id;
         Debug.Log("CCenterServer: logged in as " + m.UserInfo.uid + ", server " + m.CurServer.merge_id);
+        LSingleton<CScene>.Instance.EnterGame();
     }
 
     void OnOrder(Dictionary<string, string> answer)

@@ -21,8 +21,11 @@ public class CPackage
     void OnEconomy(byte[] body)
     {
         UpEconomyMsg msg = ProtobufNet.Deserialize<UpEconomyMsg>(body);
-        LSingleton<MRole>.Instance.eEconomy.gold = (uint)msg.gold;
-        LSingleton<MRole>.Instance.eEconomy.diamond = (uint)msg.diamond;
+        // -1 (the default) leaves a value unchanged.
+        if (msg.gold >= 0) LSingleton<MRole>.Instance.eEconomy.gold = (uint)msg.gold;
+        if (msg.diamond >= 0) LSingleton<MRole>.Instance.eEconomy.diamond = (uint)msg.diamond;
+        if (msg.ep >= 0) LSingleton<MRole>.Instance.eEconomy.ep = (uint)msg.ep;
+        IFUI.MainSingleton<UIMain>.Instance.Refresh();
     }
 
     /// <summary>The item in package slot packageId, or null.</summary>

@@ -1,12 +1,15 @@
 /// <summary>
 /// Task requests: ReqSectionInfo asks for section progress (empty body); the reply
-/// (SectionInfoMsg) fills MTask's sections.
+/// (SectionInfoMsg) fills MTask's sections. FuncOpenMsg (id, state: non-zero open) and OpenFunction
+/// (fun) tell MTask which functions the server opened.
 /// </summary>
 public class CTask : LSingleton<CTask>
 {
     public void Register()
     {
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_TASK_SECTION_INFO_RSP, OnSectionInfo);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_FuncOpen, OnFuncOpen);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_OpenFunction, OnOpenFunction);
     }
 
     public void ReqSectionInfo()
@@ -18,5 +21,16 @@ public class CTask : LSingleton<CTask>
     {
         SoulProtocol.SectionInfoMsg msg = ProtobufNet.Deserialize<SoulProtocol.SectionInfoMsg>(bytes);
         LSingleton<MTask>.Instance.SetSections(msg);
+    }
+
+    void OnFuncOpen(byte[] bytes)
+    {
+        SoulProtocol.FuncOpenMsg msg = ProtobufNet.Deserialize<SoulProtocol.FuncOpenMsg>(bytes);
+        LSingleton<MTask>.Instance.SetFuncOpen(msg.id, msg.state != 0);
+    }
+
+    void OnOpenFunction(byte[] bytes)
+    {
+        LSingleton<MTask>.Instance.SetFuncOpen(ProtobufNet.Deserialize<SoulProtocol.OpenFunction>(bytes).fun, true);
     }
 }

@@ -1,6 +1,17 @@
 /// <summary>The game's functions that unlock; the value is the id of the function's row in the Function table.</summary>
 public enum EFunction
 {
+    Battle = 1,
+    BaseSystem = 2,
+    Equipment = 3,
+    HeroSoul = 4,
+    Huntdevil = 5,
+    Vip = 6,
+    Guild = 7,
+    System = 8,
+    WarFame = 9,
+    Shop = 10,
+    Activity = 14,
     Team = 23,
     Signin = 101,
     AutoFight,

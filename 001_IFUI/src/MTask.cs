@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 
-/// <summary>Task progress; a function is open when the Function table has its row. Section star
-/// progress comes from SectionInfoMsg (CTask).</summary>
+/// <summary>Task progress; a function is open when the Function table has its row and the server
+/// opened it (FuncOpenMsg, OpenFunction through CTask). Section star progress comes from
+/// SectionInfoMsg (CTask).</summary>
 public class MTask : LSingleton<MTask>
 {
     Dictionary<int, SectionProgress> mSections = new Dictionary<int, SectionProgress>();
@@ -20,8 +21,16 @@ public class MTask : LSingleton<MTask>
         return mSections.TryGetValue((int)id, out p) ? p : null;
     }
 
+    readonly HashSet<int> mOpened = new HashSet<int>();
+
+    /// <summary>The server's word on function id: opened or not.</summary>
+    public void SetFuncOpen(int id, bool open)
+    {
+        if (open) mOpened.Add(id); else mOpened.Remove(id);
+    }
+
     public bool FuncIsOpen(EFunction func)
     {
-        return LSingleton<MCsv>.Instance.Get<ECsvFunction>((uint)func, false) != null;
+        return mOpened.Contains((int)func) && LSingleton<MCsv>.Instance.Get<ECsvFunction>((uint)func, false) != null;
     }
 }

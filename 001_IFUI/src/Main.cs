@@ -6,9 +6,10 @@ using UnityEngine;
 /// The client's start, the script the engine runs first. Awake reads the settings (data folder's
 /// settings.txt) and the config tables, builds the strings, the camera, the scene loader, the asset
 /// loader and the SDK callback object, and registers every controller's message handlers. Start
-/// connects to the gate server (a failure is only logged) and, once connected, asks for the
-/// day's sign-in state; then it starts the SDK, whose init leads to the
-/// sign-in. Update hands the received messages to their handlers.
+/// runs the update step (UIDownLoad from the settings' update source into the persistent data
+/// folder), then starts the SDK, whose init leads to the sign-in; the center server's login answer
+/// enters the game on the gate (CScene.EnterGame). Update hands the received messages to their
+/// handlers and turns the loading spinner.
 /// </summary>
 public class Main : MonoBehaviour
 {
@@ -31,6 +32,7 @@ public class Main : MonoBehaviour
             ChineseStr[row.Key] = ((ECsvString)row.Value).value;
 
         GameObject cameraObj = new GameObject("Main Camera");
+        cameraObj.tag = "MainCamera";
         cameraObj.transform.parent = transform;
         camera = cameraObj.AddComponent<Camera>();
         finger = new GameObject("Finger");
@@ -60,12 +62,12 @@ public class Main : MonoBehaviour
         LSingleton<CWarFame>.Instance.Register();
         LSingleton<CActivity>.Instance.Register();
         LSingleton<CTask>.Instance.Register();
+        LSingleton<CScene>.Instance.Register();
     }
 
-    void Start()
+    IEnumerator Start()
     {
-        if (LSingleton<CGateServer>.Instance.Connect())
-            LSingleton<CSignin>.Instance.SendGetInfo();
+        yield return StartCoroutine(UIDownLoad.Instance.DownLoad(SConfig.UpdateSource, Application.persistentDataPath));
         LSingleton<CCenterServer>.Instance.IsSceneLoadEnd = true;
         SdkFunc.Instance.InitSdk();
     }
@@ -73,6 +75,7 @@ public class Main : MonoBehaviour
     void Update()
     {
         LSingleton<MessageDispatcher>.Instance.Dispatch();
+        LSingleton<UIMomentLoad>.Instance.OnUpdate();
     }
 
     void OnDestroy()

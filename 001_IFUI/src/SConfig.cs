@@ -5,7 +5,8 @@ using UnityEngine;
 /// <summary>
 /// The client's settings, read by Load from the plain key=value file Data/settings.txt (lines
 /// starting with '#' are comments): the gate server's host and port, the center and log server URLs,
-/// the SDK type and channel id. The local asset and config dirs are folders of the data folder.
+/// the SDK type and channel id, the update source (a folder, relative to the data folder or
+/// absolute). The local asset and config dirs are folders of the data folder.
 /// </summary>
 public static class SConfig
 {
@@ -15,6 +16,7 @@ public static class SConfig
     public static string UrlGameLog = "http://127.0.0.1:7080/log";
     public static int sdktype = 205;
     public static int sdkChannelId = 0;
+    public static string UpdateSource = Dir("update");
 
     public static string LocalUIAssetDir { get { return Dir("ui"); } }
     public static string LocalCharacterAssetDir { get { return Dir("character"); } }
@@ -50,5 +52,6 @@ public static class SConfig
         if (kv.TryGetValue("log_url", out v)) UrlGameLog = v;
         if (kv.TryGetValue("sdk_type", out v)) sdktype = int.Parse(v);
         if (kv.TryGetValue("sdk_channel_id", out v)) sdkChannelId = int.Parse(v);
+        UpdateSource = kv.TryGetValue("update_source", out v) ? Path.Combine(Application.dataPath, v) : Dir("update");
     }
 }

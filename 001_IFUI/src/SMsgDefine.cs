@@ -5,6 +5,13 @@
 /// </summary>
 public static class SMsgDefine
 {
+    // Entering the game (CScene) and opened functions (CTask)
+    public const int REQ_EnterGame = 10100;
+    public const int MSG_EnterGame = 50100;
+    public const int MSG_InitEnter = 50101;
+    public const int MSG_FuncOpen = 50102;
+    public const int MSG_OpenFunction = 50103;
+
     // Sign-in
     public const int MSG_SIGNIN_REQ = 10700;
     public const int MSG_SIGNIN_INFO_REQ = 10701;

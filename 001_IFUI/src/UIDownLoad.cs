@@ -34,15 +34,19 @@ public class UIDownLoad : UISingleton<UIDownLoad>
 
     IDownLoad m_Loader;
     FUILabel m_Text;
+    FUILabel m_Tips;
 
     protected override void OnCreateUI()
     {
         m_Text = new FUILabel(Center, ProgressText, 0);
+        m_Tips = new FUILabel(Center, Tips, 0, new FVector2(0f, -40f));
+        m_Tips.Name = "tips";
     }
 
     protected override void OnDestoryUI()
     {
         m_Text = null;
+        m_Tips = null;
     }
 
     void SetState(ProgressState state, float progress)
@@ -62,8 +66,8 @@ public class UIDownLoad : UISingleton<UIDownLoad>
         // The loading screen's hooks switch the client's camera and tell the SDK; they need Main.
         if (Main.Instance != null)
             m_Loader.OnCreate();
-        CreateUI();
         Tips = m_Loader.GetTips(0);
+        CreateUI();
         SetState(ProgressState.VersionChecking, 0f);
         WWW remote = new WWW(Path.Combine(sourceDir, "version.txt"));
         yield return remote;

@@ -85,23 +85,20 @@ public class AssetsActorsSdkTests : IDisposable
     }
 
     [Fact]
-    public void DownloadMovesThroughItsStatesAndCopiesTheFiles()
+    public void StartFetchesTheUpdateSourceIntoThePersistentFolder()
     {
-        TestData.StartMain();
-        string src = Path.Combine(Path.GetTempPath(), "soul-dl-" + Guid.NewGuid().ToString("N"));
-        string dst = src + "-out";
-        Directory.CreateDirectory(src);
-        File.WriteAllText(Path.Combine(src, "version.txt"), "2");
-        File.WriteAllText(Path.Combine(src, "files.txt"), "a.txt\n");
-        File.WriteAllText(Path.Combine(src, "a.txt"), "data");
+        TestData.Fresh(TestData.MainData);
+        string dst = Application.persistentDataPath;
+        File.Delete(Path.Combine(dst, "version.txt"));
+        new GameObject("Main").AddComponent<Main>();
         var ui = IFUI.UISingleton<UIDownLoad>.Instance;
         var seen = new List<UIDownLoad.ProgressState>();
-        Main.Instance.StartCoroutine(ui.DownLoad(src, dst));
+        EngineLoop.Tick();
+        Assert.Equal(LoadString.downtips, ui.Tips);
         Assert.True(TestData.TickUntil(() => { if (!seen.Contains(ui.State)) seen.Add(ui.State); return !ui.isLoading; }));
-        Assert.Equal(UIDownLoad.ProgressState.VersionChecking, seen[0]);
         Assert.Contains(UIDownLoad.ProgressState.Downloading, seen);
         Assert.Equal(UIDownLoad.ProgressState.ChangingScene, seen[seen.Count - 1]);
-        Assert.Equal("data", File.ReadAllText(Path.Combine(dst, "a.txt")));
+        Assert.Equal(File.ReadAllText(Path.Combine(TestData.MainData, "update", "loading.txt")), File.ReadAllText(Path.Combine(dst, "loading.txt")));
         Assert.Equal("2", File.ReadAllText(Path.Combine(dst, "version.txt")));
     }
 

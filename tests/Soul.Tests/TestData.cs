@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using SoulProtocol;
 using UnityEngine;
 
 /// <summary>Paths to the shipped and the test data, and the client's start as the player makes it.</summary>
@@ -23,6 +25,7 @@ static class TestData
     {
         EngineLoop.Reset();
         Version.version++;
+        SdkFunc.isLogined = false;
         EngineLoop.SetDataFolder(dataDir);
     }
 
@@ -48,6 +51,56 @@ static class TestData
         return s;
     }
 
+    /// <summary>A push the gate sends while entering: a function the server opened.</summary>
+    public static (int, object) Open(EFunction f) { return (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)f, state = 1 }); }
+
+    /// <summary>
+    /// Starts the client as the player does, against a loopback center server (answers the login)
+    /// and gate: the gate answers EnterGameReq with pushes, then the role (level 12, career 1, id
+    /// 10001) and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once
+    /// the role is in; the center server stops after its answer.
+    /// </summary>
+    public static NetworkStream EnterGame(params (int id, object msg)[] pushes)
+    {
+        TcpListener gate = Listen();
+        HttpListener center = new HttpListener();
+        int httpPort = Port(Listen(), true);
+        center.Prefixes.Add("http://127.0.0.1:" + httpPort + "/");
+        center.Start();
+        center.GetContextAsync().ContinueWith(t =>
+        {
+            byte[] answer = Encoding.UTF8.GetBytes("uid=10001&token=t10001&merge_id=1");
+            t.Result.Response.OutputStream.Write(answer, 0, answer.Length);
+            t.Result.Response.Close();
+            center.Close();
+        });
+        Fresh(MainData);
+        new GameObject("Main").AddComponent<Main>();
+        SConfig.GatePort = Port(gate);
+        SConfig.UrlCenterServer = "http://127.0.0.1:" + httpPort + "/center";
+        if (!TickUntil(() => gate.Pending())) throw new IOException("the client did not connect its gate");
+        NetworkStream s = gate.AcceptTcpClient().GetStream();
+        gate.Stop();
+        int id;
+        ReadFrame(s, out id);
+        if (id != SMsgDefine.REQ_EnterGame) throw new IOException("first request " + id + ", not EnterGameReq");
+        foreach ((int pushId, object msg) in pushes) WriteMsg(s, pushId, msg);
+        WriteMsg(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
+        var init = new InitEnterMsg();
+        init.actors.Add(new PActorInfo { id = 10001, actor_type = 1, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 1500, hpmax = 1800 } });
+        WriteMsg(s, SMsgDefine.MSG_InitEnter, init);
+        if (!TickUntil(() => LSingleton<MRole>.Instance.eRole != null && LSingleton<MRole>.Instance.eRole.BaseAttr.hp == 1500))
+            throw new IOException("the role did not arrive");
+        return s;
+    }
+
+    public static void WriteMsg(Stream s, int id, object msg)
+    {
+        MemoryStream ms = new MemoryStream();
+        new ProtoSerializer().Serialize(ms, msg);
+        WriteFrame(s, id, ms.ToArray());
+    }
+
     public static TcpListener Listen()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -55,7 +108,12 @@ static class TestData
         return l;
     }
 
-    public static int Port(TcpListener l) { return ((IPEndPoint)l.LocalEndpoint).Port; }
+    public static int Port(TcpListener l, bool stop = false)
+    {
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        if (stop) l.Stop();
+        return port;
+    }
 
     /// <summary>Reads one frame: 4-byte little-endian body length, 4-byte message id, body.</summary>
     public static byte[] ReadFrame(Stream s, out int id)
