@@ -36,6 +36,15 @@ public class CActivity : LSingleton<CActivity>
         LSingleton<MessageDispatcher>.Instance.Register(53001, PayAwardBoxMsg);
         LSingleton<MessageDispatcher>.Instance.Register(53002, PayRankInfoMsg);
         LSingleton<MessageDispatcher>.Instance.Register(53003, PayRankBoxMsg);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_DynAct_Login, OnDynActLogin);
+    }
+
+    /// <summary>The dynamic activities the server sends on entering: each kept in MDynamicAct with its JSON settings.</summary>
+    public void OnDynActLogin(byte[] bytes)
+    {
+        foreach (SoulProtocol.PDynActInfo act in ProtobufNet.Deserialize<SoulProtocol.PDynActLogin>(bytes).acts)
+            LSingleton<MDynamicAct>.Instance.Set(new EDynamicActInfo { type = (EDynamicActType)act.id, state = (EDynamicActState)act.act_stae,
+                jsonOfInfo = string.IsNullOrEmpty(act.info) ? null : LitJson.JsonMapper.ToObject(act.info) });
     }
     //活动界面初始化
     public void ReqActivity(EActivityPanelType type)

@@ -11,6 +11,7 @@ public static class SMsgDefine
     public const int MSG_InitEnter = 50101;
     public const int MSG_FuncOpen = 50102;
     public const int MSG_OpenFunction = 50103;
+    public const int MSG_DynAct_Login = 50104;
 
     // Sign-in
     public const int MSG_SIGNIN_REQ = 10700;
