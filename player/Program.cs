@@ -1,7 +1,8 @@
 // The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data),
 // creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
 // first frame and after the first second. Each line on standard input names a
-// GameObject path that UICamera clicks; after a few frames the UI tree (every active widget under
+// GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
+// on) that UICamera clicks; after a few frames the UI tree (every active widget under
 // the UI root: path, then text or sprite) is printed. End of input, or the client's
 // Application.Quit, ends the player.
 using System;
@@ -24,7 +25,7 @@ static class Program
         {
             line = line.Trim();
             if (line.Length == 0) continue;
-            GameObject go = GameObject.Find(line);
+            GameObject go = Find(line);
             if (go == null) Console.WriteLine("# no active " + line);
             else UICamera.Notify(go, "OnClick", null);
             RunFrames(30);
@@ -58,6 +59,32 @@ static class Program
         if (label != null) Console.WriteLine(path + " \"" + label.text + "\"");
         else if (sprite != null) Console.WriteLine(path + " [" + sprite.spriteName + "]");
         for (int i = 0; i < t.childCount; i++)
-            Print(t.GetChild(i), path + "/" + t.GetChild(i).name);
+            Print(t.GetChild(i), path + "/" + Segment(t, i));
+    }
+
+    // A child's path segment: its name, with [k] when it is the k-th (k > 0) active sibling of that name.
+    static string Segment(Transform parent, int index)
+    {
+        string name = parent.GetChild(index).name;
+        int k = 0;
+        for (int i = 0; i < index; i++)
+            if (parent.GetChild(i).name == name && parent.GetChild(i).gameObject.activeInHierarchy) k++;
+        return k == 0 ? name : name + "[" + k + "]";
+    }
+
+    // The active GameObject at a path as Print writes it, or null.
+    static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/');
+        GameObject root = GameObject.Find(parts[0]);
+        Transform t = root == null ? null : root.transform;
+        for (int p = 1; p < parts.Length && t != null; p++)
+        {
+            Transform next = null;
+            for (int i = 0; i < t.childCount && next == null; i++)
+                if (t.GetChild(i).gameObject.activeInHierarchy && Segment(t, i) == parts[p]) next = t.GetChild(i);
+            t = next;
+        }
+        return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
     }
 }
