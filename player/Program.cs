@@ -2,7 +2,8 @@
 // creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
 // first frame and after the first second. Each line on standard input names a
 // GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
-// on) that UICamera clicks; after a few frames the UI tree (every active widget under
+// on) that UICamera taps (press, release, click), or "drag <dx> <dy> <path>" to press, drag it and release;
+// after a few frames the UI tree (every active widget under
 // the UI root: path, then text or sprite) is printed. End of input, or the client's
 // Application.Quit, ends the player.
 using System;
@@ -25,9 +26,18 @@ static class Program
         {
             line = line.Trim();
             if (line.Length == 0) continue;
+            // "drag <dx> <dy> <path>" presses, drags by (dx, dy) and releases; a path alone is a tap: press, release, click.
+            string[] drag = line.StartsWith("drag ") ? line.Split(' ', 4) : null;
+            if (drag != null) line = drag[3];
             GameObject go = Find(line);
             if (go == null) Console.WriteLine("# no active " + line);
-            else UICamera.Notify(go, "OnClick", null);
+            else
+            {
+                UICamera.Notify(go, "OnPress", true);
+                if (drag != null) UICamera.Notify(go, "OnDrag", new Vector2(float.Parse(drag[1]), float.Parse(drag[2])));
+                UICamera.Notify(go, "OnPress", false);
+                if (drag == null) UICamera.Notify(go, "OnClick", null);
+            }
             RunFrames(30);
             PrintTree();
         }

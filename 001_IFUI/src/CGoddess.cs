@@ -1,7 +1,7 @@
 using IFUI;
 
-/// <summary>Goddess requests: ShowUI asks the server for the goddess info (empty body) when asked to; Gift / SureGift give gifts and
-/// keep the hearts they rolled; the answers fill MGoddess and UIGoddessGift.</summary>
+/// <summary>Goddess requests: ShowUI asks the server for the goddess info (empty body) when asked to and opens UIGoddess; Gift / SureGift
+/// give gifts and keep the hearts they rolled; the answers fill MGoddess and redraw UIGoddessGift / UIGoddess.</summary>
 public class CGoddess : LSingleton<CGoddess>
 {
     /// <summary>Friend points one heart gives.</summary>
@@ -17,6 +17,7 @@ public class CGoddess : LSingleton<CGoddess>
     /// <summary>Gives goddess id a gift (isGift) or a good-men card; type 1 pays diamonds.</summary>
     public void Gift(uint id, bool isGift, int type)
     {
+        mGoodMen = !isGift;
         LSingleton<CGateServer>.Instance.RequestT(new SoulProtocol.GoddessGiftReq { id = id, type = type }, isGift ? SMsgDefine.REQ_Goddess_Gift : SMsgDefine.REQ_Goddess_GoodMen);
     }
 
@@ -45,11 +46,16 @@ public class CGoddess : LSingleton<CGoddess>
     void OnInfo(byte[] body)
     {
         LSingleton<MGoddess>.Instance.Set(ProtobufNet.Deserialize<SoulProtocol.GoddessInfoRsp>(body));
+        if (mShowUI)
+            ShowUI(false);
     }
 
     void OnGift(byte[] body)
     {
         SoulProtocol.GoddessGiftRsp msg = ProtobufNet.Deserialize<SoulProtocol.GoddessGiftRsp>(body);
+        // The answer carries only the hearts: a good-men card given spends one of today's.
+        if (mGoodMen && LSingleton<MGoddess>.Instance.GoodMenCount > 0)
+            LSingleton<MGoddess>.Instance.GoodMenCount--;
         if (TipsSingleton<UIGoddessGift>.Instance.IsActive)
             TipsSingleton<UIGoddessGift>.Instance.Refresh(msg.heart_count);
     }
@@ -64,9 +70,18 @@ public class CGoddess : LSingleton<CGoddess>
         g.FriendValue = msg.friend_value;
         g.stage = msg.stage;
         m.GiftCount = msg.gift_count;
+        if (UISingleton<UIGoddess>.Instance.IsActive)
+            UISingleton<UIGoddess>.Instance.CreateUI();
     }
+
+    /// <summary>Opens the goddess window: request asks for the goddess info first and opens it on the answer.</summary>
     public void ShowUI(bool request)
     {
+        mShowUI = request;
         if (request) LSingleton<CGateServer>.Instance.Request(new byte[0], SMsgDefine.REQ_GODDESS_INFO);
+        else UISingleton<UIGoddess>.Instance.CreateUI();
     }
+
+    bool mShowUI;
+    bool mGoodMen;
 }

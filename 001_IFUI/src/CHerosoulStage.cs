@@ -1,6 +1,6 @@
 using SoulProtocol;
 
-/// <summary>Hero soul stage requests: fight the current stage or the next one; takes the stages' state from the server.</summary>
+/// <summary>Hero soul stage requests: fight the current stage or the next one; takes the stages' state from the server and redraws the stage tips.</summary>
 public class CHerosoulStage : LSingleton<CHerosoulStage>
 {
     public void Register()
@@ -11,6 +11,9 @@ public class CHerosoulStage : LSingleton<CHerosoulStage>
     void OnStageInfo(byte[] body)
     {
         LSingleton<MHerosoulStage>.Instance.Set(ProtobufNet.Deserialize<SoulStageInfoMsg>(body));
+        // A fight's answer: the stage tips redraw on the same stage.
+        if (IFUI.TipsSingleton<UIHerosoulStageTips1>.Instance.IsActive)
+            IFUI.TipsSingleton<UIHerosoulStageTips1>.Instance.CreateUI();
     }
 
     /// <summary>Fights the current stage with the souls set up.</summary>

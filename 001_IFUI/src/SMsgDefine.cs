@@ -126,4 +126,9 @@ public static class SMsgDefine
     public const int REQ_Fight_SpawnMonster = 13723;
     public const int REQ_Fight_PickItem = 13724;
     public const int REQ_SoulStage_FightNext = 13725;
+
+    // Partner, goddess, hero souls, hunt-devil cards, VIP badges: hunt-devil start, Venus love answers (CMakeHuntdevil, CDaily)
+    public const int REQ_Huntdevil_Init = 11520;
+    public const int MSG_VenusLove_Info = 51520;
+    public const int MSG_VenusLove = 51521;
 }

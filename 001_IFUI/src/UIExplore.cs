@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using IFUI;
+using UnityEngine;
 
-/// <summary>The explore (idle hunting) screen; SwitchToAdvanceOrNormal shows the page of the item it was opened for.</summary>
+/// <summary>The explore (idle hunting) screen; SwitchToAdvanceOrNormal shows the page of the item it was opened for. It hosts the
+/// hunt-devil cards (MMakeHuntdevil), side by side, redrawn by RefreshCards when the server sends them.</summary>
 public class UIExplore : UISingleton<UIExplore>
 {
     FUILabel mPage;
+    GameObject mCardRoot;
+    List<UIHuntdevil_card> mCards = new List<UIHuntdevil_card>();
 
     protected override void OnCreateUI()
     {
@@ -14,6 +19,35 @@ public class UIExplore : UISingleton<UIExplore>
         close.Name = "close";
         close.SetVector2Pos(560f, 320f);
         close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        RefreshCards();
+    }
+
+    protected override void OnDestoryUI()
+    {
+        foreach (UIHuntdevil_card card in mCards)
+            card.DespActor();
+        mCards.Clear();
+        mCardRoot = null;
+    }
+
+    /// <summary>Draws the hunt-devil cards anew (each card named card + its index).</summary>
+    public void RefreshCards()
+    {
+        if (Center == null)
+            return;
+        foreach (UIHuntdevil_card card in mCards)
+            card.DespActor();
+        mCards.Clear();
+        if (mCardRoot != null)
+            GameObject.DestroyImmediate(mCardRoot);
+        mCardRoot = FUITool.AddEmptyObject(Center, "cards");
+        foreach (uint index in LSingleton<MMakeHuntdevil>.Instance.mCards.Keys)
+        {
+            UIHuntdevil_card card = new UIHuntdevil_card(mCardRoot, mCards.Count);
+            card.goRoot.name = "card" + index;
+            card.Update(index);
+            mCards.Add(card);
+        }
     }
 
     /// <summary>Shows where item id is explored for (its Item table "access").</summary>

@@ -1,7 +1,8 @@
 using IFUI;
 using UnityEngine;
 
-/// <summary>The hero-soul screen: opens on a page and shows that page's title and the souls in the package. FONTS / mHerosoulFonts give the font of a soul's name by star.</summary>
+/// <summary>The hero-soul screen: opens on a page and shows that page's title, the souls in the package (each opens its tips) and the
+/// current soul stage (its tips, to fight it). FONTS / mHerosoulFonts give the font of a soul's name by star.</summary>
 public class UIHerosoulEx : UISingleton<UIHerosoulEx>
 {
     public enum Page
@@ -27,10 +28,22 @@ public class UIHerosoulEx : UISingleton<UIHerosoulEx>
     {
         new FUILabel(Center, LSingleton<MCsv>.Instance.Str("herosoul_page_" + mPage), 11101715, new FVector2(0, 260), UIWidget.Pivot.Center).GameObj.name = "title";
         int row = 0;
-        foreach (Soul soul in LSingleton<MHerosoul>.Instance.mSoulPackage.Values)
+        foreach (var pair in LSingleton<MHerosoul>.Instance.mSoulPackage)
         {
-            new FUILabel(Center, soul.name + " LV." + soul.level, FONTS[Mathf.Clamp(soul.star - 1, 0, FONTS.Length - 1)], new FVector2(0, 200 - 30 * row), UIWidget.Pivot.Center);
+            Soul soul = pair.Value;
+            FUIButton tips = new FUIButton(Center, 6027, soul.name + " LV." + soul.level, FONTS[Mathf.Clamp(soul.star - 1, 0, FONTS.Length - 1)]);
+            tips.Name = "soul" + pair.Key;
+            tips.SetVector2Pos(0, 200 - 60 * row);
+            tips.AddEvent(FEventType.OnClick, (o, a, b) => TipsSingleton<UIHerosoulTips>.Instance.ShowWithIndex((int)a), pair.Key);
             row++;
+        }
+        uint cur = LSingleton<MHerosoulStage>.Instance.mCurIndex;
+        if (LSingleton<MHerosoulStage>.Instance.mSoulStages.ContainsKey(cur))
+        {
+            FUIButton stage = new FUIButton(Center, 6027, string.Format(LSingleton<MCsv>.Instance.Str("soul_stage26"), cur), 11102315);
+            stage.Name = "stage";
+            stage.SetVector2Pos(0, -250);
+            stage.AddEvent(FEventType.OnClick, (o, a, b) => TipsSingleton<UIHerosoulStageTips1>.Instance.Show(cur));
         }
         FUIButton close = new FUIButton(Center, 3056, "");
         close.LocalPosition = new Vector3(560, 300);

@@ -86,6 +86,7 @@ public class UIMain : MainSingleton<UIMain>
             case EFunction.Equipment: UISingleton<UIEquipment>.Instance.CreateUI(); break;
             case EFunction.Partner: UISingleton<UIPartner>.Instance.Show(UIPartner.Page.PARTNER); break;
             case EFunction.HeroSoul: UISingleton<UIHerosoulEx>.Instance.Show(UIHerosoulEx.Page.PACKAGE); break;
+            case EFunction.Huntdevil: UISingleton<UIExplore>.Instance.CreateUI(); LSingleton<CMakeHuntdevil>.Instance.ReqInit(); break;
             case EFunction.Vip: UISingleton<UIVip>.Instance.Show(); break;
             case EFunction.Guild: UISingleton<UIGuildManage>.Instance.CreateUI(); break;
             case EFunction.System: UISingleton<UISystem>.Instance.CreateUI(); break;
