@@ -1,385 +1,311 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
 
-public class PartnerGoddessVipTests : IDisposable
+/// <summary>Partner, goddess, Venus love, hero souls, hunt-devil cards and VIP badges, reached from the main screen against a loopback gate.</summary>
+public class PartnerGoddessVipTests
 {
-    TcpListener listener;
-    NetworkStream server;
+    Stream s;
 
-    public PartnerGoddessVipTests()
+    // ---- the gate's side ----
+
+    /// <summary>Reads the client's frames up to the request with this id and returns its body.</summary>
+    byte[] Frame(int id)
     {
-        server = TestData.StartMainWithGate(out listener);
-        MRole role = LSingleton<MRole>.Instance;
-        role.eRole = role.eActor = new EActor(1);
+        int got;
+        byte[] body;
+        do body = TestData.ReadFrame(s, out got); while (got != id);
+        return body;
     }
 
-    public void Dispose()
+    T Req<T>(int id) { return ProtobufNet.Deserialize<T>(Frame(id)); }
+
+    /// <summary>Answers with a frame and runs frames until the condition holds.</summary>
+    void Answer(int id, object msg, System.Func<bool> until)
     {
-        LSingleton<CGateServer>.Instance.Close();
-        listener.Stop();
-        EngineLoop.Reset();
+        TestData.WriteMsg(s, id, msg);
+        Assert.True(TestData.TickUntil(until));
     }
 
-    static void Send<T>(int id, T msg)
+    static (int, object) SoulsPush()
     {
-        LSingleton<MessageDispatcher>.Instance.Enqueue(id, ProtobufNet.Serialize(msg));
+        SoulInfoMsg m = new SoulInfoMsg();
+        m.package.Add(new SoulInfoMsg.Soul { id = 10101, level = 3 });
+        m.package.Add(new SoulInfoMsg.Soul { id = 10201, level = 2 });
+        return (SMsgDefine.MSG_Soul_Info, m);
+    }
+
+    static SoulStageInfoMsg Stage(uint cur, int on)
+    {
+        SoulStageInfoMsg m = new SoulStageInfoMsg { curindex = cur };
+        m.stages.Add(new SoulStageInfoMsg.Stage { index = 1, id = 1 });
+        m.stages.Add(new SoulStageInfoMsg.Stage { index = 2, id = 2 });
+        for (uint i = 1; i <= on; i++)
+        {
+            m.on.Add(new SoulStageInfoMsg.On { pos = i, index = 1 + (i + 1) % 2 });
+            m.package.Add(new SoulStageInfoMsg.Soul { pos = i, hp = 500 });
+        }
+        return m;
+    }
+
+    // ---- the client's side ----
+
+    /// <summary>A tap as the player makes it: press, release, click.</summary>
+    static void Tap(GameObject go)
+    {
+        Assert.NotNull(go);
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnPress", false);
+        UICamera.Notify(go, "OnClick", null);
         EngineLoop.Tick();
     }
 
-    /// <summary>The body of the next request with this id (earlier frames of other ids are skipped).</summary>
-    byte[] Body(int id)
+    static void TapMain(string function) { Tap(GameObject.Find("UI Root/PanelBase/Main/UIMain/Center/" + function)); }
+
+    /// <summary>Taps the button whose label shows text (the last one drawn when several do).</summary>
+    static void Tap(FUIManage ui, string text)
     {
-        while (true)
-        {
-            byte[] head = ReadN(8);
-            byte[] body = ReadN(BitConverter.ToInt32(head, 0));
-            if (BitConverter.ToInt32(head, 4) == id) return body;
-        }
+        Tap(ui.GameObj.GetComponentsInChildren<UILabel>().Last(l => l.text == text).transform.parent.gameObject);
     }
 
-    T Request<T>(int id) { return ProtobufNet.Deserialize<T>(Body(id)); }
+    static string[] Texts(FUIManage ui) { return ui.GameObj.GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
 
-    /// <summary>True when a frame with this id arrives within a short wait.</summary>
-    bool Sent(int id)
-    {
-        server.ReadTimeout = 300;
-        try { Body(id); return true; }
-        catch (IOException) { return false; }
-        finally { server.ReadTimeout = 3000; }
-    }
-
-    byte[] ReadN(int n)
-    {
-        byte[] b = new byte[n];
-        for (int got = 0; got < n;) got += server.Read(b, got, n - got);
-        return b;
-    }
-
-    static string[] Texts(GameObject root)
-    {
-        return root.GetComponentsInChildren<UILabel>(true).Where(l => l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
-    }
-
-    static void Click(GameObject root, string text, string evt = "OnClick")
-    {
-        UILabel l = root.GetComponentsInChildren<UILabel>(true).First(x => x.text == text && x.gameObject.activeInHierarchy);
-        Notify(l.transform.parent.gameObject, evt);
-    }
-
-    static void Notify(GameObject go, string evt)
-    {
-        if (evt == "OnPress")
-        {
-            UICamera.Notify(go, "OnPress", true);
-            UICamera.Notify(go, "OnPress", false);
-        }
-        else UICamera.Notify(go, evt, null);
-    }
-
-    static GameObject Sprite(GameObject root, int id)
-    {
-        return root.GetComponentsInChildren<UISprite>(true).First(s => s.spriteName == id.ToString()).gameObject;
-    }
+    static string[] Errors() { return FUITool.GetLayer("Error").GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
 
     static string Str(string key) { return LSingleton<MCsv>.Instance.Str(key); }
 
-    static GameObject Hint { get { return ErrorSingleton<UIHintWindow>.Instance.GameObj; } }
+    static UIHintWindow Hint { get { return ErrorSingleton<UIHintWindow>.Instance; } }
 
-    static string[] Errors() { return Texts(FUITool.GetLayer("Error")); }
-
-    static void Souls(params int[] ids)
-    {
-        SoulInfoMsg msg = new SoulInfoMsg();
-        foreach (int id in ids) msg.package.Add(new SoulInfoMsg.Soul { id = id, level = 3 });
-        Send(SMsgDefine.MSG_Soul_Info, msg);
-    }
-
-    static void Stage(uint cur, params uint[] onIndexes)
-    {
-        SoulStageInfoMsg msg = new SoulStageInfoMsg { curindex = cur };
-        msg.stages.Add(new SoulStageInfoMsg.Stage { index = 1, id = 1 });
-        msg.stages.Add(new SoulStageInfoMsg.Stage { index = 2, id = 2 });
-        for (uint i = 0; i < onIndexes.Length; i++)
-        {
-            msg.on.Add(new SoulStageInfoMsg.On { pos = i + 1, index = onIndexes[i] });
-            msg.package.Add(new SoulStageInfoMsg.Soul { id = 10101, level = 3, pos = i + 1, hp = 500 });
-        }
-        Send(SMsgDefine.MSG_SoulStage_Info, msg);
-    }
-
-    static void Goddesses(int goodMen, params GoddessMsg[] gs)
-    {
-        GoddessInfoRsp msg = new GoddessInfoRsp { gift_count = 3, good_men_count = goodMen };
-        msg.goddesses.AddRange(gs);
-        Send(SMsgDefine.MSG_Goddess_Info, msg);
-    }
-
-    static void Partner()
-    {
-        PartnerInfoMsg msg = new PartnerInfoMsg { id = 1, actorid = 1, level = 2, exp = 100, combat = 1234, name = "p" };
-        msg.weapons.Add(new PartnerInfoMsg.Weapon { id = 10001, pos = 0, level = 1 });
-        msg.souls.Add(new PartnerInfoMsg.Soul { pos = 0, index = 1 });
-        msg.souls.Add(new PartnerInfoMsg.Soul { pos = 1 });
-        msg.souls.Add(new PartnerInfoMsg.Soul { pos = 2, islock = 1 });
-        msg.souls.Add(new PartnerInfoMsg.Soul { pos = 3, islock = 1 });
-        Send(SMsgDefine.MSG_Partner_Info, msg);
-    }
-
-    // ---- window jobs ----
+    // ---- jobs ----
 
     [Fact]
-    public void VipBadgeShowsBothTiersAndActivationAsksThenSends()
+    public void PartnerShowsShipWeaponsAndSoulsThenTrainsByGoldAndDiamonds()
     {
-        MVip vip = LSingleton<MVip>.Instance;
-        vip.mLv = 3;
-        vip.mBadgeLv = 1;
-        LSingleton<MRole>.Instance.eEconomy.diamond = 1000;
-        TipsSingleton<UIVipBadge>.Instance.realLv = 3;
-        TipsSingleton<UIVipBadge>.Instance.CreateUI();
-        GameObject w = TipsSingleton<UIVipBadge>.Instance.GameObj;
-        Assert.Contains("Bronze Badge", Texts(w));
-        Assert.Contains("Reach VIP 3", Texts(w));
+        PartnerInfoMsg p = new PartnerInfoMsg { level = 2, combat = 1450, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
+        p.weapons.Add(new PartnerInfoMsg.Weapon { id = 10001, level = 1 });
+        p.weapons.Add(new PartnerInfoMsg.Weapon { id = 10002, pos = 1, level = 1 });
+        p.souls.Add(new PartnerInfoMsg.Soul { pos = 0, index = 1 });
+        p.souls.Add(new PartnerInfoMsg.Soul { pos = 1, index = 2 });
+        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), SoulsPush(), (SMsgDefine.MSG_Partner_Info, p));
+        TestData.WriteMsg(s, SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = 5000, diamond = 300 });
+        TestData.WriteMsg(s, SMsgDefine.MSG_VipBadge_Info, new VipBadgeInfoMsg { viplv = 3 });
+        Assert.True(TestData.TickUntil(() => LSingleton<MVip>.Instance.mLv == 3));
 
-        Click(w, Str("vipbadge5"));
-        Assert.Contains(string.Format(Str("vipbadge6"), 300), Texts(Hint));
-        Click(Hint, Str("ok"));
-        Assert.Equal(2u, Request<VipBadgeActiveReq>(SMsgDefine.REQ_VipBadge_Active).lv);
-
-        Send(SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 });
-        Assert.Contains(Str("vipbadge4"), Texts(TipsSingleton<UIVipBadge>.Instance.GameObj));
-    }
-
-    [Fact]
-    public void VipBadgeOtherShowsTheTierItIsGiven()
-    {
-        TipsSingleton<UIVipBadgeOther>.Instance.Show(2);
-        Assert.Contains("Silver Badge", Texts(TipsSingleton<UIVipBadgeOther>.Instance.GameObj));
-        Assert.Contains(Str("vipbadge2"), Texts(TipsSingleton<UIVipBadgeOther>.Instance.GameObj));
-        TipsSingleton<UIVipBadgeOther>.Instance.DestoryUI();
-
-        TipsSingleton<UIVipBadgeOther>.Instance.Show(0);
-        Assert.Contains("Bronze Badge", Texts(TipsSingleton<UIVipBadgeOther>.Instance.GameObj));
-        Assert.Contains(Str("vipbadge1"), Texts(TipsSingleton<UIVipBadgeOther>.Instance.GameObj));
-    }
-
-    [Fact]
-    public void GoddessAttrTotalsTheActiveGoddesses()
-    {
-        Goddesses(1, new GoddessMsg { id = 1, friend_value = 40, stage = 1 }, new GoddessMsg { id = 2, friend_value = 10, stage = 0 });
-        TipsSingleton<UIGoddessAttr>.Instance.CreateUI();
-        string[] t = Texts(TipsSingleton<UIGoddessAttr>.Instance.GameObj);
-        Assert.Contains("30", t);
-        Assert.Contains(Str("gd_active_goddess") + " : [10102315]1[-]", t);
-    }
-
-    [Fact]
-    public void GoddessGiftShowsFriendshipSendsTheGiftAndKeepsTheHearts()
-    {
-        Goddesses(1, new GoddessMsg { id = 1, friend_value = 40, stage = 1 });
-        TipsSingleton<UIGoddessGift>.Instance.id = 1;
-        TipsSingleton<UIGoddessGift>.Instance.CreateUI();
-        GameObject w = TipsSingleton<UIGoddessGift>.Instance.GameObj;
-        Assert.Contains("40/100", Texts(w));
-
-        Click(w, Str("gd_gift_button"));
-        GoddessGiftReq req = Request<GoddessGiftReq>(SMsgDefine.REQ_Goddess_Gift);
-        Assert.Equal((1u, 0), (req.id, req.type));
-
-        Send(SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 2 });
-        Assert.Contains("40[11101010](+20)[-]/100", Texts(w));
-
-        Notify(Sprite(w, 3056).transform.parent.gameObject, "OnClick");
-        Assert.False(TipsSingleton<UIGoddessGift>.Instance.IsActive);
-        Assert.True(Sent(SMsgDefine.REQ_Goddess_SureGift));
-    }
-
-    [Fact]
-    public void VenusLoveHeartPlacedOnTheMarkSendsLove()
-    {
-        LitJson.JsonData json = LitJson.JsonMapper.ToObject("{\"content\":\"Meet at noon\"}");
-        LSingleton<MDynamicAct>.Instance.Set(new EDynamicActInfo { type = EDynamicActType.Venus_Love, state = EDynamicActState.Progress, jsonOfInfo = json });
-        UISingleton<UIVenusLove>.Instance.mRemainTime = 0;
-        UISingleton<UIVenusLove>.Instance.Show();
-        GameObject w = UISingleton<UIVenusLove>.Instance.GameObj;
-        Assert.Contains("Meet at noon", Texts(w));
-        Assert.Equal(UIVenusLove.Type.Running, UISingleton<UIVenusLove>.Instance.mType); // no round taken yet
-
-        GameObject heart = w.GetComponentsInChildren<BoxCollider>(true).Select(c => c.gameObject).First(g => g.GetComponent<UISprite>() != null && g.GetComponent<UISprite>().spriteName == "15003");
-        UICamera.Notify(heart, "OnDrag", new Vector2(0, 91)); // from -155 up onto the mark at -64
-        UICamera.Notify(heart, "OnPress", false);
-        Assert.True(UISingleton<UIVenusLove>.Instance.mFinished);
-        Assert.True(Sent(SMsgDefine.REQ_Venus_Love));
-    }
-
-    [Fact]
-    public void HerosoulTipsShowsAPackageSoulWithItsStageAndStats()
-    {
-        Souls(10101);
-        TipsSingleton<UIHerosoulTips>.Instance.ShowWithIndex(1);
-        string[] t = Texts(TipsSingleton<UIHerosoulTips>.Instance.GameObj);
-        Assert.Contains("[ffffff]1阶[-] Fire Soul [ffffff]LV.3[-]", t);
-        Assert.Contains("115", t); // patk 100 + 3 * 5
-        Assert.Contains("Skill 1101 level 1", t);
-    }
-
-    [Fact]
-    public void HerosoulMarketTipsShowsTheItemAndItsAmount()
-    {
-        TipsSingleton<UIHerosoulMarketTips>.Instance.mItemid = 10001;
-        TipsSingleton<UIHerosoulMarketTips>.Instance.CreateUI();
-        string[] t = Texts(TipsSingleton<UIHerosoulMarketTips>.Instance.GameObj);
-        Assert.Contains("Iron Ore", t);
-        Assert.Contains("10", t);
-        Assert.Contains("Dropped in instances", t);
-    }
-
-    [Fact]
-    public void HerosoulStageTipsShowsTheStageAndFightsWithFourSouls()
-    {
-        Souls(10101, 10201, 10301, 10101);
-        Stage(1, 1, 2, 3, 4);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.Show(1);
-        GameObject w = TipsSingleton<UIHerosoulStageTips1>.Instance.GameObj;
-        Assert.Contains("Fire Soul", Texts(w));
-        Assert.Contains("Ice Soul", Texts(w));
-
-        Click(w, Str("soul_stage13"));
-        Request<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
-
-        Click(w, Str("soul_stage30"));
-        Assert.True(TipsSingleton<UIHerosoulStageTips2>.Instance.IsActive);
-    }
-
-    [Fact]
-    public void HuntdevilCardShowsItsTeamAndOpensWhenLootIsLeft()
-    {
-        PHuntdevilOnCards cards = new PHuntdevilOnCards();
-        cards.cards.Add(new PHuntdevilCard { index = 1, state = (uint)HDT_CARD_STATE.CLOSE, creater = "Ann", csvID = 1 });
-        Send(SMsgDefine.MSG_Huntdevil_Cards, cards);
-        GameObject parent = FUITool.AddEmptyObject(FUITool.GetLayer("Tips"), "cards");
-        UIHuntdevil_card card = new UIHuntdevil_card(parent, 0);
-        card.Update(1);
-        Assert.Contains("Forest Hunters", Texts(parent));
-        Assert.Contains(Str("left_bracket") + Str("team_leader") + Str("right_bracket") + "Ann", Texts(parent));
-
-        Notify(card.goRoot, "OnClick");
-        Assert.Contains(Str("non_loot_count"), Errors());
-
-        Send(SMsgDefine.MSG_Huntdevil_Init, new PHuntdevilOnInit { haveCount = 2 });
-        Notify(card.goRoot, "OnClick");
-        Assert.Equal(1u, Request<PHuntdevilOpenCard>(SMsgDefine.REQ_Huntdevil_OpenCard).index);
-    }
-
-    [Fact]
-    public void PartnerAsksForItsInfoShowsTheShipAndOpensTraining()
-    {
-        Souls(10101);
-        UISingleton<UIPartner>.Instance.Show(UIPartner.Page.PARTNER);
-        Request<PartnerInfoReq>(SMsgDefine.REQ_Partner_Info);
-        Partner();
-        GameObject w = UISingleton<UIPartner>.Instance.GameObj;
+        TapMain("Partner");
+        UIPartner w = UISingleton<UIPartner>.Instance;
         Assert.Contains("Squire", Texts(w));
-        Assert.Contains("3", Texts(w)); // the soul's level on its slot
+        string[] sprites = w.GameObj.GetComponentsInChildren<UISprite>().Select(x => x.spriteName).ToArray();
+        Assert.Contains("10001", sprites);
+        Assert.Contains("10002", sprites);
+        Assert.Contains("3", Texts(w)); // the souls' levels on their slots
+        Assert.Contains("2", Texts(w));
 
-        Click(w, Str("PartnerWeapon9"));
-        Assert.True(TipsSingleton<UIPartnerAttrTips>.Instance.IsActive);
-
-        Click(w, Str("partner_table_3"));
-        Request<TrainInfoReq>(SMsgDefine.REQ_Train_Info);
-        Assert.Contains(Str("PartnerTrain4"), Texts(w));
-    }
-
-    // ---- rules the windows check ----
-
-    [Fact]
-    public void PartnerTrainingFetchNeedsExpAndGold()
-    {
-        Partner();
-        UISingleton<UIPartner>.Instance.Show(UIPartner.Page.TRAIN);
-        GameObject w = UISingleton<UIPartner>.Instance.GameObj;
-        EPartner p = LSingleton<MRole>.Instance.ePartner;
-        p.trainRemainTime = 8 * 3600;
-        p.startTime = LUtil.GetTime();
-        UISingleton<UIPartner>.Instance.TrainRefresh();
-        Click(w, Str("PartnerTrain8"), "OnPress"); // no exp yet: the button has no handler
-        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
-
-        p.trainRemainTime = 0; // the whole training has passed: 8000 exp for 8000 gold
-        UISingleton<UIPartner>.Instance.TrainRefresh();
-        LSingleton<MRole>.Instance.eEconomy.gold = 100;
-        Click(w, Str("PartnerTrain8"), "OnPress");
+        Tap(w, Str("partner_table_3"));
+        Req<TrainInfoReq>(SMsgDefine.REQ_Train_Info);
+        Answer(SMsgDefine.MSG_Train_Info, new TrainInfoMsg { remain = 0, token = 2 }, () => Texts(w).Contains("16:00:00/16:00:00"));
+        Tap(w, Str("PartnerTrain8")); // 16000 exp for 16000 gold
         Assert.Contains(Str("gold_not_enough"), Errors());
-        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
 
-        LSingleton<MRole>.Instance.eEconomy.gold = 10000;
-        Click(w, Str("PartnerTrain8"), "OnPress");
-        Click(Hint, Str("ok"));
-        Assert.Equal(0, Request<TrainExpReq>(SMsgDefine.REQ_Train_Exp).@double);
+        Tap(w, Str("PartnerTrain9"));
+        Tap(Hint, Str("sure_qr"));
+        Assert.Equal(1, Req<TrainExpReq>(SMsgDefine.REQ_Train_Exp).@double);
+        Answer(SMsgDefine.MSG_Train_Exp, new TrainExpMsg { remain = 50400, exp = 32000, train_count = 1 }, () => Texts(w).Any(t => t.StartsWith("02:00:0")));
+        Tap(w, Str("PartnerTrain8")); // two hours passed: 2000 exp for 2000 gold
+        Assert.Contains(string.Format(Str("PartnerTrain10"), 2000, Str("gold"), 2000), Texts(Hint));
+        Tap(Hint, Str("sure_qr"));
+        Assert.Equal(0, Req<TrainExpReq>(SMsgDefine.REQ_Train_Exp).@double);
     }
 
     [Fact]
-    public void StageFightNeedsSoulsAndAsksWhenTheTeamIsShort()
+    public void GoddessWindowGivesAGiftAndAGoodMenCardThenShowsTheAttributes()
     {
-        Souls(10101, 10201);
-        Stage(1);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.Show(1);
-        Click(TipsSingleton<UIHerosoulStageTips1>.Instance.GameObj, Str("soul_stage13"));
+        s = TestData.EnterGame(TestData.Open(EFunction.Goddess));
+        TapMain("Activity");
+        Tap(UISingleton<UIActivityIn>.Instance, "Goddess");
+        Frame(SMsgDefine.REQ_GODDESS_INFO);
+        GoddessInfoRsp info = new GoddessInfoRsp { gift_count = 3, good_men_count = 2 };
+        info.goddesses.Add(new GoddessMsg { id = 1, friend_value = 40, stage = 1 });
+        info.goddesses.Add(new GoddessMsg { id = 2, friend_value = 10 });
+        UIGoddess w = UISingleton<UIGoddess>.Instance;
+        Answer(SMsgDefine.MSG_Goddess_Info, info, () => w.IsActive);
+        Assert.Contains(string.Format(Str("goddess"), 1) + "  40/100", Texts(w));
+        Assert.Contains(string.Format(Str("goddess"), 2) + "  10/200", Texts(w));
+
+        Tap(w.GameObj.transform.Find("Center/gift1").gameObject);
+        UIGoddessGift gift = TipsSingleton<UIGoddessGift>.Instance;
+        Tap(gift, Str("gd_gift_button"));
+        GoddessGiftReq req = Req<GoddessGiftReq>(SMsgDefine.REQ_Goddess_Gift);
+        Assert.Equal((1u, 0), (req.id, req.type));
+        Answer(SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 2 }, () => Texts(gift).Contains("40[11101010](+20)[-]/100"));
+        Tap(gift, Str("gd_good_mem"));
+        Req<GoddessGiftReq>(SMsgDefine.REQ_Goddess_GoodMen);
+        Answer(SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 3 }, () => Texts(gift).Contains("40[11101010](+30)[-]/100"));
+        Assert.Contains(LSingleton<MCsv>.Instance.Str("gd_good_mem_tip", "1"), Texts(gift)); // one good-men card spent
+
+        Tap(gift, Str("sure_qr"));
+        Frame(SMsgDefine.REQ_Goddess_SureGift);
+        Answer(SMsgDefine.MSG_Goddess_SureGift, new GoddessSureGiftRsp { id = 1, friend_value = 70, stage = 1, gift_count = 2 },
+            () => Texts(w).Contains(string.Format(Str("goddess"), 1) + "  70/100"));
+        Tap(w, Str("gd_total_attr"));
+        Assert.Contains(Str("gd_active_goddess") + " : [10102315]1[-]", Texts(TipsSingleton<UIGoddessAttr>.Instance));
+    }
+
+    [Fact]
+    public void VenusLoveShowsTheEventTakesTheHeartAndWaitsForTheNextRound()
+    {
+        PDynActLogin acts = new PDynActLogin();
+        acts.acts.Add(new PDynActInfo { id = 111, act_stae = 1, info = "{\"content\": \"Meet at noon\"}" });
+        s = TestData.EnterGame(TestData.Open(EFunction.VenusLove), (SMsgDefine.MSG_DynAct_Login, acts));
+        TapMain("Activity");
+        Tap(UISingleton<UIActivityIn>.Instance, "Venus love");
+        Req<VenusLoveInfoReq>(SMsgDefine.REQ_VENUS_LOVE_INFO);
+        UIVenusLove w = UISingleton<UIVenusLove>.Instance;
+        Answer(SMsgDefine.MSG_VenusLove_Info, new VenusLoveInfoMsg(), () => w.IsActive);
+        Assert.Contains("Meet at noon", Texts(w));
+
+        GameObject heart = w.GameObj.GetComponentsInChildren<BoxCollider>().Select(c => c.gameObject).First(g => g.GetComponent<UISprite>()?.spriteName == "15003");
+        UICamera.Notify(heart, "OnPress", true);
+        UICamera.Notify(heart, "OnDrag", new Vector2(0, 91)); // from -155 up onto the mark
+        UICamera.Notify(heart, "OnPress", false);
+        Req<VenusLoveReq>(SMsgDefine.REQ_Venus_Love);
+        Answer(SMsgDefine.MSG_VenusLove, new VenusLoveMsg { first = 1, second = 1, third = 1, remain = 7200 }, () => Texts(w).Contains(Str("VenusText5")));
+        Assert.Equal(UIVenusLove.Type.Waiting, w.mType);
+    }
+
+    [Fact]
+    public void HeroSoulTipsFromThePackageAndTheStageFoughtAndRedrawn()
+    {
+        s = TestData.EnterGame(SoulsPush(), (SMsgDefine.MSG_SoulStage_Info, Stage(1, 2)));
+        TapMain("HeroSoul");
+        UIHerosoulEx w = UISingleton<UIHerosoulEx>.Instance;
+        Tap(w, "Fire Soul LV.3");
+        string[] tips = Texts(TipsSingleton<UIHerosoulTips>.Instance);
+        Assert.Contains("[ffffff]1阶[-] Fire Soul [ffffff]LV.3[-]", tips);
+        Assert.Contains("115", tips); // patk 100 + 3 * 5
+
+        Tap(w.GameObj.transform.Find("Center/stage").gameObject);
+        UIHerosoulStageTips1 stage = TipsSingleton<UIHerosoulStageTips1>.Instance;
+        Assert.Contains("Ice Soul", Texts(stage));
+        Tap(stage, Str("soul_stage13")); // two souls set up: asked first
+        Tap(Hint, Str("sure_qr"));
+        Req<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
+        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(2, 2), () => LSingleton<MHerosoulStage>.Instance.mCurIndex == 2);
+        Tap(stage, Str("soul_stage13")); // stage 1 is passed now: no fight
+        Assert.False(Hint.IsActive);
+    }
+
+    [Fact]
+    public void HuntdevilCardsAreAskedForDrawnAndOneOpenedAndRedrawn()
+    {
+        s = TestData.EnterGame();
+        TapMain("Huntdevil");
+        Req<PHuntdevilInit>(SMsgDefine.REQ_Huntdevil_Init);
+        PHuntdevilOnCards cards = new PHuntdevilOnCards();
+        cards.cards.Add(new PHuntdevilCard { index = 1, creater = "" });
+        cards.cards.Add(new PHuntdevilCard { index = 2, state = 1, creater = "Bob", csvID = 2 });
+        TestData.WriteMsg(s, SMsgDefine.MSG_Huntdevil_Init, new PHuntdevilOnInit { haveCount = 2 });
+        UIExplore w = UISingleton<UIExplore>.Instance;
+        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Lake Wardens"));
+        Assert.Contains(Str("hdt_tip1"), Texts(w));
+
+        Tap(w.GameObj.transform.Find("Center/cards/card1").gameObject);
+        Assert.Equal(1u, Req<PHuntdevilOpenCard>(SMsgDefine.REQ_Huntdevil_OpenCard).index);
+        cards.cards[0] = new PHuntdevilCard { index = 1, state = 1, creater = "Ann", csvID = 1 };
+        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Forest Hunters"));
+        Assert.Contains(Str("left_bracket") + Str("team_leader") + Str("right_bracket") + "Ann", Texts(w));
+    }
+
+    [Fact]
+    public void VipBadgeIsActivatedAndAnotherPlayersBadgeShown()
+    {
+        VipBadgeInfoMsg badges = new VipBadgeInfoMsg { activelv = 1, viplv = 2 };
+        badges.badge.Add(new VipBadgeInfoMsg.VipBadge { lv = 1, active = 1 });
+        s = TestData.EnterGame((SMsgDefine.MSG_VipBadge_Info, badges), (SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 300 }));
+        // The role again, as the server sends it with the VIP levels.
+        Answer(SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, viplevel = 2, vipbadge_lv = 1, vipreallevel = 3, avatar = new PAvatar(), curPos = new PVector2() },
+            () => TipsSingleton<UIVipBadge>.Instance.realLv == 3);
+        TapMain("Vip");
+        UIVip vip = UISingleton<UIVip>.Instance;
+        Tap(vip, Str("vip_badge"));
+        UIVipBadge w = TipsSingleton<UIVipBadge>.Instance;
+        Assert.Contains("Reach VIP 3", Texts(w));
+        Tap(w, Str("vipbadge5"));
+        Assert.Contains(string.Format(Str("vipbadge6"), 300), Texts(Hint));
+        Tap(Hint, Str("sure_qr"));
+        Assert.Equal(2u, Req<VipBadgeActiveReq>(SMsgDefine.REQ_VipBadge_Active).lv);
+        Answer(SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 }, () => Texts(w).Contains(Str("vipbadge4")));
+
+        Tap(vip, "Bronze Badge");
+        Assert.Contains(Str("vipbadge2"), Texts(TipsSingleton<UIVipBadgeOther>.Instance));
+    }
+
+    // ---- rules the jobs rest on ----
+
+    [Fact]
+    public void StageFightNeedsSoulsAndFightsAtOnceWithFour()
+    {
+        s = TestData.EnterGame(SoulsPush(), (SMsgDefine.MSG_SoulStage_Info, Stage(1, 0)));
+        TapMain("HeroSoul");
+        Tap(UISingleton<UIHerosoulEx>.Instance.GameObj.transform.Find("Center/stage").gameObject);
+        UIHerosoulStageTips1 stage = TipsSingleton<UIHerosoulStageTips1>.Instance;
+        Tap(stage, Str("soul_stage13"));
         Assert.Contains(Str("soul_stage15"), Errors());
-        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.DestoryUI();
+        Assert.False(Hint.IsActive);
 
-        Stage(1, 1, 2);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.Show(1);
-        Click(TipsSingleton<UIHerosoulStageTips1>.Instance.GameObj, Str("soul_stage13"));
-        Click(Hint, Str("ok"));
-        Request<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.DestoryUI();
-
-        Stage(2, 1, 2);
-        TipsSingleton<UIHerosoulStageTips1>.Instance.Show(1); // stage 1 is passed: no fight
-        Click(TipsSingleton<UIHerosoulStageTips1>.Instance.GameObj, Str("soul_stage13"));
-        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
+        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(1, 4), () => Texts(stage).Count(t => t == "Fire Soul") == 3);
+        Tap(stage, Str("soul_stage13"));
+        Assert.False(Hint.IsActive);
+        Req<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
     }
 
     [Fact]
-    public void DiamondGiftAndBadgeNeedTheirPrice()
+    public void TrainingByDiamondsNeedsVipThreeAndClosedCardsNeedALootChance()
     {
-        Goddesses(1, new GoddessMsg { id = 1, friend_value = 40, stage = 1 });
-        LSingleton<MRole>.Instance.eEconomy.diamond = 5;
-        TipsSingleton<UIGoddessGift>.Instance.id = 1;
-        TipsSingleton<UIGoddessGift>.Instance.CreateUI();
-        Click(TipsSingleton<UIGoddessGift>.Instance.GameObj, Str("gd_gift_button_diamond"));
-        Click(Hint, Str("ok"));
-        Assert.Contains(Str("diamond_not_enough"), Errors());
-        Assert.False(Sent(SMsgDefine.REQ_Goddess_Gift));
+        PartnerInfoMsg p = new PartnerInfoMsg { level = 1, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
+        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), (SMsgDefine.MSG_Partner_Info, p));
+        TapMain("Partner");
+        UIPartner w = UISingleton<UIPartner>.Instance;
+        Tap(w, Str("partner_table_3"));
+        Req<TrainInfoReq>(SMsgDefine.REQ_Train_Info);
+        Answer(SMsgDefine.MSG_Train_Info, new TrainInfoMsg(), () => Texts(w).Contains("08:00:00/08:00:00"));
+        Tap(w, Str("PartnerTrain9"));
+        Assert.Contains(Str("vip_not_enough"), Errors());
+        Assert.False(Hint.IsActive);
 
-        LSingleton<MRole>.Instance.eEconomy.diamond = 100;
-        Click(TipsSingleton<UIGoddessGift>.Instance.GameObj, Str("gd_gift_button_diamond"));
-        Click(Hint, Str("ok"));
-        GoddessGiftReq req = Request<GoddessGiftReq>(SMsgDefine.REQ_Goddess_Gift);
-        Assert.Equal((1u, 1), (req.id, req.type));
-
-        // A badge above the VIP level sends the player to the VIP screen instead.
-        LSingleton<MVip>.Instance.mBadgeLv = 1;
-        TipsSingleton<UIVipBadge>.Instance.realLv = 1;
-        TipsSingleton<UIVipBadge>.Instance.CreateUI();
-        Click(TipsSingleton<UIVipBadge>.Instance.GameObj, Str("VIPTaste24"));
-        Assert.True(UISingleton<UIVip>.Instance.IsActive);
+        TapMain("Huntdevil");
+        Req<PHuntdevilInit>(SMsgDefine.REQ_Huntdevil_Init);
+        PHuntdevilOnCards cards = new PHuntdevilOnCards();
+        cards.cards.Add(new PHuntdevilCard { index = 1, creater = "" });
+        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(UISingleton<UIExplore>.Instance).Contains(Str("hdt_tip1")));
+        Tap(UISingleton<UIExplore>.Instance.GameObj.transform.Find("Center/cards/card1").gameObject);
+        Assert.Contains(Str("non_loot_count"), Errors());
     }
 
     [Fact]
-    public void GoddessAttrClosesWithNoActiveGoddess()
+    public void DiamondGiftNeedsDiamondsAndBadgeAboveTheVipLevelLeadsToTheVipScreen()
     {
-        Goddesses(1, new GoddessMsg { id = 1, friend_value = 10, stage = 0 });
-        TipsSingleton<UIGoddessAttr>.Instance.CreateUI();
+        s = TestData.EnterGame(TestData.Open(EFunction.Goddess));
+        Answer(SMsgDefine.MSG_VipBadge_Info, new VipBadgeInfoMsg { activelv = 1 }, () => LSingleton<MVip>.Instance.mBadgeLv == 1);
+        TapMain("Activity");
+        Tap(UISingleton<UIActivityIn>.Instance, "Goddess");
+        Frame(SMsgDefine.REQ_GODDESS_INFO);
+        GoddessInfoRsp info = new GoddessInfoRsp();
+        info.goddesses.Add(new GoddessMsg { id = 1, friend_value = 10 });
+        Answer(SMsgDefine.MSG_Goddess_Info, info, () => UISingleton<UIGoddess>.Instance.IsActive);
+        Tap(UISingleton<UIGoddess>.Instance, Str("gd_total_attr")); // no active goddess: nothing to total
         Assert.False(TipsSingleton<UIGoddessAttr>.Instance.IsActive);
+        Tap(UISingleton<UIGoddess>.Instance.GameObj.transform.Find("Center/gift1").gameObject);
+        Tap(TipsSingleton<UIGoddessGift>.Instance, Str("gd_gift_button_diamond"));
+        Tap(Hint, Str("sure_qr"));
+        Assert.Contains(Str("diamond_not_enough"), Errors());
+
+        TapMain("Vip"); // the role's real VIP level (0) is below the next badge's
+        Tap(UISingleton<UIVip>.Instance, Str("vip_badge"));
+        Tap(TipsSingleton<UIVipBadge>.Instance, Str("VIPTaste24"));
+        Assert.True(UISingleton<UIVip>.Instance.IsActive);
+        Assert.Contains("VIP 0", Texts(UISingleton<UIVip>.Instance));
     }
 }
