@@ -2,7 +2,7 @@
 // creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
 // first frame and after the first second. Each line on standard input names a
 // GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
-// on) that UICamera clicks; after a few frames the UI tree (every active widget under
+// on) that UICamera taps (press, release, click); after a few frames the UI tree (every active widget under
 // the UI root: path, then text or sprite) is printed. End of input, or the client's
 // Application.Quit, ends the player.
 using System;
@@ -27,7 +27,13 @@ static class Program
             if (line.Length == 0) continue;
             GameObject go = Find(line);
             if (go == null) Console.WriteLine("# no active " + line);
-            else UICamera.Notify(go, "OnClick", null);
+            else
+            {
+                // A tap, as NGUI delivers it: press, release, then click.
+                UICamera.Notify(go, "OnPress", true);
+                UICamera.Notify(go, "OnPress", false);
+                UICamera.Notify(go, "OnClick", null);
+            }
             RunFrames(30);
             PrintTree();
         }

@@ -3,7 +3,9 @@ using SoulProtocol;
 
 /// <summary>
 /// Guild requests (guild and member operations, rename) and the replies that fill MGuild and
-/// redraw the guild window when it is up.
+/// redraw the guild window when it is up. The ranking page, quit, notice, agree and refuse go under
+/// their own ids (their answers differ); the other operations share REQ_Guild_Op / REQ_Guild_MemOp.
+/// A role record without a guild (the answer to quit) closes the guild window.
 /// </summary>
 public class CGuild : LSingleton<CGuild>
 {
@@ -22,7 +24,10 @@ public class CGuild : LSingleton<CGuild>
         req.type = (int)type;
         req.param = param;
         req.@params = text;
-        LSingleton<CGateServer>.Instance.RequestT<Guild_Operator_req>(req, SMsgDefine.REQ_Guild_Op);
+        int id = type == OP_GUILD_TYPE.OP_GUILD_TYPE_PAGE ? SMsgDefine.REQ_Guild_Page
+            : type == OP_GUILD_TYPE.OP_GUILD_TYPE_QUIT ? SMsgDefine.REQ_Guild_Quit
+            : type == OP_GUILD_TYPE.OP_GUILD_TYPE_NOTICE ? SMsgDefine.REQ_Guild_Notice : SMsgDefine.REQ_Guild_Op;
+        LSingleton<CGateServer>.Instance.RequestT<Guild_Operator_req>(req, id);
     }
 
     public void SendMemOp(OP_GUILD_MEM_TYPE type, int memId)
@@ -30,7 +35,9 @@ public class CGuild : LSingleton<CGuild>
         Guild_Mem_Operator_req req = new Guild_Mem_Operator_req();
         req.type = (int)type;
         req.mem_id = memId;
-        LSingleton<CGateServer>.Instance.RequestT<Guild_Mem_Operator_req>(req, SMsgDefine.REQ_Guild_MemOp);
+        int id = type == OP_GUILD_MEM_TYPE.OP_GUILD_MEM_TYPE_AGREE_JOIN ? SMsgDefine.REQ_Guild_Agree
+            : type == OP_GUILD_MEM_TYPE.OP_GUILD_MEM_TYPE_NOT_AGREE_JOIN ? SMsgDefine.REQ_Guild_Refuse : SMsgDefine.REQ_Guild_MemOp;
+        LSingleton<CGateServer>.Instance.RequestT<Guild_Mem_Operator_req>(req, id);
     }
 
     public void SendReName(string name)
@@ -56,12 +63,17 @@ public class CGuild : LSingleton<CGuild>
     void OnRoleData(byte[] msg)
     {
         LSingleton<MGuild>.Instance.SetRoleData(ProtobufNet.Deserialize<Guild_Role_rsp>(msg));
+        if (LSingleton<MGuild>.Instance.GetRoleData().guild_id <= 0)
+            IFUI.UISingleton<UIGuildManage>.Instance.DestoryUI();
         IFUI.UISingleton<UIGuildManage>.Instance.RefreshBaseInfo();
     }
 
     void OnPageData(byte[] msg)
     {
-        LSingleton<MGuild>.Instance.SetPageData(ProtobufNet.Deserialize<Guild_Page_Data_rsp>(msg));
+        Guild_Page_Data_rsp rsp = ProtobufNet.Deserialize<Guild_Page_Data_rsp>(msg);
+        LSingleton<MGuild>.Instance.SetPageData(rsp);
+        if (rsp.cur_page == 0)
+            IFUI.UISingleton<UIGuildManage>.Instance.ClearShowGuild();
         IFUI.UISingleton<UIGuildManage>.Instance.RefreshSelectPage(GUILD_MAMAGE_PAGE.MANAGE_PAGE_WORLD_GUILD);
     }
 }

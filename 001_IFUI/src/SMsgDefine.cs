@@ -126,4 +126,21 @@ public static class SMsgDefine
     public const int REQ_Fight_SpawnMonster = 13723;
     public const int REQ_Fight_PickItem = 13724;
     public const int REQ_SoulStage_FightNext = 13725;
+
+    // Guild operations with their own answers, stage entering and the stage's answers (CGuild, CScene, CFight)
+    public const int REQ_Guild_Page = 13730;
+    public const int REQ_Guild_Quit = 13731;
+    public const int REQ_Guild_Notice = 13732;
+    public const int REQ_Guild_Agree = 13733;
+    public const int REQ_Guild_Refuse = 13734;
+    public const int REQ_Scene_EnterStage = 13740;
+    public const int REQ_Fight_UseSkill = 13741;
+    public const int MSG_Scene_Transfer = 53740;
+    public const int MSG_Stage_Info = 53741;
+    public const int MSG_Fight_Road = 53742;
+    public const int MSG_Fight_Hurt = 53743;
+    public const int MSG_Fight_RoundOver = 53744;
+    public const int MSG_Fight_Drop = 53745;
+    public const int MSG_Fight_Pick = 53746;
+    public const int MSG_Fight_Result = 53747;
 }

@@ -141,12 +141,11 @@ namespace IFUI
             }
         }
 
-        /// <summary>Destroys everything under GameObj and scrolls back to the start.</summary>
+        /// <summary>Destroys the registered rows (other children, such as a highlight, stay) and scrolls back to the start.</summary>
         public void Clear()
         {
-            Transform t = gameObj.transform;
-            for (int i = t.childCount - 1; i >= 0; i--)
-                GameObject.DestroyImmediate(t.GetChild(i).gameObject);
+            foreach (GameObject go in mObjects)
+                if (go != null) GameObject.DestroyImmediate(go);
             mObjects.Clear();
             Vector3 p = gameObj.transform.localPosition;
             mDrag.MoveRelative(mBasePos + PivotOffset(pivot, ContentSize) - p);
