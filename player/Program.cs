@@ -3,7 +3,8 @@
 // first frame and after the first second. Each line on standard input names a
 // GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
 // on) that UICamera taps (press, release, click); after a few frames the UI tree (every active widget under
-// the UI root: path, then text or sprite) is printed. End of input, or the client's
+// the UI root: path, then text or sprite) is printed. A line "> text" types text into the
+// input fields a tap selected. End of input, or the client's
 // Application.Quit, ends the player.
 using System;
 using System.IO;
@@ -25,8 +26,9 @@ static class Program
         {
             line = line.Trim();
             if (line.Length == 0) continue;
-            GameObject go = Find(line);
-            if (go == null) Console.WriteLine("# no active " + line);
+            GameObject go = line.StartsWith("> ") ? null : Find(line);
+            if (line.StartsWith("> ")) Type(line.Substring(2));
+            else if (go == null) Console.WriteLine("# no active " + line);
             else
             {
                 // A tap, as NGUI delivers it: press, release, then click.
@@ -38,6 +40,15 @@ static class Program
             PrintTree();
         }
         if (Application.isQuitting) Console.WriteLine("# quit");
+    }
+
+    // The keyboard: "> text" becomes the text of the input fields a tap selected.
+    static void Type(string text)
+    {
+        GameObject root = GameObject.Find("UI Root");
+        if (root == null) return;
+        foreach (UIInput input in root.GetComponentsInChildren<UIInput>())
+            if (input.selected) input.text = text;
     }
 
     // Frames at the engine's pace (1/30 s each), so network answers arrive as they would in the game.

@@ -8,12 +8,12 @@ public class UIRelogin : ErrorSingleton<UIRelogin>
 {
     const int FontId = 11102315, ButtonId = 6027;
 
-    /// <summary>Leaves the game to sign in again (change role): closes the gate connection when closeGate, then signs in through the SDK.</summary>
+    /// <summary>Leaves the game to sign in again (change role): closes the gate connection when closeGate, then switches the account through the SDK (log out, log in), whose login enters again.</summary>
     public void ReLogin(bool closeGate)
     {
         if (closeGate)
             LSingleton<CGateServer>.Instance.Close();
-        SdkFunc.Instance.Login();
+        SdkFunc.Instance.SwtichAccount();
     }
 
     public void OnReLoginFunc()
