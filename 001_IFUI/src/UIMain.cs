@@ -89,7 +89,7 @@ public class UIMain : MainSingleton<UIMain>
             case EFunction.Vip: UISingleton<UIVip>.Instance.Show(); break;
             case EFunction.Guild: UISingleton<UIGuildManage>.Instance.CreateUI(); break;
             case EFunction.System: UISingleton<UISystem>.Instance.CreateUI(); break;
-            case EFunction.WarFame: LSingleton<CWarFame>.Instance.WarFameCourseReq(0); break;
+            case EFunction.WarFame: TipsSingleton<UIWarFameCsvReward>.Instance.CreateUI(); TipsSingleton<UIWarFameCourse>.Instance.Show(0); break;
             case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Recharge, this, null); break;
         }
     }
