@@ -1,9 +1,26 @@
 using System.Collections.Generic;
 using SoulProtocol;
 
-/// <summary>Fight requests: start a zone's monsters, pick up dropped items.</summary>
+/// <summary>
+/// Fight requests: start a zone's monsters, pick up dropped items, use a skill. The answers: the zone
+/// the role reached (FightRoadMsg) closes its doors and starts its monsters; spawned monsters and
+/// their hurts redraw the boss bar; a round over opens the zone's doors; drops and pick-ups keep the
+/// items on the ground; the result (gold, items) shows the finish reward.
+/// </summary>
 public class CFight : LSingleton<CFight>
 {
+    public void Register()
+    {
+        MessageDispatcher d = LSingleton<MessageDispatcher>.Instance;
+        d.Register(SMsgDefine.MSG_Fight_Road, OnRoad);
+        d.Register(SMsgDefine.MSG_Fight_Spawn, OnSpawn);
+        d.Register(SMsgDefine.MSG_Fight_Hurt, OnHurt);
+        d.Register(SMsgDefine.MSG_Fight_RoundOver, OnRoundOver);
+        d.Register(SMsgDefine.MSG_Fight_Drop, OnDrop);
+        d.Register(SMsgDefine.MSG_Fight_Pick, OnPick);
+        d.Register(SMsgDefine.MSG_Fight_Result, OnResult);
+    }
+
     /// <summary>spawnType 1 asks for the next wave, 0 for the zone's first.</summary>
     public void ReqSpawnMonster(bool nextWave)
     {
@@ -17,5 +34,72 @@ public class CFight : LSingleton<CFight>
         PickItemReq req = new PickItemReq();
         req.ids.AddRange(ids);
         LSingleton<CGateServer>.Instance.RequestT<PickItemReq>(req, SMsgDefine.REQ_Fight_PickItem);
+    }
+
+    /// <summary>The fighting actor uses its first normal attack.</summary>
+    public void ReqUseSkill()
+    {
+        EActor a = LSingleton<MBattle>.Instance.eActor;
+        if (a == null) return;
+        UseSkillReq req = new UseSkillReq();
+        req.id = a.id;
+        req.skill_id = a.eSkill.normal != null && a.eSkill.normal.Length > 0 ? a.eSkill.normal[0] : 0;
+        LSingleton<CGateServer>.Instance.RequestT<UseSkillReq>(req, SMsgDefine.REQ_Fight_UseSkill);
+    }
+
+    void OnRoad(byte[] body)
+    {
+        if (LSingleton<MScene>.Instance.GetIdleFight)
+            LSingleton<UIBattleDoorCtrl>.Instance.EnterCloseDoorTigger((uint)ProtobufNet.Deserialize<FightRoadMsg>(body).roadLineId);
+    }
+
+    void OnSpawn(byte[] body)
+    {
+        foreach (PActorInfo info in ProtobufNet.Deserialize<InitEnterMsg>(body).actors)
+        {
+            LSingleton<MBattle>.Instance.monsters[info.id] = info;
+            LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(info.actor_id, (float)info.attr.hp / info.attr.hpmax);
+        }
+    }
+
+    void OnHurt(byte[] body)
+    {
+        foreach (PHurtInfo hurt in ProtobufNet.Deserialize<HurtInfosMsg>(body).hurt_infos)
+        {
+            PActorInfo info;
+            if (!LSingleton<MBattle>.Instance.monsters.TryGetValue(hurt.id, out info)) continue;
+            info.attr.hp = (int)hurt.hp;
+            LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(info.actor_id, (float)hurt.hp / info.attr.hpmax);
+            if (hurt.hp == 0) LSingleton<MBattle>.Instance.monsters.Remove(hurt.id);
+        }
+    }
+
+    void OnRoundOver(byte[] body)
+    {
+        LSingleton<UIBattleDoorCtrl>.Instance.FinishedOpenDoorTigger();
+    }
+
+    void OnDrop(byte[] body)
+    {
+        foreach (PItem item in ProtobufNet.Deserialize<DropItemMsg>(body).items)
+            LSingleton<MBattle>.Instance.itemInfos[item.id] = item.num;
+    }
+
+    void OnPick(byte[] body)
+    {
+        foreach (PItem item in ProtobufNet.Deserialize<PickItemMsg>(body).items)
+            LSingleton<MBattle>.Instance.itemInfos.Remove(item.id);
+    }
+
+    void OnResult(byte[] body)
+    {
+        ResultMsg msg = ProtobufNet.Deserialize<ResultMsg>(body);
+        MBattle battle = LSingleton<MBattle>.Instance;
+        battle.FinishGold = (uint)msg.gold;
+        battle.wards = new Dictionary<uint, int>();
+        foreach (ResultMsg.Item item in msg.items) battle.wards[item.id] = (int)item.num;
+        battle.vipWards = new Dictionary<uint, int>();
+        foreach (ResultMsg.Item item in msg.vipitems) battle.vipWards[item.id] = (int)item.num;
+        IFUI.UISingleton<UIBattleFinishReward>.Instance.CreateUI();
     }
 }

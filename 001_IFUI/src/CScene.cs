@@ -8,6 +8,11 @@ using SoulProtocol;
 /// connects the gate and sends EnterGameReq; the answer EnterGameMsg fills MRole (and VIP, energy,
 /// scene), closes the spinner, tells the SDK, opens the main screen and its prompts (role-back or
 /// notice, then sign-in when the server flagged it); InitEnterMsg gives the actors' stats.
+/// Stages: StageInfoMsg gives the stages' play counts and the current stage; entering one
+/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg: a battle scene
+/// (Scene table type) hides the main screen, brings up the battle screen with the fighting role and
+/// sets up the stage's doors; a town scene takes them away again. The role's moves go to the server
+/// (MoveReq).
 /// </summary>
 public class CScene : LSingleton<CScene>
 {
@@ -17,6 +22,8 @@ public class CScene : LSingleton<CScene>
     {
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_EnterGame, OnEnterGame);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_InitEnter, OnInitEnter);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Stage_Info, OnStageInfo);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Scene_Transfer, OnTransferScene);
     }
 
     public void EnterGame()
@@ -67,6 +74,7 @@ public class CScene : LSingleton<CScene>
         a.level = msg.level;
         a.exp = msg.exp;
         a.BaseAttr.speed = msg.speed;
+        if (!fight) a.ctrl.movesSentAs = msg.objId;
         LSingleton<CActor>.Instance.UpdateAvatar(a, msg.avatar);
         return a;
     }
@@ -87,6 +95,60 @@ public class CScene : LSingleton<CScene>
         EnterSceneReq req = new EnterSceneReq();
         req.scene_id = sceneId;
         LSingleton<CGateServer>.Instance.RequestT<EnterSceneReq>(req, SMsgDefine.REQ_Scene_Transfer);
+    }
+
+    public void ReqEnterStage(uint stageId)
+    {
+        LSingleton<MBattleChoose>.Instance.CurrentStageId = stageId;
+        EnterStageReq req = new EnterStageReq();
+        req.stageId = stageId;
+        LSingleton<CGateServer>.Instance.RequestT<EnterStageReq>(req, SMsgDefine.REQ_Scene_EnterStage);
+    }
+
+    public void ReqMove(uint id, UnityEngine.Vector3 from, UnityEngine.Vector3 to)
+    {
+        MoveReq req = new MoveReq();
+        req.id = id;
+        req.startPos = new PVector2 { x = from.x, y = from.z };
+        req.endPos = new PVector2 { x = to.x, y = to.z };
+        LSingleton<CGateServer>.Instance.RequestT<MoveReq>(req, SMsgDefine.REQ_Scene_Move);
+    }
+
+    void OnStageInfo(byte[] body)
+    {
+        StageInfoMsg msg = ProtobufNet.Deserialize<StageInfoMsg>(body);
+        foreach (PStageInfo info in msg.stages)
+            LSingleton<MBattleChoose>.Instance.SetStageInfo(info);
+        LSingleton<MBattleChoose>.Instance.CurrentStageId = msg.curStageId;
+    }
+
+    void OnTransferScene(byte[] body)
+    {
+        TransferSceneMsg msg = ProtobufNet.Deserialize<TransferSceneMsg>(body);
+        MScene scene = LSingleton<MScene>.Instance;
+        scene.SceneId = msg.scene_id;
+        scene.CurScene = LSingleton<MCsv>.Instance.Get<ECsvScene>(msg.scene_id, false);
+        scene.SceneType = scene.CurScene != null ? scene.CurScene.type : ESceneType.City;
+        scene.StageId = scene.SceneType == ESceneType.PVE ? LSingleton<MBattleChoose>.Instance.CurrentStageId : 0;
+        MBattle battle = LSingleton<MBattle>.Instance;
+        UIBattleDoorCtrl doors = LSingleton<UIBattleDoorCtrl>.Instance;
+        doors.HideArrows();
+        doors.Clear();
+        LSingleton<UIBattleBossBar>.Instance.Destory();
+        AssetManager<ActorManager>.Instance.ReqDespawn(battle.eActor);
+        battle.itemInfos.Clear();
+        battle.monsters.Clear();
+        if (!scene.GetIdleFight)
+        {
+            com.ragnarok.UIBattle.Instance.DestoryUI();
+            IFUI.MainSingleton<UIMain>.Instance.RealActive = true;
+            return;
+        }
+        battle.eActor = LSingleton<MRole>.Instance.eActor;
+        IFUI.MainSingleton<UIMain>.Instance.RealActive = false;
+        com.ragnarok.UIBattle.Instance.CreateUI();
+        AssetManager<ActorManager>.Instance.UISpawn(battle.eActor, com.ragnarok.UIBattle.Instance.GameObj.transform, new UnityEngine.Vector2(msg.pos.x, msg.pos.y));
+        doors.InitSceneDoor();
     }
 
     public void QuitStage()

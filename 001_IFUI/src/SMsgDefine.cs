@@ -135,6 +135,7 @@ public static class SMsgDefine
     public const int REQ_Guild_Refuse = 13734;
     public const int REQ_Scene_EnterStage = 13740;
     public const int REQ_Fight_UseSkill = 13741;
+    public const int REQ_Scene_Move = 13742;
     public const int MSG_Scene_Transfer = 53740;
     public const int MSG_Stage_Info = 53741;
     public const int MSG_Fight_Road = 53742;
@@ -143,4 +144,5 @@ public static class SMsgDefine
     public const int MSG_Fight_Drop = 53745;
     public const int MSG_Fight_Pick = 53746;
     public const int MSG_Fight_Result = 53747;
+    public const int MSG_Fight_Spawn = 53748;
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace com.ragnarok
 {
-    /// <summary>The battle screen: its bottom bar (GetBottom) holds the boss health bar.</summary>
+    /// <summary>The battle screen: its bottom bar (GetBottom) holds the boss health bar; "attack" uses the role's attack.</summary>
     public class UIBattle : UISingleton<UIBattle>
     {
         GameObject mBottom;
@@ -12,6 +12,10 @@ namespace com.ragnarok
         {
             mBottom = FUITool.AddEmptyObject(Center, "bottom");
             mBottom.transform.localPosition = new Vector3(0, 300, 0);
+            FUIButton attack = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("battle_attack"), 11102315);
+            attack.Name = "attack";
+            attack.SetVector2Pos(500f, -250f);
+            attack.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CFight>.Instance.ReqUseSkill());
         }
 
         protected override void OnDestoryUI()

@@ -90,6 +90,7 @@ public class UIMain : MainSingleton<UIMain>
             case EFunction.Guild: UISingleton<UIGuildManage>.Instance.CreateUI(); break;
             case EFunction.System: UISingleton<UISystem>.Instance.CreateUI(); break;
             case EFunction.WarFame: TipsSingleton<UIWarFameCsvReward>.Instance.CreateUI(); TipsSingleton<UIWarFameCourse>.Instance.Show(0); break;
+            case EFunction.TaskSection: LSingleton<CScene>.Instance.ReqEnterStage(LSingleton<IFM.MBattleChoose>.Instance.CurrentStageId); break;
             case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Recharge, this, null); break;
         }
     }
