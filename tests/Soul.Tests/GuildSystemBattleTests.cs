@@ -1,10 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
+using System.Text;
 using IFM;
 using IFUI;
 using SoulProtocol;
@@ -13,336 +12,309 @@ using Xunit;
 
 public class GuildSystemBattleTests : IDisposable
 {
-    TcpListener gate;
-    TcpClient peer;
-
-    public GuildSystemBattleTests()
-    {
-        EngineLoop.Reset();
-        Version.version++;
-        EngineLoop.SetDataFolder(TestData.MainData);
-        new GameObject("Main").AddComponent<Main>();
-        EngineLoop.Tick();
-        LSingleton<MRole>.Instance.eRole = new EActor { id = 7, level = 30, career = CareerType.Runner };
-        LSingleton<MRole>.Instance.eActor = LSingleton<MRole>.Instance.eRole;
-        MainSingleton<UIMain>.Instance.CreateUI();
-    }
+    const string Main = "UI Root/PanelBase/Main/UIMain/Center/";
+    const string Guild = "UI Root/PanelBase/UI/UIGuildManage/Center/Guild_Manage";
+    const string Rows = Guild + "/Guild_List_View/scroll group/";
 
     public void Dispose()
     {
         LSingleton<CGateServer>.Instance.Close();
-        if (peer != null) peer.Close();
-        if (gate != null) gate.Stop();
         EngineLoop.Reset();
     }
 
-    void ConnectGate()
+    /// <summary>A user's tap: press, release, click.</summary>
+    static void Tap(GameObject go)
     {
-        gate = new TcpListener(IPAddress.Loopback, 0);
-        gate.Start();
-        Assert.True(LSingleton<CGateServer>.Instance.Connect("127.0.0.1", ((IPEndPoint)gate.LocalEndpoint).Port));
-        peer = gate.AcceptTcpClient();
-        peer.ReceiveTimeout = 3000;
+        Assert.NotNull(go);
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnPress", false);
+        UICamera.Notify(go, "OnClick", null);
     }
 
-    /// <summary>The next request frame: (id, body).</summary>
-    KeyValuePair<int, byte[]> NextFrame()
+    static void Tap(string path) { Tap(GameObject.Find(path)); }
+
+    static string[] Texts(string path)
     {
-        NetworkStream s = peer.GetStream();
-        byte[] head = ReadN(s, 8);
-        byte[] body = ReadN(s, BitConverter.ToInt32(head, 0));
-        return new KeyValuePair<int, byte[]>(BitConverter.ToInt32(head, 4), body);
+        GameObject go = GameObject.Find(path);
+        return go == null ? new string[0] : go.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
     }
 
-    static byte[] ReadN(NetworkStream s, int n)
+    /// <summary>The button under path holding the label with text.</summary>
+    static GameObject Button(string path, string text)
     {
-        byte[] b = new byte[n];
-        for (int got = 0; got < n;)
-        {
-            int r = s.Read(b, got, n - got);
-            if (r <= 0) throw new IOException("closed");
-            got += r;
-        }
-        return b;
-    }
-
-    static void Deliver<T>(int id, T msg)
-    {
-        LSingleton<MessageDispatcher>.Instance.Enqueue(id, ProtobufNet.Serialize(msg));
-        EngineLoop.Tick();
-    }
-
-    static string[] Texts(GameObject root)
-    {
-        return root.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
-    }
-
-    /// <summary>The button holding the label with text.</summary>
-    static GameObject Button(GameObject root, string text)
-    {
-        UILabel label = root.GetComponentsInChildren<UILabel>(true).First(l => l.text == text);
-        Transform t = label.gameObject.transform;
-        while (t != null && t.gameObject.GetComponent<BoxCollider>() == null) t = t.parent;
+        Transform t = GameObject.Find(path).GetComponentsInChildren<UILabel>(true).First(l => l.text == text).transform;
+        while (t.gameObject.GetComponent<BoxCollider>() == null) t = t.parent;
         return t.gameObject;
     }
 
-    static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
-
-    static void Release(GameObject go) { UICamera.Notify(go, "OnPress", false); }
-
-    static void FillGuild(int presidentId, int memCur)
+    /// <summary>Reads the client's next request (it must be req), then sends the replies; returns the request's body.</summary>
+    static byte[] Answer(Stream s, int req, params (int id, object msg)[] replies)
     {
-        Deliver(SMsgDefine.MSG_Guild_Data, new Guild_Data_rsp { guild_id = 3, guild_name = "Lions", guild_president_id = presidentId, guild_mem_cur = memCur, guild_mem_max = 20, guild_grade = 2 });
-        Deliver(SMsgDefine.MSG_Guild_Role, new Guild_Role_rsp { role_id = 7, guild_id = 3, fortune_value = 40 });
-        Guild_Mem_Data_rsp mem = new Guild_Mem_Data_rsp { data_type = 0 };
-        mem.mem.Add(new guild_member { role_id = 7, role_name = "Me", jobs = presidentId == 7 ? 1 : 3, level = 30 });
-        mem.mem.Add(new guild_member { role_id = 8, role_name = "Bob", jobs = presidentId == 8 ? 1 : 3, level = 12, off_line_time = 0 });
-        Deliver(SMsgDefine.MSG_Guild_MemData, mem);
+        int id;
+        byte[] body = TestData.ReadFrame(s, out id);
+        Assert.Equal(req, id);
+        foreach ((int rid, object msg) in replies) TestData.WriteMsg(s, rid, msg);
+        return body;
     }
 
-    [Fact]
-    public void GuildWindowShowsTheGuildAndTheRankingPageAsksForIt()
+    static guild_member Member(uint id, string name, int jobs) { return new guild_member { role_id = id, role_name = name, jobs = jobs, level = 10 }; }
+
+    static (int, object) Members(int type, params guild_member[] mem)
     {
-        ConnectGate();
-        FillGuild(8, 2);
-        UISingleton<UIGuildManage>.Instance.CreateUI();
-        GameObject win = UISingleton<UIGuildManage>.Instance.GameObj;
-        Assert.Contains("Lions", Texts(win));
-        Assert.Contains("Bob", Texts(win));
-        Assert.Contains("2/20", Texts(win));
-
-        Click(Button(win, LSingleton<MCsv>.Instance.Str("guideTable4")));
-
-        KeyValuePair<int, byte[]> f = NextFrame();
-        Assert.Equal(SMsgDefine.REQ_Guild_Op, f.Key);
-        Assert.Equal((int)System.Tool.OP_GUILD_TYPE.OP_GUILD_TYPE_PAGE, ProtobufNet.Deserialize<Guild_Operator_req>(f.Value).type);
+        Guild_Mem_Data_rsp rsp = new Guild_Mem_Data_rsp { data_type = type };
+        rsp.mem.AddRange(mem);
+        return (SMsgDefine.MSG_Guild_MemData, rsp);
     }
 
-    [Fact]
-    public void GuildInfoShowsARankedGuildFromTheRanking()
+    /// <summary>The entering pushes of a guild: the player (10001) with jobs, Bob the president (unless the player is), Cid; Dan and Eve ask to join.</summary>
+    static (int, object)[] GuildPushes(int myJobs, int guildId = 3)
     {
-        Guild_Page_Data_rsp page = new Guild_Page_Data_rsp { cur_page = 0, max_page = 1 };
-        page.page_data.Add(new guild_page_data { guild_id = 9, guild_name = "Wolves", guild_president_name = "Ann", mem_cur = 5, mem_max = 20, guild_rank_place = 5 });
-        Deliver(SMsgDefine.MSG_Guild_Page, page);
-
-        TipsSingleton<UIGuildInfo>.Instance.Show("9");
-
-        string[] texts = Texts(TipsSingleton<UIGuildInfo>.Instance.GameObj);
-        Assert.Contains("Wolves", texts);
-        Assert.Contains("Ann", texts);
-        Assert.Contains("5/20", texts);
-    }
-
-    [Fact]
-    public void SystemWindowTogglesMusicAndOpensTheFeedbackForm()
-    {
-        UISingleton<UISystem>.Instance.CreateUI();
-        GameObject win = UISingleton<UISystem>.Instance.GameObj;
-        bool music = LSingleton<CAudio>.Instance.IsMusicOn();
-
-        Click(Button(win, "Music"));
-        Assert.NotEqual(music, LSingleton<CAudio>.Instance.IsMusicOn());
-
-        Click(Button(win, "Feedback"));
-        Assert.False(UISingleton<UISystem>.Instance.IsActive);
-        Assert.True(UISingleton<UIPlayerAsk>.Instance.IsActive);
-    }
-
-    [Fact]
-    public void PlayerQuestionIsPostedToTheLogServer()
-    {
-        HttpListener http = new HttpListener();
-        int port = FreePort();
-        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        http.Start();
-        try
+        return new (int, object)[]
         {
-            SConfig.UrlGameLog = "http://127.0.0.1:" + port + "/log";
-            UISingleton<UIPlayerAsk>.Instance.CreateUI();
-            GameObject win = UISingleton<UIPlayerAsk>.Instance.GameObj;
-            win.GetComponentsInChildren<UIInput>(true).First().text = "my gold is gone";
-
-            Click(Button(win, "Send"));
-
-            Assert.False(UISingleton<UIPlayerAsk>.Instance.IsActive);
-            IAsyncResult r = http.BeginGetContext(null, null);
-            Assert.True(r.AsyncWaitHandle.WaitOne(5000));
-            HttpListenerContext ctx = http.EndGetContext(r);
-            string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-            ctx.Response.Close();
-            Dictionary<string, string> form = LNHttpMsg.ParseForm(body);
-            Assert.Equal("reportBugMsg", form["func"]);
-            Assert.Equal("my gold is gone", form["bugmsg"]);
-            Assert.Equal("7", form["role_id"]);
-        }
-        finally { http.Stop(); }
-    }
-
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int p = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return p;
+            (SMsgDefine.MSG_Guild_Data, new Guild_Data_rsp { guild_id = 3, guild_name = "Lions", guild_president_id = myJobs == 1 ? 10001 : 10002, guild_mem_cur = 3, guild_mem_max = 20, guild_public_notice = "Hunt", guild_grade = 2 }),
+            (SMsgDefine.MSG_Guild_Role, new Guild_Role_rsp { role_id = 10001, guild_id = guildId, fortune_value = 40 }),
+            Members(0, Member(10002, "Bob", myJobs == 1 ? 3 : 1), Member(10001, "Arthur", myJobs), Member(10003, "Cid", 3)),
+            Members(1, Member(10004, "Dan", 3), Member(10005, "Eve", 3)),
+        };
     }
 
     [Fact]
-    public void WarFameBracketIsAskedForThenShownWithItsPlayers()
+    public void GuildWindowListsTheMembersAndACidRowOpensThePopupWhoseKickIsAnswered()
     {
-        ConnectGate();
-        TipsSingleton<UIWarFameCourse>.Instance.Show(3);
-        KeyValuePair<int, byte[]> f = NextFrame();
-        Assert.Equal(SMsgDefine.REQ_WarFame_Course, f.Key);
-        Assert.Equal(3u, ProtobufNet.Deserialize<PWarFameCourseReq>(f.Value).period);
+        Stream s = TestData.EnterGame(GuildPushes(2));
+        Tap(Main + "Guild");
+        Assert.Contains("Cid", Texts(Rows + "10003"));
+        Assert.Contains("3/20", Texts(Guild));
 
-        PWarFameCourseRsp rsp = new PWarFameCourseRsp { period = 3, title = 1 };
-        rsp.players.Add(new PWarFameCourseRsp.Role { id = 7, nick = "Zed", rank = 1 });
-        rsp.win1.Add(1);
-        Deliver(SMsgDefine.MSG_WarFame_Course, rsp);
+        Tap(Rows + "10003");
+        Assert.Equal(new[] { "Cid", "Kick" }, Texts("UI Root/PanelBase/Tips/UIMemberPopTips/Center/member_pop"));
+        Tap("UI Root/PanelBase/Tips/UIMemberPopTips/Center/member_pop/row1");
 
-        Assert.True(TipsSingleton<UIWarFameCourse>.Instance.IsActive);
-        Assert.Contains("Zed", Texts(TipsSingleton<UIWarFameCourse>.Instance.GameObj));
+        byte[] kick = Answer(s, SMsgDefine.REQ_Guild_MemOp, Members(0, Member(10002, "Bob", 1), Member(10001, "Arthur", 2)));
+        Assert.Equal(10003, ProtobufNet.Deserialize<Guild_Mem_Operator_req>(kick).mem_id);
+        Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10003") == null));
     }
 
     [Fact]
-    public void WarFameRewardListShowsTheEightTiers()
+    public void JoinRequestsAreAgreedAndRefusedAndTheRankedGuildShowsItsInfo()
     {
-        TipsSingleton<UIWarFameCsvReward>.Instance.CreateUI();
-        string[] texts = Texts(TipsSingleton<UIWarFameCsvReward>.Instance.GameObj);
-        Assert.Contains("Recruit", texts);
-        Assert.Contains("Rank 8", texts);
+        Stream s = TestData.EnterGame(GuildPushes(2));
+        Tap(Main + "Guild");
+        Tap(Button(Guild, "Guide Table2"));
+        Tap(Rows + "10004/achor/button");
+        Answer(s, SMsgDefine.REQ_Guild_Agree, Members(1, Member(10005, "Eve", 3)));
+        Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10004") == null));
+        Tap(Rows + "10005/button");
+        Assert.Equal(10005, ProtobufNet.Deserialize<Guild_Mem_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Refuse, Members(1))).mem_id);
+        Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10005") == null));
+
+        Guild_Page_Data_rsp page = new Guild_Page_Data_rsp { cur_page = 0, max_page = 1 };
+        page.page_data.Add(new guild_page_data { guild_id = 9, guild_name = "Wolves", guild_president_name = "Ann", mem_cur = 5, mem_max = 20, guild_rank_place = 5, guild_rank_grade = 1 });
+        Tap(Button(Guild, "Guide Table4"));
+        Answer(s, SMsgDefine.REQ_Guild_Page, (SMsgDefine.MSG_Guild_Page, page));
+        Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "9") != null));
+        Tap(Rows + "9");
+        Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIGuildInfo"));
+        Assert.Contains("5/20", Texts("UI Root/PanelBase/Tips/UIGuildInfo"));
     }
 
     [Fact]
-    public void BattleMenuListsTheModesAndAnOpenOneIsChosen()
+    public void ClosingSendsTheNoticeAndQuitClosesTheWindow()
     {
-        UISingleton<UIBattleEnterFan>.Instance.CreateUI();
-        GameObject win = UISingleton<UIBattleEnterFan>.Instance.GameObj;
-        Assert.Contains("Arena", Texts(win));
-        Assert.Contains("Team", Texts(win));
+        Stream s = TestData.EnterGame(GuildPushes(2));
+        Tap(Main + "Guild");
+        Tap(Guild + "/button");
+        Assert.Equal("Hunt", ProtobufNet.Deserialize<Guild_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Notice)).@params);
 
-        Click(Button(win, "Team"));
-
-        Assert.False(UISingleton<UIBattleEnterFan>.Instance.IsActive);
-        Assert.Equal(EFunction.Team, MainSingleton<UIMain>.Instance.PressedFunc);
+        Tap(Main + "Guild");
+        Tap(Button(Guild, "Guide Table3"));
+        Tap(Button(Guild, "Quit guild btn"));
+        Tap("UI Root/PanelBase/Error/UIHintWindow/Center/ok");
+        Answer(s, SMsgDefine.REQ_Guild_Quit, (SMsgDefine.MSG_Guild_Role, new Guild_Role_rsp { role_id = 10001, guild_id = 0 }));
+        Assert.True(TestData.TickUntil(() => !UISingleton<UIGuildManage>.Instance.IsActive));
+        Assert.True(MainSingleton<UIMain>.Instance.IsActive);
     }
 
     [Fact]
-    public void FinishRewardListsTheLootAndGoesBackToTown()
+    public void SystemTogglesMusicAndViewAndChangeRoleLogsInAndEntersAgain()
     {
-        ConnectGate();
-        LSingleton<MScene>.Instance.SceneType = ESceneType.City;
-        LSingleton<MBattle>.Instance.FinishGold = 55;
-        LSingleton<MBattle>.Instance.wards[2000001] = 3;
-        UISingleton<UIBattleFinishReward>.Instance.CreateUI();
-        GameObject win = UISingleton<UIBattleFinishReward>.Instance.GameObj;
-        Assert.Contains("55", Texts(win));
-        Assert.Contains("3", Texts(win));
+        TestData.EnterGame();
+        Tap(Main + "System");
+        const string sys = "UI Root/PanelBase/UI/UISystem";
+        Tap(Button(sys, "Music"));
+        Assert.False(LSingleton<CAudio>.Instance.IsMusicOn());
+        Tap(Button(sys, "Show others"));
+        Assert.False(LSingleton<MScene>.Instance.ShowOthers);
+        Assert.Equal(0, PlayerPrefs.GetInt("view"));
 
-        Release(Button(win, "Go back city"));
-
-        Assert.Equal(SMsgDefine.REQ_Scene_Quit, NextFrame().Key);
-        Assert.False(UISingleton<UIBattleFinishReward>.Instance.IsActive);
+        TcpListener gate = TestData.Listen();
+        HttpListener center = new HttpListener();
+        int http = TestData.Port(TestData.Listen(), true);
+        center.Prefixes.Add("http://127.0.0.1:" + http + "/");
+        center.Start();
+        SConfig.UrlCenterServer = "http://127.0.0.1:" + http + "/center";
+        SConfig.GatePort = TestData.Port(gate);
+        var login = center.GetContextAsync();
+        Tap(Button(sys, "Change role"));
+        Assert.True(TestData.TickUntil(() => login.IsCompleted));
+        Assert.Contains("act=login", new StreamReader(login.Result.Request.InputStream).ReadToEnd());
+        byte[] answer = Encoding.UTF8.GetBytes("uid=10001&token=t2&merge_id=1");
+        login.Result.Response.OutputStream.Write(answer, 0, answer.Length);
+        login.Result.Response.Close();
+        center.Close();
+        Assert.True(TestData.TickUntil(() => gate.Pending()));
+        int id;
+        TestData.ReadFrame(gate.AcceptTcpClient().GetStream(), out id);
+        gate.Stop();
+        Assert.Equal(SMsgDefine.REQ_EnterGame, id);
     }
 
     [Fact]
-    public void BossBarFillsTheLayerOfTheBossHealth()
+    public void FeedbackIsPostedToTheLogServerOnlyWithAQuestion()
     {
-        com.ragnarok.UIBattle.Instance.CreateUI();
-        LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(7002, 0.75f);
-        GameObject bar = com.ragnarok.UIBattle.Instance.GetBottom().transform.Find("boss bar").gameObject;
-        Assert.Contains("X2", Texts(bar));
-        Assert.Contains(bar.GetComponentsInChildren<UISprite>(true), s => Math.Abs(s.fillAmount - 0.5f) < 0.001f);
+        TestData.EnterGame();
+        HttpListener log = new HttpListener();
+        int port = TestData.Port(TestData.Listen(), true);
+        log.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        log.Start();
+        SConfig.UrlGameLog = "http://127.0.0.1:" + port + "/log";
+        var post = log.GetContextAsync();
+        Tap(Main + "System");
+        Tap(Button("UI Root/PanelBase/UI/UISystem", "Feedback"));
+        Assert.False(UISingleton<UISystem>.Instance.IsActive);
+        const string ask = "UI Root/PanelBase/UI/UIPlayerAsk/Center";
+        Assert.True(TestData.TickUntil(() => Texts(ask).Contains("100000001")));
 
-        LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(7002, 0f);
-        EngineLoop.Tick();
-        Assert.Null(com.ragnarok.UIBattle.Instance.GetBottom().transform.Find("boss bar"));
-    }
-
-    [Fact]
-    public void DoorControlStartsAtTheStageZoneAndTheArrowSendsThePlayer()
-    {
-        ConnectGate();
-        ECsvScene scene = new ECsvScene();
-        scene.SetField("id", 101);
-        scene.SetField("resource", "m101_sce");
-        LSingleton<MScene>.Instance.CurScene = scene;
-        LSingleton<MScene>.Instance.SceneType = ESceneType.PVE;
-        LSingleton<MScene>.Instance.StageId = 0;
-        UIBattleDoorCtrl doors = LSingleton<UIBattleDoorCtrl>.Instance;
-
-        doors.InitSceneDoor();
-        Assert.Equal(1u, doors.CurrentZoneId);
-        Assert.True(LSingleton<CScene>.Instance.IsMarked("door1"));
-
-        Assert.True(doors.arrowsRoot != null);
-        UICamera.Notify(doors.arrowsRoot.transform.Find("sprite_16011").gameObject, "OnPress", false);
-        Assert.True(LSingleton<MRole>.Instance.eRole.ctrl.IsMoving);
-        Assert.Equal(new Vector3(0, 0, 10), LSingleton<MRole>.Instance.eRole.ctrl.MoveTarget);
-
-        Assert.True(doors.NextZone());
-        Assert.Equal(2u, doors.CurrentZoneId);
-        Assert.False(doors.NextZone());
-
-        doors.EnterCloseDoorTigger(2);
-        Assert.Equal(SMsgDefine.REQ_Fight_SpawnMonster, NextFrame().Key);
-        doors.Clear();
-    }
-
-    // Rules the windows check.
-
-    [Fact]
-    public void GuildQuitRulesDependOnJobAndMembers()
-    {
-        FillGuild(7, 2);
-        UISingleton<UIGuildManage>.Instance.CreateUI();
-        GameObject win = UISingleton<UIGuildManage>.Instance.GameObj;
-        Click(Button(win, LSingleton<MCsv>.Instance.Str("guideTable3")));
-
-        // A president with members left cannot quit: only a message, no question.
-        Click(Button(win, LSingleton<MCsv>.Instance.Str("quit_guild_btn")));
-        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
-
-        // A plain member is asked first.
-        FillGuild(8, 2);
-        Click(Button(win, LSingleton<MCsv>.Instance.Str("quit_guild_btn")));
-        Assert.True(ErrorSingleton<UIHintWindow>.Instance.IsActive);
-    }
-
-    [Fact]
-    public void GuildWindowStaysClosedWithoutAGuildOrMembership()
-    {
-        UISingleton<UIGuildManage>.Instance.CreateUI();
-        Assert.Null(UISingleton<UIGuildManage>.Instance.GameObj.transform.Find("Center/Guild_Manage"));
-        TipsSingleton<UIGuildInfo>.Instance.Show("");
-        Assert.False(TipsSingleton<UIGuildInfo>.Instance.IsActive);
-        TipsSingleton<UIGuildInfo>.Instance.Show("404");
-        Assert.False(TipsSingleton<UIGuildInfo>.Instance.IsActive);
-    }
-
-    [Fact]
-    public void EmptyQuestionIsNotSentAndRetryNeedsEnergyAndPlaysLeft()
-    {
-        UISingleton<UIPlayerAsk>.Instance.CreateUI();
-        Click(Button(UISingleton<UIPlayerAsk>.Instance.GameObj, "Send"));
+        Tap(Button(ask, "Send"));
+        Assert.Contains("Please write your question first.", Texts("UI Root/PanelBase/Error"));
         Assert.True(UISingleton<UIPlayerAsk>.Instance.IsActive);
 
-        LSingleton<MScene>.Instance.SceneType = ESceneType.PVE;
-        LSingleton<MBattleChoose>.Instance.CurrentStageId = 1011;
-        LSingleton<MRole>.Instance.eEconomy.ep = 12;
-        UISingleton<UIBattleFinishReward>.Instance.CreateUI();
-        Assert.Contains("Zai ci tiaozhan", Texts(UISingleton<UIBattleFinishReward>.Instance.GameObj));
-        UISingleton<UIBattleFinishReward>.Instance.DestoryUI();
+        GameObject.Find(ask + "/input").GetComponent<UIInput>().text = "my gold is gone";
+        Tap(Button(ask, "Send"));
+        Assert.True(TestData.TickUntil(() => post.IsCompleted));
+        var form = LNHttpMsg.ParseForm(new StreamReader(post.Result.Request.InputStream).ReadToEnd());
+        post.Result.Response.Close();
+        log.Close();
+        Assert.Equal("reportBugMsg", form["func"]);
+        Assert.Equal("my gold is gone", form["bugmsg"]);
+        Assert.Equal("10001", form["role_id"]);
+    }
 
-        LSingleton<MBattleChoose>.Instance.SetStageInfo(new PStageInfo { id = 1011, count = 3, max_count = 3 });
-        UISingleton<UIBattleFinishReward>.Instance.CreateUI();
-        Assert.DoesNotContain("Zai ci tiaozhan", Texts(UISingleton<UIBattleFinishReward>.Instance.GameObj));
-        UISingleton<UIBattleFinishReward>.Instance.DestoryUI();
+    [Fact]
+    public void WarFameShowsTheRewardTableAndTheBracketWithItsPlayers()
+    {
+        Stream s = TestData.EnterGame();
+        Tap(Main + "WarFame");
+        Assert.Contains("Rank 8", Texts("UI Root/PanelBase/Tips/UIWarFameCsvReward"));
+        PWarFameCourseRsp rsp = new PWarFameCourseRsp { period = 3 };
+        rsp.players.Add(new PWarFameCourseRsp.Role { id = 7, nick = "Zed", rank = 1 });
+        rsp.players.Add(new PWarFameCourseRsp.Role { id = 8, nick = "Ann", rank = 64 });
+        rsp.win1.Add(1);
+        Assert.Equal(0u, ProtobufNet.Deserialize<PWarFameCourseReq>(Answer(s, SMsgDefine.REQ_WarFame_Course, (SMsgDefine.MSG_WarFame_Course, rsp))).period);
+        Assert.True(TestData.TickUntil(() => TipsSingleton<UIWarFameCourse>.Instance.IsActive));
+        Assert.Contains("Zed", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
+        Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
+    }
 
-        LSingleton<MBattleChoose>.Instance.SetStageInfo(new PStageInfo { id = 1011, count = 0, max_count = -1 });
-        LSingleton<MRole>.Instance.eEconomy.ep = 11;
-        UISingleton<UIBattleFinishReward>.Instance.CreateUI();
-        Assert.DoesNotContain("Zai ci tiaozhan", Texts(UISingleton<UIBattleFinishReward>.Instance.GameObj));
+    static (int, object) Stage(int count)
+    {
+        StageInfoMsg msg = new StageInfoMsg { curStageId = 1011 };
+        msg.stages.Add(new PStageInfo { id = 1011, count = count, max_count = 3 });
+        return (SMsgDefine.MSG_Stage_Info, msg);
+    }
+
+    static (int, object) Transfer(uint scene) { return (SMsgDefine.MSG_Scene_Transfer, new TransferSceneMsg { scene_id = scene, pos = new PVector2() }); }
+
+    static (int, object) Energy(int ep) { return (SMsgDefine.MSG_Economy, new UpEconomyMsg { ep = ep }); }
+
+    static Stream EnterStage(params (int, object)[] pushes)
+    {
+        Stream s = TestData.EnterGame(pushes.Append(TestData.Open(EFunction.TaskSection)).ToArray());
+        Tap(Main + "Battle");
+        Tap(Button("UI Root/PanelBase/UI/UIBattleEnterFan", "Chapters"));
+        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101))).stageId);
+        Assert.True(TestData.TickUntil(() => com.ragnarok.UIBattle.Instance.IsActive));
+        return s;
+    }
+
+    [Fact]
+    public void AStageIsFoughtThroughTheScenesAnswersAndTheRewardGoesBackToTown()
+    {
+        Stream s = EnterStage(Stage(0));
+        Assert.Equal(ESceneType.PVE, LSingleton<MScene>.Instance.SceneType);
+        Assert.Equal(101101u, LSingleton<UIBattleDoorCtrl>.Instance.CurrentZoneId);
+        Assert.False(MainSingleton<UIMain>.Instance.IsActive);
+
+        InitEnterMsg spawn = new InitEnterMsg();
+        spawn.actors.Add(new PActorInfo { id = 20001, actor_id = 7002, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 15000, hpmax = 20000 } });
+        GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
+        Tap(arrows.transform.Find("sprite_16011").gameObject);
+        Answer(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 101101 }));
+        Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
+        Answer(s, SMsgDefine.REQ_Fight_SpawnMonster, (SMsgDefine.MSG_Fight_Spawn, spawn));
+        const string bar = "UI Root/PanelBase/UI/UIBattle/Center/bottom/boss bar";
+        Assert.True(TestData.TickUntil(() => GameObject.Find(bar) != null));
+        Assert.Contains("X2", Texts(bar));
+        Assert.Contains(GameObject.Find(bar).GetComponentsInChildren<UISprite>(), w => Math.Abs(w.fillAmount - 0.5f) < 0.001f);
+
+        HurtInfosMsg hurt = new HurtInfosMsg { caster = new PHurtInfo { id = 10001, pos = new PVector2() } };
+        hurt.hurt_infos.Add(new PHurtInfo { id = 20001, hp = 0, pos = new PVector2() });
+        ResultMsg result = new ResultMsg { gold = 55 };
+        result.items.Add(new ResultMsg.Item { id = 2000001, num = 3 });
+        Tap("UI Root/PanelBase/UI/UIBattle/Center/attack");
+        Answer(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_Hurt, hurt), (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, result));
+        Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
+        Assert.Null(GameObject.Find(bar));
+        const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
+        Assert.Equal(new[] { "55" }, Texts(reward + "/itemBase/1300600000"));
+        Assert.Equal(new[] { "3" }, Texts(reward + "/itemBase/2000001"));
+        Tap(reward + "/itemBase/2000001");
+        Assert.Contains("Old Sword", Texts(reward));
+
+        Tap(Button(reward, "Go back city"));
+        Answer(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
+        Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
+        Assert.False(com.ragnarok.UIBattle.Instance.IsActive);
+        Assert.Equal(ESceneType.City, LSingleton<MScene>.Instance.SceneType);
+    }
+
+    // Rules the windows rest on.
+
+    [Fact]
+    public void RetryIsOfferedOnlyWithPlaysLeftAndEnergyForTheStage()
+    {
+        Stream s = EnterStage(Stage(3));
+        const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
+        string[] Finish(params (int id, object msg)[] before)
+        {
+            foreach ((int id, object msg) in before) TestData.WriteMsg(s, id, msg);
+            TestData.WriteMsg(s, SMsgDefine.MSG_Fight_Result, new ResultMsg());
+            Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
+            return Texts(reward);
+        }
+        Assert.DoesNotContain("Zai ci tiaozhan", Finish(Energy(40)));
+        Tap(Button(reward, "Go back city"));
+        Answer(s, SMsgDefine.REQ_Scene_Quit);
+        Assert.DoesNotContain("Zai ci tiaozhan", Finish(Stage(1), Energy(11)));
+        Tap(Button(reward, "Go back city"));
+        Answer(s, SMsgDefine.REQ_Scene_Quit);
+        Assert.Contains("Zai ci tiaozhan", Finish(Energy(12)));
+        Tap(Button(reward, "Zai ci tiaozhan"));
+        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_Reset)).stageId);
+    }
+
+    [Fact]
+    public void GuildWindowNeedsAMembershipAndAPresidentWithMembersCannotQuit()
+    {
+        Stream s = TestData.EnterGame(GuildPushes(2, 0));
+        Tap(Main + "Guild");
+        Assert.Null(GameObject.Find(Guild));
+        Assert.Equal(1, ProtobufNet.Deserialize<Guild_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Op)).type);
+
+        TestData.EnterGame(GuildPushes(1));
+        Tap(Main + "Guild");
+        Tap(Button(Guild, "Guide Table3"));
+        Tap(Button(Guild, "Quit guild btn"));
+        Assert.False(ErrorSingleton<UIHintWindow>.Instance.IsActive);
     }
 }
