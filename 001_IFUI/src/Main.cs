@@ -64,6 +64,7 @@ public class Main : MonoBehaviour
         LSingleton<CTask>.Instance.Register();
         LSingleton<CScene>.Instance.Register();
         LSingleton<CDaily>.Instance.Register();
+        LSingleton<CFight>.Instance.Register();
     }
 
     IEnumerator Start()

@@ -131,4 +131,22 @@ public static class SMsgDefine
     public const int REQ_Huntdevil_Init = 11520;
     public const int MSG_VenusLove_Info = 51520;
     public const int MSG_VenusLove = 51521;
+    // Guild operations with their own answers, stage entering and the stage's answers (CGuild, CScene, CFight)
+    public const int REQ_Guild_Page = 13730;
+    public const int REQ_Guild_Quit = 13731;
+    public const int REQ_Guild_Notice = 13732;
+    public const int REQ_Guild_Agree = 13733;
+    public const int REQ_Guild_Refuse = 13734;
+    public const int REQ_Scene_EnterStage = 13740;
+    public const int REQ_Fight_UseSkill = 13741;
+    public const int REQ_Scene_Move = 13742;
+    public const int MSG_Scene_Transfer = 53740;
+    public const int MSG_Stage_Info = 53741;
+    public const int MSG_Fight_Road = 53742;
+    public const int MSG_Fight_Hurt = 53743;
+    public const int MSG_Fight_RoundOver = 53744;
+    public const int MSG_Fight_Drop = 53745;
+    public const int MSG_Fight_Pick = 53746;
+    public const int MSG_Fight_Result = 53747;
+    public const int MSG_Fight_Spawn = 53748;
 }
