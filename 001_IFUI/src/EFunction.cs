@@ -31,4 +31,7 @@ public enum EFunction
     TaskSection,
     VenusLove,
     Wing,
+    // The activity pages (UIActivity), by panel type.
+    ActivityPage = 1401,
+    RechargeBack = 1402,
 }

@@ -34,20 +34,30 @@ public class MActivity : LSingleton<MActivity>
     }
 
     /// <summary>
-    /// The items a reward id gives, added into into (a new dictionary when null): a reward id
-    /// names a row of the Item table and gives one of that item; an id without a row gives
-    /// nothing.
+    /// The items a reward id gives, counts added into into (a new dictionary when null): the Reward
+    /// table's row of that id lists its items with their counts ({"item id": count}); an id without
+    /// a row that names a row of the Item table gives one of that item; any other id gives nothing.
     /// </summary>
     public Dictionary<uint, int> GetRewardList(uint rewardId, Dictionary<uint, int> into = null)
     {
         if (into == null) into = new Dictionary<uint, int>();
-        if (rewardId != 0 && LSingleton<MCsv>.Instance.Get<ECsvItem>(rewardId, false) != null)
+        ECsvBase row;
+        if (LSingleton<MCsv>.Instance.GetDict<ECsvLine>("Reward").TryGetValue(rewardId, out row))
         {
-            int n;
-            into.TryGetValue(rewardId, out n);
-            into[rewardId] = n + 1;
+            LitJson.JsonData items = LitJson.JsonMapper.ToObject(row["items"].ToString());
+            foreach (string item in items.Keys)
+                Add(into, uint.Parse(item), (int)items[item]);
         }
+        else if (rewardId != 0 && LSingleton<MCsv>.Instance.Get<ECsvItem>(rewardId, false) != null)
+            Add(into, rewardId, 1);
         return into;
+    }
+
+    static void Add(Dictionary<uint, int> into, uint item, int count)
+    {
+        int n;
+        into.TryGetValue(item, out n);
+        into[item] = n + count;
     }
 
     /// <summary>The update notice: the "update_content" string of the String table.</summary>

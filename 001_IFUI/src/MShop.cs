@@ -6,6 +6,7 @@ public class MShop
     public enum Type
     {
         Recharge = 1,
+        Normal = 2,
     }
 
     readonly Dictionary<Type, List<EShopItem>> shops = new Dictionary<Type, List<EShopItem>>();

@@ -1463,6 +1463,7 @@ public class UIActivity : UISingleton<UIActivity>
     // 类型 限时抢购
     private void CreateTypeFlashSale(ECsvActivity line)
     {
+        CActivity.Instance.GetFlashSaleTime();
         new FUILabel(RightPanelBase, MCsv.Instance.Str("flashsale_tip1"), activityRuleTipsTitle,
             new FVector2(-301.5f, 188), UIWidget.Pivot.Left);
         FUILabel timeDes = new FUILabel(RightPanelBase, "-", activityRuleTips,

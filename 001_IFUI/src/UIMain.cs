@@ -15,7 +15,7 @@ public class UIMain : MainSingleton<UIMain>
     {
         EFunction.Battle, EFunction.Activity, EFunction.BaseSystem, EFunction.Equipment, EFunction.Partner,
         EFunction.HeroSoul, EFunction.Huntdevil, EFunction.Vip, EFunction.Guild, EFunction.System,
-        EFunction.WarFame, EFunction.Shop,
+        EFunction.WarFame, EFunction.Shop, EFunction.ActivityPage, EFunction.RechargeBack,
     };
 
     FUILabel m_RoleLabel;
@@ -90,7 +90,9 @@ public class UIMain : MainSingleton<UIMain>
             case EFunction.Guild: UISingleton<UIGuildManage>.Instance.CreateUI(); break;
             case EFunction.System: UISingleton<UISystem>.Instance.CreateUI(); break;
             case EFunction.WarFame: LSingleton<CWarFame>.Instance.WarFameCourseReq(0); break;
-            case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Recharge, this, null); break;
+            case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Normal, this, null); break;
+            case EFunction.ActivityPage: LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.Activity); break;
+            case EFunction.RechargeBack: LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.RechargeBack); break;
         }
     }
 

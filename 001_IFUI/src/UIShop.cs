@@ -2,9 +2,10 @@ using IFUI;
 using UnityEngine;
 
 /// <summary>
-/// The shop window: one row per item of the shown shop type (MShop): "item&lt;id&gt;/text" shows the
-/// item id, count and price, "item&lt;id&gt;/buy" buys one (CShop.ReqBuy). "close" closes and returns
-/// to the window the shop was opened from.
+/// The shop window: a tab per shop type ("tab_&lt;type&gt;") and one row per item of the shown type
+/// (MShop): "item&lt;id&gt;/text" shows the item id, count and price, "item&lt;id&gt;/buy" buys one
+/// (CShop.ReqBuy), or in the recharge shop asks for an order to pay through the SDK
+/// (CShop.ReqGetOrderId). "close" closes and returns to the window the shop was opened from.
 /// </summary>
 public class UIShop : UISingleton<UIShop>
 {
@@ -33,6 +34,15 @@ public class UIShop : UISingleton<UIShop>
         close.Name = "close";
         close.SetVector2Pos(300f, 250f);
         close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        float x = -300f;
+        foreach (MShop.Type type in new[] { MShop.Type.Normal, MShop.Type.Recharge })
+        {
+            FUIButton tab = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("shop_" + type), FontId);
+            tab.Name = "tab_" + type;
+            tab.SetVector2Pos(x, 250f);
+            tab.AddEvent(FEventType.OnClick, (r, a, b) => RefreshShop((MShop.Type)a), type);
+            x += 200f;
+        }
         BuildItems();
     }
 
@@ -49,8 +59,12 @@ public class UIShop : UISingleton<UIShop>
             FUIButton buy = new FUIButton(row, ButtonId, LSingleton<MCsv>.Instance.Str("buy"), FontId);
             buy.Name = "buy";
             buy.SetVector2Pos(150f, 0f);
-            uint id = item.id;
-            buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqBuy(id, 1));
+            EShopItem one = item;
+            ECsvItem csv = LSingleton<MCsv>.Instance.Get<ECsvItem>(item.itemId, false);
+            if (mType == MShop.Type.Recharge)
+                buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqGetOrderId(one, csv != null ? csv.name : text.text));
+            else
+                buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqBuy(one.id, 1));
             y -= 60f;
         }
     }

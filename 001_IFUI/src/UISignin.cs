@@ -1,47 +1,87 @@
 using IFUI;
 
 /// <summary>
-/// The sign-in window: shows the cycle, the last signed day, the next refresh time and whether
-/// today is taken, as CSignin hands them over. "signin" asks CSignin to sign the next day;
-/// "compensation" (shown while EnableCompensation allows it) opens UICompensation; "close" closes.
+/// The sign-in window: the cycle, the next refresh time and one icon a day of the cycle
+/// ("day&lt;d&gt;": signed, today or to come, as CSignin hands over the last signed day and whether
+/// today is taken). A click on a day selects it; RefreshIcon with isChangeSelected selects the next
+/// day to sign, else the selection stays. "signin" asks CSignin to sign the selected day (only the
+/// next one is taken); "compensation" (shown while EnableCompensation allows it) opens
+/// UICompensation; "close" closes. Opened on entering (isFromEnterScene), the window closes once
+/// the server answers that today is signed.
 /// </summary>
 public class UISignin : UISingleton<UISignin>
 {
-    const int FontId = 11102315, ButtonId = 6027;
+    const int FontId = 11102315, ButtonId = 6027, DayIconId = 3006, SelectedId = 3217, DaysInCycle = 7;
 
     public bool isFromEnterScene = false;
 
-    int mDay;
+    int mSelected;
     bool mCompensation;
     FUILabel mInfo;
     FUIButton mSignin, mCompensationButton;
+    FUIButton[] mDays;
 
     protected override void OnCreateUI()
     {
-        mInfo = new FUILabel(Center, "", FontId, new FVector2(0f, 120f));
+        mInfo = new FUILabel(Center, "", FontId, new FVector2(0f, 200f));
         mInfo.Name = "info";
+        mDays = new FUIButton[DaysInCycle + 1];
+        for (int d = 1; d <= DaysInCycle; d++)
+        {
+            mDays[d] = new FUIButton(Center, DayIconId, "", FontId);
+            mDays[d].Name = "day" + d;
+            mDays[d].SetVector2Pos(-450f + 150f * (d - 1), 60f);
+            mDays[d].AddEvent(FEventType.OnClick, (r, a, b) => { mSelected = (int)a; ShowDays(); }, d);
+        }
         mSignin = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("signin"), FontId);
         mSignin.Name = "signin";
-        mSignin.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CSignin>.Instance.TrySignin(mDay + 1));
+        mSignin.SetVector2Pos(0f, -80f);
+        mSignin.AddEvent(FEventType.OnClick, (r, a, b) =>
+        {
+            if (!LSingleton<CSignin>.Instance.TrySignin(mSelected))
+                LSingleton<UIErrorTips>.Instance.CreateMessageWindow(LSingleton<MCsv>.Instance.Str("signin_next_only"), true, 1.5f);
+        });
         mCompensationButton = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("compensation"), FontId);
         mCompensationButton.Name = "compensation";
-        mCompensationButton.SetVector2Pos(0f, -80f);
+        mCompensationButton.SetVector2Pos(0f, -160f);
         mCompensationButton.AddEvent(FEventType.OnClick, (r, a, b) => TipsSingleton<UICompensation>.Instance.CreateUI());
         mCompensationButton.Active = mCompensation;
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
-        close.SetVector2Pos(200f, 160f);
+        close.SetVector2Pos(450f, 200f);
         close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
     }
+
+    int mDay;
+    bool mIsGot;
 
     public void RefreshIcon(int cycle, int day, int nextFresh, bool isGot, int compensationDay, bool isChangeSelected)
     {
         mDay = day;
+        mIsGot = isGot;
+        if (isChangeSelected || mSelected == 0)
+            mSelected = System.Math.Min(day + 1, DaysInCycle);
         EnableCompensation(compensationDay > 0);
         if (mInfo == null || !IsActive) return;
-        mInfo.text = "cycle " + cycle + ", day " + day + ", next " + LUtil.UnixTime2DateTime(nextFresh).ToString("yyyy-MM-dd HH:mm")
-            + (isGot ? ", got" : "");
+        if (isFromEnterScene && isGot && !isChangeSelected)
+        {
+            DestoryUI();
+            return;
+        }
+        mInfo.text = LSingleton<MCsv>.Instance.Str("signin_cycle", cycle.ToString(), LUtil.UnixTime2DateTime(nextFresh).ToString("yyyy-MM-dd HH:mm"));
         mSignin.Active = !isGot;
+        ShowDays();
+    }
+
+    /// <summary>Each day's caption: signed up to the last signed day, today for the next one while today is free, else to come; the selected day is marked.</summary>
+    void ShowDays()
+    {
+        for (int d = 1; d <= DaysInCycle; d++)
+        {
+            string state = d <= mDay ? "signin_signed" : (d == mDay + 1 && !mIsGot ? "signin_today" : "signin_tocome");
+            mDays[d].Text = LSingleton<MCsv>.Instance.Str(state, d.ToString());
+            mDays[d].BackSprite.IconId = d == mSelected ? SelectedId : DayIconId;
+        }
     }
 
     public void EnableCompensation(bool enable)
@@ -54,5 +94,6 @@ public class UISignin : UISingleton<UISignin>
     {
         mInfo = null;
         mSignin = mCompensationButton = null;
+        mDays = null;
     }
 }
