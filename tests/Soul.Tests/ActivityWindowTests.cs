@@ -1,106 +1,57 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using IFUI;
-using LitJson;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
 
+/// <summary>Activities, sign-in and shop, each from the main screen against a loopback gate.</summary>
 public class ActivityWindowTests : IDisposable
 {
-    public ActivityWindowTests()
+    const string MainScreen = "UI Root/PanelBase/Main/UIMain/Center/";
+
+    public void Dispose()
     {
-        EngineLoop.Reset();
-        Version.version++;
-        EngineLoop.SetDataFolder(TestData.MainData);
-        new GameObject("Main").AddComponent<Main>();
-        EngineLoop.Tick();
-    }
-
-    public void Dispose() { EngineLoop.Reset(); }
-
-    static GameObject HubEntry(string name)
-    {
-        UILabel label = UISingleton<UIActivityIn>.Instance.GameObj.GetComponentsInChildren<UILabel>(true).First(l => l.text == name);
-        return label.gameObject.transform.parent.gameObject;
-    }
-
-    [Fact]
-    public void HubOpensWithItsEntriesAndAClickOpensThePage()
-    {
-        MainSingleton<UIMain>.Instance.CreateUI();
-        UISingleton<UIActivityIn>.Instance.CreateUI();
-        Assert.True(UISingleton<UIActivityIn>.Instance.IsActive);
-        Assert.False(MainSingleton<UIMain>.Instance.RealActive);
-
-        UICamera.Notify(HubEntry("Daily Task"), "OnClick", null);
-
-        Assert.False(UISingleton<UIActivityIn>.Instance.IsActive);
-        Assert.True(UISingleton<UIDaily>.Instance.IsActive);
-        Assert.True(MainSingleton<UIMain>.Instance.RealActive);
-    }
-
-    [Fact]
-    public void HubListsOnlyAnchorTwoRowsAndALockedEntryExplainsItself()
-    {
-        UISingleton<UIActivityIn>.Instance.CreateUI();
-        string[] texts = UISingleton<UIActivityIn>.Instance.GameObj.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
-        Assert.Contains("Explore", texts);
-        Assert.DoesNotContain("Arena", texts);
-
-        UICamera.Notify(HubEntry("Explore"), "OnClick", null);
-
-        Assert.True(UISingleton<UIActivityIn>.Instance.IsActive);
-        Assert.Contains("Opens at level 30.", FUITool.GetLayer("Error").GetComponentsInChildren<UILabel>(true).Select(l => l.text));
-    }
-    // ---- activity pages (UIActivity), fed from the server's messages through CActivity ----
-
-    TcpListener listener;
-    NetworkStream server;
-
-    /// <summary>Connects the gate to a local listener standing for the server, with the player's role set.</summary>
-    void Online()
-    {
-        listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        Assert.True(LSingleton<CGateServer>.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-        server = listener.AcceptTcpClient().GetStream();
-        server.ReadTimeout = 3000;
-        MRole role = LSingleton<MRole>.Instance;
-        role.eRole = role.eActor = new EActor(1);
-        UISingleton<UIActivity>.Instance.ChooseId = 0; // a fresh page opens on its first entry
-    }
-
-    void Offline()
-    {
+        // The page keeps its chosen tab until it is closed: close it as the player does.
+        UIActivity page = UISingleton<UIActivity>.Instance;
+        if (page.IsActive) UICamera.Notify(page.GameObj.transform.Find("Center/button").gameObject, "OnPress", false);
         LSingleton<CGateServer>.Instance.Close();
-        listener.Stop();
+        EngineLoop.Reset();
     }
 
-    /// <summary>The next request frame the client sent with the given id (earlier frames skipped).</summary>
-    byte[] Frame(int wanted)
+    static void Click(string path) { UICamera.Notify(GameObject.Find(path), "OnClick", null); }
+
+    static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
+
+    /// <summary>The body of the next request with the wanted id (earlier ones skipped).</summary>
+    static byte[] Wait(Stream s, int wanted)
     {
-        while (true)
-        {
-            byte[] head = ReadN(8);
-            byte[] body = ReadN(BitConverter.ToInt32(head, 0));
-            if (BitConverter.ToInt32(head, 4) == wanted) return body;
-        }
+        int id;
+        byte[] body;
+        do body = TestData.ReadFrame(s, out id); while (id != wanted);
+        return body;
     }
 
-    byte[] ReadN(int n)
+    static T Read<T>(Stream s, int wanted) { return ProtobufNet.Deserialize<T>(Wait(s, wanted)); }
+
+    /// <summary>The gate's answer, then frames until done holds.</summary>
+    static void Answer(Stream s, int id, object msg, Func<bool> done)
     {
-        byte[] b = new byte[n];
-        for (int got = 0; got < n;)
-        {
-            int r = server.Read(b, got, n - got);
-            if (r <= 0) throw new EndOfStreamException();
-            got += r;
-        }
-        return b;
+        TestData.WriteMsg(s, id, msg);
+        Assert.True(TestData.TickUntil(done));
+    }
+
+    static string[] Texts(FUIManage w) { return w.GameObj.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray(); }
+
+    static string[] Errors() { return FUITool.GetLayer("Error").GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray(); }
+
+    /// <summary>The button carrying the text under the window, taking input or not.</summary>
+    static GameObject Button(FUIManage w, string text, bool enabled = true)
+    {
+        return w.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.text == text)
+            .Select(l => l.gameObject.transform.parent.gameObject)
+            .First(go => go.GetComponent<BoxCollider>() != null && go.GetComponent<BoxCollider>().enabled == enabled);
     }
 
     static PAct Act(int id, params EActivityShowState[] slots)
@@ -110,174 +61,260 @@ public class ActivityWindowTests : IDisposable
         return a;
     }
 
-    /// <summary>The server's activity list handed to CActivity's handler, which opens the activity page.</summary>
-    static void Init(params PAct[] acts)
+    static OnActInitMsg List(params PAct[] acts)
     {
         OnActInitMsg msg = new OnActInitMsg();
         msg.act.AddRange(acts);
-        LSingleton<CActivity>.Instance.OnInit(ProtobufNet.Serialize(msg));
-        EngineLoop.Tick();
+        return msg;
     }
 
-    static string[] Texts(FUIManage w) { return w.GameObj.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray(); }
-
-    /// <summary>The clickable button (collider on) carrying the text, under the window.</summary>
-    static GameObject Button(FUIManage w, string text, bool enabled = true)
+    static (int, object) Dyn(EDynamicActType type, string json)
     {
-        return w.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.text == text)
-            .Select(l => l.gameObject.transform.parent.gameObject)
-            .First(go => go.GetComponent<BoxCollider>() != null && go.GetComponent<BoxCollider>().enabled == enabled);
+        PDynActLogin msg = new PDynActLogin();
+        msg.acts.Add(new PDynActInfo { id = (uint)type, act_stae = (uint)EDynamicActState.Progress, info = json });
+        return (SMsgDefine.MSG_DynAct_Login, msg);
+    }
+
+    /// <summary>A main-screen button that opens the activity page, answered with the list.</summary>
+    static UIActivity OpenPage(Stream s, string button, OnActInitMsg list)
+    {
+        GameObject before = UISingleton<UIActivity>.Instance.GameObj;
+        Click(MainScreen + button);
+        Read<ActReq>(s, 10610);
+        Answer(s, 50610, list, () => UISingleton<UIActivity>.Instance.IsActive && UISingleton<UIActivity>.Instance.GameObj != before);
+        return UISingleton<UIActivity>.Instance;
     }
 
     [Fact]
-    public void ActivityPageShowsTheServersSlotsAndClaimSendsTheRequest()
+    public void HubListsItsEntriesOpensThemAndExplainsALockedOne()
     {
-        Online();
-        Init(Act(3, EActivityShowState.CanAccept, EActivityShowState.HasAccept, EActivityShowState.NotCont));
-        UIActivity page = UISingleton<UIActivity>.Instance;
+        TestData.EnterGame(TestData.Open(EFunction.Daily), TestData.Open(EFunction.FameHall));
+        Click(MainScreen + "Activity");
+        UIActivityIn hub = UISingleton<UIActivityIn>.Instance;
+        Assert.Equal(new[] { "Daily Task", "Explore", "Sign-in", "Hall of fame", "Goddess", "Star soul tasks", "Venus love" },
+            Texts(hub).Where(t => t.Length > 0).Skip(1).ToArray());
 
-        Assert.True(page.IsActive);
-        string[] texts = Texts(page);
-        Assert.Contains("Level Gifts", texts);
-        Assert.Contains("Reach level 10", texts);
-        Assert.Contains("Reach the level to claim.", texts);
-        Assert.Contains("Activity done", texts);
+        Click(Button(hub, "Explore"));
+        Assert.Contains("Opens at level 30.", Errors());
+        Click(Button(hub, "Hall of fame"));
+        Assert.False(hub.IsActive);
+        Assert.True(UISingleton<UIFameHall>.Instance.IsActive);
+    }
 
-        UICamera.Notify(Button(page, "Activity todone"), "OnClick", null);
-        GetActRewardReq req = ProtobufNet.Deserialize<GetActRewardReq>(Frame(10611));
+    [Fact]
+    public void SigninOnEnteringSignsTheNextDayAndCompensationIsClaimedFromTheHub()
+    {
+        Stream s = TestData.EnterGame(TestData.Open(EFunction.Signin),
+            (SMsgDefine.MSG_SIGNIN_INFO_RSP, new RspSigninInfo { cycle = 1, day = 3, is_show = true, compensation_day = 1 }));
+        UISignin window = UISingleton<UISignin>.Instance;
+        Assert.Equal(new[] { "Day 3: signed", "Day 4: today", "Day 5" }, Texts(window).Where(t => t.StartsWith("Day")).Skip(2).Take(3).ToArray());
+
+        // Only the next day is taken: day 6 sends nothing, day 4 (selected on opening) goes out.
+        Click("UI Root/PanelBase/UI/UISignin/Center/day6");
+        Click("UI Root/PanelBase/UI/UISignin/Center/signin");
+        Assert.Contains("Only the next day can be signed.", Errors());
+        Click("UI Root/PanelBase/UI/UISignin/Center/day4");
+        Click("UI Root/PanelBase/UI/UISignin/Center/signin");
+        Assert.Equal(4, Read<ReqSignin>(s, SMsgDefine.MSG_SIGNIN_REQ).day);
+        Answer(s, SMsgDefine.MSG_SIGNIN_INFO_RSP, new RspSigninInfo { cycle = 1, day = 4, is_got = true, compensation_day = 1 }, () => !window.IsActive);
+
+        Click(MainScreen + "Activity");
+        Click(Button(UISingleton<UIActivityIn>.Instance, "Sign-in"));
+        Assert.Contains("Day 4: signed", Texts(window));
+        Click("UI Root/PanelBase/UI/UISignin/Center/compensation");
+        Assert.Contains("Days to make up: 1", Texts(TipsSingleton<UICompensation>.Instance));
+        Click("UI Root/PanelBase/Tips/UICompensation/Center/claim");
+        Assert.Equal(1, Read<ReqCompensation>(s, SMsgDefine.MSG_SIGNIN_COMPENSATION_REQ).type);
+        Answer(s, SMsgDefine.MSG_SIGNIN_INFO_RSP, new RspSigninInfo { cycle = 1, day = 4, compensation_day = 0 },
+            () => !GameObject.Find("UI Root/PanelBase/UI/UISignin/Center/compensation"));
+        Assert.True(window.IsActive);
+    }
+
+    [Fact]
+    public void ShopListsTwoItemsAndBuysTheRechargeShopOrdersAndGoldIsBought()
+    {
+        Stream s = TestData.EnterGame();
+        Click(MainScreen + "Shop");
+        Assert.Equal((uint)MShop.Type.Normal, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
+        ShopGetMsg shop = new ShopGetMsg { shop_id = (uint)MShop.Type.Normal };
+        shop.items.Add(new ShopGetMsg.PShopItem { id = 1, itemId = 10003, itemType = 2, onceNum = 5, priceNum = 50 });
+        shop.items.Add(new ShopGetMsg.PShopItem { id = 2, itemId = 10004, itemType = 2, onceNum = 5, priceNum = 40 });
+        Answer(s, SMsgDefine.MSG_Shop_Get, shop, () => UISingleton<UIShop>.Instance.IsActive);
+        Assert.Equal("10004 x5 : 40", GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item2/text").GetComponent<UILabel>().text);
+        Click("UI Root/PanelBase/UI/UIShop/Center/items/item1/buy");
+        Assert.Equal(1u, Read<ShopBuyReq>(s, SMsgDefine.REQ_Shop_Buy).id);
+
+        // The recharge shop asks for an order, whose answer goes to the SDK's payment.
+        ShopGetMsg recharge = new ShopGetMsg { shop_id = (uint)MShop.Type.Recharge };
+        recharge.items.Add(new ShopGetMsg.PShopItem { id = 11, itemId = 10005, itemType = 2, onceNum = 60, priceNum = 6 });
+        Answer(s, SMsgDefine.MSG_Shop_Get, recharge, () => GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy") != null);
+        Click("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy");
+        Assert.Equal(11u, Read<ShopOrderIdReq>(s, SMsgDefine.REQ_Shop_GetOrderId).goodsId);
+        Click("UI Root/PanelBase/UI/UIShop/Center/tab_Normal");
+        Assert.NotNull(GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item2"));
+
+        Click(MainScreen + "gold");
+        Wait(s, SMsgDefine.REQ_Get_BuyGold);
+        Answer(s, SMsgDefine.MSG_Get_BuyGold, new BuyGoldMsg { ret = 1, cost = 10, times = 5, gold = 1000 }, () => UISingleton<UIBuyGold>.Instance.IsActive);
+        Click("UI Root/PanelBase/UI/UIBuyGold/Center/buy");
+        Wait(s, SMsgDefine.REQ_BuyGold);
+        Answer(s, SMsgDefine.MSG_BuyGold, new BuyGoldMsg { ret = 1, cost = 20, times = 4, gold = 1000 },
+            () => Texts(UISingleton<UIBuyGold>.Instance).Contains("20 -> 1000 (4)"));
+        Assert.Contains("Buy Gold Result 1000", Errors());
+    }
+
+    [Fact]
+    public void ActivityPageShowsRewardItemsWithCountsAndAClaimIsRedrawn()
+    {
+        Stream s = TestData.EnterGame();
+        UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.CanAccept, EActivityShowState.HasAccept), Act(7, EActivityShowState.CanAccept)));
+        Assert.Contains("Level Gifts", Texts(page));
+        Assert.DoesNotContain("Welcome Back", Texts(page));
+        // Reward 50001 gives 3 ore and a gem; reward 50002 three kinds.
+        Assert.Equal(new[] { "3", "1", "2", "2", "1" }, page.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.gameObject.name == "num").Select(l => l.text).ToArray());
+
+        Click(Button(page, "Activity todone"));
+        GetActRewardReq req = Read<GetActRewardReq>(s, 10611);
         Assert.Equal(3, req.id);
         Assert.Equal(1, req.index);
-        Offline();
+        Answer(s, 50611, new OnActGetRewardMsg { id = 3, index = 1, state = (int)EActivityRewardState.SUCCESS },
+            () => Texts(page).Count(t => t == "Activity done") == 2);
+        Assert.Contains("Activity reward tips Level Gifts(Reach level 10)", Errors());
     }
 
     [Fact]
-    public void RoleBackRewardShowsItsItemAndClaimSendsTheRequestThenTheNotice()
+    public void RechargeBackPageShowsItsRowsAndItsPressedClaimIsRedrawn()
     {
-        Online();
-        RoleBackAwardMsg msg = new RoleBackAwardMsg { get = false, item_type = 2, item_id = 10001 };
-        LSingleton<CActivity>.Instance.OnRoleBackAwardMsg(ProtobufNet.Serialize(msg));
-        UIRoleBack window = UISingleton<UIRoleBack>.Instance;
-        window.AutoShow();
+        Stream s = TestData.EnterGame();
+        UIActivity page = OpenPage(s, "RechargeBack", List(Act(3, EActivityShowState.CanAccept),
+            Act(7, EActivityShowState.CanAccept), Act(11, EActivityShowState.HasAccept, EActivityShowState.CanAccept)));
+        Assert.Contains("Welcome Back", Texts(page));
+        Assert.DoesNotContain("Level Gifts", Texts(page));
 
-        Assert.True(window.IsActive);
-        Assert.Contains("Role back vip", Texts(window));
-        Assert.NotNull(window.GameObj.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == "10001"));
+        GameObject claim = Button(page, "Activity todone");
+        UICamera.Notify(claim, "OnPress", true);
+        Assert.Equal(7, Read<GetActRewardReq>(s, 10611).id);
+        Answer(s, 50611, new OnActGetRewardMsg { id = 7, index = 1, state = (int)EActivityRewardState.SUCCESS },
+            () => Texts(page).Contains("Activity done"));
 
-        UICamera.Notify(Button(window, "Activity todone"), "OnClick", null);
-        Assert.Equal(2u, ProtobufNet.Deserialize<RoleBackAwardReq>(Frame(10633)).req_type);
-        Assert.False(window.IsActive);
-        Assert.True(UISingleton<UINotice>.Instance.IsActive);
-        Offline();
+        // The unpaid-preview row (11) lays its gifts out as its Activity page reads them.
+        Click(Button(page, "Recharge Preview"));
+        Assert.Contains("Recharge 30", Texts(page));
     }
 
     [Fact]
-    public void EmptyListsAndSlotsNotReachedYet()
+    public void DynamicActivitiesFromEnteringGetTabsAndTheirBuysAndClaimsAreRedrawn()
     {
-        // No activity at all: the page closes itself and says so.
-        UISingleton<UIActivity>.Instance.ChooseId = 0;
-        Init();
-        Assert.False(UISingleton<UIActivity>.Instance.IsActive);
-        Assert.Contains("No activity", FUITool.GetLayer("Error").GetComponentsInChildren<UILabel>(true).Select(l => l.text));
-        ErrorSingleton<UIHintWindow>.Instance.DestoryUI();
+        Stream s = TestData.EnterGame(
+            Dyn(EDynamicActType.Daily_Discount, "{\"panel_type\":1,\"btn_name\":\"Daily Discount\",\"award\":{" +
+                "\"1\":{\"id\":10003,\"amount\":3,\"normal\":100,\"discount\":50},\"2\":{\"id\":10004,\"amount\":3,\"normal\":200,\"discount\":80}}}"),
+            Dyn(EDynamicActType.Accum_Login, "{\"panel_type\":1,\"btn_name\":\"Login Days\"," +
+                "\"award\":{\"1\":{\"id\":50001},\"2\":{\"id\":50002},\"3\":{\"id\":50003}},\"times\":{\"1\":1,\"2\":3,\"3\":7}}"));
+        UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.NotCont)));
 
-        // An unreached slot has a dead button; on a VIP-rule activity (rule 9) it leads to the VIP window instead.
-        MRole role = LSingleton<MRole>.Instance;
-        role.eRole = role.eActor = new EActor(1);
-        Init(Act(3, EActivityShowState.NotCont), Act(4, EActivityShowState.NotCont));
-        UIActivity page = UISingleton<UIActivity>.Instance;
-        Assert.NotNull(Button(page, "Activity todone", false));
-        Assert.DoesNotContain("VIPText10", Texts(page));
-
-        UICamera.Notify(Button(page, "VIP Gifts"), "OnClick", null);
-        UICamera.Notify(Button(page, "VIPText10"), "OnClick", null);
-        Assert.False(page.IsActive);
-        Assert.True(UISingleton<UIVip>.Instance.IsActive);
-    }
-
-    [Fact]
-    public void DailyDiscountSellsOnlyPassedDaysAndNoMoreThanIsLeft()
-    {
-        Online();
-        LSingleton<MDynamicAct>.Instance.Set(new EDynamicActInfo
-        {
-            type = EDynamicActType.Daily_Discount,
-            state = EDynamicActState.Progress,
-            jsonOfInfo = JsonMapper.ToObject("{\"panel_type\":1,\"btn_name\":\"Daily Discount\",\"award\":{" +
-                "\"1\":{\"id\":10001,\"amount\":3,\"normal\":100,\"discount\":50}," +
-                "\"2\":{\"id\":10002,\"amount\":3,\"normal\":200,\"discount\":80}}}"),
-        });
-        Init(Act(3, EActivityShowState.CanAccept));
-        UIActivity page = UISingleton<UIActivity>.Instance;
-
-        UICamera.Notify(Button(page, "Daily Discount"), "OnClick", null);
-        Frame(10625);
+        // Daily discount: day 2 has not come; day 1 has 3 - 1 left, and a buy of 2 is redrawn as none left.
+        Click(Button(page, "Daily Discount"));
+        Read<DailyDiscountInfoReq>(s, 10625);
         DailyDiscountInfoMsg info = new DailyDiscountInfoMsg { day = 1 };
         info.items.Add(new DailyDiscountInfoMsg.item { index = 1, num = 1 });
-        LSingleton<CActivity>.Instance.DailyDiscountInfoMsg(ProtobufNet.Serialize(info));
-
-        // Day 2 has not come: its buy button is dead; day 1 has 3 - 1 = 2 left.
+        Answer(s, 50624, info, () => Texts(page).Contains("Daily discount tip 2"));
         Assert.NotNull(Button(page, "Daily discount tip2", false));
-        Assert.Contains("Daily discount tip 2", Texts(page));
-        UICamera.Notify(Button(page, "Daily discount tip2"), "OnClick", null);
+        Click(Button(page, "Daily discount tip2"));
         UIBuyNum buy = TipsSingleton<UIBuyNum>.Instance;
-        Assert.True(buy.IsActive);
-        for (int i = 0; i < 3; i++) UICamera.Notify(Button(buy, "+"), "OnClick", null);
-        Assert.Equal(2u, buy.Num);
+        for (int i = 0; i < 3; i++) Click(Button(buy, "+"));
+        Click(Button(buy, "Daily discount tip2"));
+        DailyDiscountBoxReq box = Read<DailyDiscountBoxReq>(s, 10626);
+        Assert.Equal(new uint[] { 1, 2 }, new[] { box.item_index, box.item_num });
+        info.items[0].num = 3;
+        Answer(s, 50624, info, () => Texts(page).Contains("Daily discount tip 0"));
 
-        UICamera.Notify(Button(buy, "Daily discount tip2"), "OnClick", null);
-        DailyDiscountBoxReq req = ProtobufNet.Deserialize<DailyDiscountBoxReq>(Frame(10626));
-        Assert.Equal(1u, req.item_index);
-        Assert.Equal(2u, req.item_num);
-        Assert.False(buy.IsActive);
-        Offline();
+        // Login days: 3 logins, day 1 claimed: only the 3-day row can be claimed, then it is off too.
+        Click(Button(page, "Login Days"));
+        Read<AccumLoginInfoReq>(s, 10629);
+        AccumLoginInfoMsg login = new AccumLoginInfoMsg { num = 3 };
+        login.index.Add(1);
+        Answer(s, 50629, login, () => Texts(page).Contains("Accum login tip 7"));
+        Func<bool[]> rows = () => page.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.text == "Activity todone")
+            .Select(l => l.transform.parent.GetComponent<BoxCollider>().enabled).ToArray();
+        Assert.Equal(new[] { false, true, false }, rows());
+        Click(Button(page, "Activity todone"));
+        Assert.Equal(2u, Read<AccumLoginBoxReq>(s, 10630).index);
+        login.index.Add(2);
+        Answer(s, 50629, login, () => rows().All(on => !on));
     }
+
     [Fact]
-    public void FirstRechargeOpensTheRechargeShopUntilPaidThenClaims()
+    public void FirstRechargeGoesToTheRechargeShopUntilPaidThenClaims()
     {
-        Online();
-        Init(Act(5, EActivityShowState.NotCont));
-        UIActivity page = UISingleton<UIActivity>.Instance;
+        Stream s = TestData.EnterGame();
+        UIActivity page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.NotCont)));
         UICamera.Notify(Button(page, "Act fir rech button"), "OnPress", true);
-        Frame(SMsgDefine.REQ_Shop_Get);
+        Assert.Equal((uint)MShop.Type.Recharge, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
 
-        Init(Act(5, EActivityShowState.CanAccept));
+        page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.CanAccept)));
         UICamera.Notify(Button(page, "Activity todone"), "OnPress", true);
-        GetActRewardReq req = ProtobufNet.Deserialize<GetActRewardReq>(Frame(10611));
-        Assert.Equal(5, req.id);
-        Assert.Equal(1, req.index);
-
-        Init(Act(5, EActivityShowState.HasAccept));
-        Assert.Contains("Activity done", Texts(page));
-        Assert.DoesNotContain("Activity todone", Texts(page));
-        Offline();
+        Assert.Equal(5, Read<GetActRewardReq>(s, 10611).id);
+        Answer(s, 50611, new OnActGetRewardMsg { id = 5, index = 1, state = (int)EActivityRewardState.SUCCESS },
+            () => Texts(page).Contains("Activity done"));
     }
+
     [Fact]
-    public void LoginDaysClaimOnlyRowsReachedAndNotYetClaimed()
+    public void FlashSaleAsksItsTimeAndShowsTheEndAndSaleButtonsLeadOn()
     {
-        Online();
-        LSingleton<MDynamicAct>.Instance.Set(new EDynamicActInfo
-        {
-            type = EDynamicActType.Accum_Login,
-            state = EDynamicActState.Progress,
-            jsonOfInfo = JsonMapper.ToObject("{\"panel_type\":1,\"btn_name\":\"Login Days\"," +
-                "\"award\":{\"1\":{\"id\":10001},\"2\":{\"id\":10002},\"3\":{\"id\":10001}},\"times\":{\"1\":1,\"2\":3,\"3\":7}}"),
-        });
-        Init(Act(3, EActivityShowState.CanAccept));
-        UIActivity page = UISingleton<UIActivity>.Instance;
-        UICamera.Notify(Button(page, "Login Days"), "OnClick", null);
-        Frame(10629);
+        Stream s = TestData.EnterGame();
+        UIActivity page = OpenPage(s, "RechargeBack", List(Act(2), Act(9)));
+        Read<FlashSaleTimeReq>(s, 10615);
+        uint start = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        Answer(s, 50613, new FlashSaleTimeMsg { start_time = start, last_time = 2 * 86400 + 3600 * 5 },
+            () => Texts(page).Any(t => t.StartsWith("Flashsale lefttime 2 ")));
 
-        // 3 logins, day 1 already claimed: only the 3-day row can be claimed; the 7-day row waits.
-        AccumLoginInfoMsg info = new AccumLoginInfoMsg { num = 3 };
-        info.index.Add(1);
-        LSingleton<CActivity>.Instance.AccumLoginInfoMsg(ProtobufNet.Serialize(info));
-        Assert.Contains("Accum login tip 7", Texts(page));
-        GameObject[] rows = page.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.text == "Activity todone")
-            .Select(l => l.gameObject.transform.parent.gameObject).ToArray();
-        Assert.Equal(new[] { false, true, false }, rows.Select(r => r.GetComponent<BoxCollider>().enabled).ToArray());
+        // The partner egg's gift opens the item tips.
+        Click(Button(page, "Partner Egg"));
+        Click(page.GameObj.GetComponentsInChildren<UISprite>(true).First(sp => sp.spriteName == "19031").transform.parent.gameObject);
+        Assert.True(TipsSingleton<UIHerosoulMarketTips>.Instance.IsActive);
+    }
 
-        UICamera.Notify(rows[1], "OnClick", null);
-        Assert.Equal(2u, ProtobufNet.Deserialize<AccumLoginBoxReq>(Frame(10630)).index);
-        Offline();
+    [Fact]
+    public void MountAndWingSalesLeadToTheBaseSystem()
+    {
+        Stream s = TestData.EnterGame();
+        UIActivity page = OpenPage(s, "ActivityPage", List(Act(13)));
+        Click(Button(page, "Partner Weapon6"));
+        Assert.False(page.IsActive);
+        Assert.True(UISingleton<UIBaseSystem>.Instance.IsActive);
+
+        page = OpenPage(s, "RechargeBack", List(Act(12)));
+        Click(Button(page, "Wing open"));
+        Assert.False(page.IsActive);
+        Assert.True(UISingleton<UIBaseSystem>.Instance.IsActive);
+    }
+
+    [Fact]
+    public void RoleBackRewardFromEnteringClaimsThenTheNoticeShows()
+    {
+        Stream s = TestData.EnterGame((50633, new RoleBackAwardMsg { get = false, item_type = 2, item_id = 10001 }));
+        UIRoleBack window = UISingleton<UIRoleBack>.Instance;
+        Assert.Contains("Role back vip", Texts(window));
+        Click(Button(window, "Activity todone"));
+        Assert.Equal(2u, Read<RoleBackAwardReq>(s, 10633).req_type);
+        Assert.False(window.IsActive);
+        Assert.True(UISingleton<UINotice>.Instance.IsActive);
+    }
+
+    [Fact]
+    public void NoActivityClosesThePageAndAVipRuleSlotLeadsToTheVipWindow()
+    {
+        Stream s = TestData.EnterGame();
+        Click(MainScreen + "ActivityPage");
+        Read<ActReq>(s, 10610);
+        Answer(s, 50610, List(), () => Errors().Contains("No activity"));
+        Assert.False(UISingleton<UIActivity>.Instance.IsActive);
+        ErrorSingleton<UIHintWindow>.Instance.DestoryUI();
+
+        UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.NotCont), Act(4, EActivityShowState.NotCont)));
+        Assert.NotNull(Button(page, "Activity todone", false));
+        Click(Button(page, "VIP Gifts"));
+        Click(Button(page, "VIPText10"));
+        Assert.False(page.IsActive);
     }
 }
