@@ -91,7 +91,7 @@ public class ActivityWindowTests : IDisposable
         TestData.EnterGame(TestData.Open(EFunction.Daily), TestData.Open(EFunction.FameHall));
         Click(MainScreen + "Activity");
         UIActivityIn hub = UISingleton<UIActivityIn>.Instance;
-        Assert.Equal(new[] { "Daily Task", "Explore", "Sign-in", "Hall of fame", "Goddess", "Star soul tasks", "Venus love" },
+        Assert.Equal(new[] { "Daily Task", "Explore", "Sign-in", "Hall of fame", "Goddess", "Venus love", "Star soul tasks" },
             Texts(hub).Where(t => t.Length > 0).Skip(1).ToArray());
 
         Click(Button(hub, "Explore"));
