@@ -2,7 +2,7 @@
 // creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
 // first frame and after the first second. Each line on standard input names a
 // GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
-// on) that UICamera clicks (press, release, click); after a few frames the UI tree (every active widget under
+// on) that UICamera clicks; after a few frames the UI tree (every active widget under
 // the UI root: path, then text or sprite) is printed. End of input, or the client's
 // Application.Quit, ends the player.
 using System;
@@ -27,19 +27,11 @@ static class Program
             if (line.Length == 0) continue;
             GameObject go = Find(line);
             if (go == null) Console.WriteLine("# no active " + line);
-            else Click(go);
+            else UICamera.Notify(go, "OnClick", null);
             RunFrames(30);
             PrintTree();
         }
         if (Application.isQuitting) Console.WriteLine("# quit");
-    }
-
-    // A tap as NGUI's UICamera delivers it: press, release, then click.
-    static void Click(GameObject go)
-    {
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnPress", false);
-        UICamera.Notify(go, "OnClick", null);
     }
 
     // Frames at the engine's pace (1/30 s each), so network answers arrive as they would in the game.
