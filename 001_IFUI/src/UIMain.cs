@@ -15,7 +15,7 @@ public class UIMain : MainSingleton<UIMain>
     {
         EFunction.Battle, EFunction.Activity, EFunction.BaseSystem, EFunction.Equipment, EFunction.Partner,
         EFunction.HeroSoul, EFunction.Huntdevil, EFunction.Vip, EFunction.Guild, EFunction.System,
-        EFunction.WarFame, EFunction.Shop,
+        EFunction.WarFame, EFunction.Shop, EFunction.ActivityPage, EFunction.RechargeBack,
     };
 
     FUILabel m_RoleLabel;
@@ -92,7 +92,9 @@ public class UIMain : MainSingleton<UIMain>
             case EFunction.System: UISingleton<UISystem>.Instance.CreateUI(); break;
             case EFunction.WarFame: TipsSingleton<UIWarFameCsvReward>.Instance.CreateUI(); TipsSingleton<UIWarFameCourse>.Instance.Show(0); break;
             case EFunction.TaskSection: LSingleton<CScene>.Instance.ReqEnterStage(LSingleton<IFM.MBattleChoose>.Instance.CurrentStageId); break;
-            case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Recharge, this, null); break;
+            case EFunction.Shop: LSingleton<CShop>.Instance.ReqGet(MShop.Type.Normal, this, null); break;
+            case EFunction.ActivityPage: LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.Activity); break;
+            case EFunction.RechargeBack: LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.RechargeBack); break;
         }
     }
 
