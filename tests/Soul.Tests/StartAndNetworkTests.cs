@@ -61,10 +61,10 @@ public class StartAndNetworkTests : IDisposable
         {
             Stream s = TestData.EnterGame();
             int id;
-            var msg = new ShopGetMsg { shop_id = (uint)MShop.Type.Recharge };
+            var msg = new ShopGetMsg { shop_id = (uint)MShop.Type.Normal };
             msg.items.Add(new ShopGetMsg.PShopItem { id = 9, itemId = 300, onceNum = 2, priceNum = 60 });
             UICamera.Notify(GameObject.Find("UI Root/PanelBase/Main/UIMain/Center/Shop"), "OnClick", null);
-            Assert.Equal((uint)MShop.Type.Recharge, ProtobufNet.Deserialize<ShopGetReq>(TestData.ReadFrame(s, out id)).shop_id);
+            Assert.Equal((uint)MShop.Type.Normal, ProtobufNet.Deserialize<ShopGetReq>(TestData.ReadFrame(s, out id)).shop_id);
             TestData.WriteMsg(s, SMsgDefine.MSG_Shop_Get, msg);
             Assert.True(TestData.TickUntil(() => IFUI.UISingleton<UIShop>.Instance.IsActive));
 
