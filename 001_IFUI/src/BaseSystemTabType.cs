@@ -1,9 +1,9 @@
-/// <summary>The pages of UIBaseSystem, by tab index.</summary>
+/// <summary>The pages of UIBaseSystem, by tab index (UISuit goes back to the wing page with tab 4).</summary>
 public enum BaseSystemTabType
 {
     RoleTab = 0,
     EquipTab = 1,
     MountTab = 2,
-    WingTab = 3,
-    SuitTab = 4,
+    SuitTab = 3,
+    WingTab = 4,
 }

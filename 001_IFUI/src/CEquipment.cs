@@ -14,6 +14,16 @@ public class CEquipment
     {
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Fashion_Info, OnFashionInfo);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Suit_Update, OnSuitUpdate);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Suit_Puton, OnSuitPuton);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Fashion_Puton, OnFashionPuton);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Fashion_Buy, OnFashionBuy);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Fashion_Reset, OnFashionReset);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Dress_Info, OnDressInfo);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Update_Model, OnUpdateModel);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Inlay, OnInlay);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Erase, OnErase);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_StoneUpgrade, OnStoneUpgrade);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Product, OnProduct);
     }
 
     void OnFashionInfo(byte[] body)
@@ -32,6 +42,99 @@ public class CEquipment
     {
         UpdateSuitMsg msg = ProtobufNet.Deserialize<UpdateSuitMsg>(body);
         LSingleton<MSuit>.Instance.Set(msg.suit_id, msg.record);
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>The suit worn (id) and the fashion parts it puts on.</summary>
+    void OnSuitPuton(byte[] body)
+    {
+        PutonSuitMsg msg = ProtobufNet.Deserialize<PutonSuitMsg>(body);
+        LSingleton<MSuit>.Instance.mSuitId = msg.id;
+        foreach (PutonSuitMsg.Item p in msg.items)
+            LSingleton<MFashion>.Instance.mPuton[(MFashion.Part)p.part] = p.id;
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>The fashion parts worn after putting on id, and the suit worn with them.</summary>
+    void OnFashionPuton(byte[] body)
+    {
+        FashionPutonMsg msg = ProtobufNet.Deserialize<FashionPutonMsg>(body);
+        foreach (FashionPutonMsg.Item p in msg.items)
+            LSingleton<MFashion>.Instance.mPuton[(MFashion.Part)p.part] = p.id;
+        LSingleton<MSuit>.Instance.mSuitId = msg.suit;
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>A bought fashion: owned from now for its Avatar table time (0 = permanent).</summary>
+    void OnFashionBuy(byte[] body)
+    {
+        FashionBuyMsg msg = ProtobufNet.Deserialize<FashionBuyMsg>(body);
+        ECsvAvatar row = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(msg.id, false);
+        LSingleton<MFashion>.Instance.mPackage[msg.id] = new MFashion.Item { interval = row == null ? 0 : row.time, tick = LUtil.GetTime() };
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>Part id is back to the career's own look.</summary>
+    void OnFashionReset(byte[] body)
+    {
+        LSingleton<MFashion>.Instance.mPuton.Remove((MFashion.Part)ProtobufNet.Deserialize<FashionResetMsg>(body).id);
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>The dresses' chips: opens the dress wheel for the dress asked about.</summary>
+    void OnDressInfo(byte[] body)
+    {
+        IFUI.UISingleton<UIRotateDress>.Instance.mInfo = ProtobufNet.Deserialize<DressInfoMsg>(body);
+        IFUI.UISingleton<UIRotateDress>.Instance.CreateUI();
+    }
+
+    /// <summary>The role's look changed (a wing chosen, a fashion worn): the role, the wing page and the suit page show it.</summary>
+    void OnUpdateModel(byte[] body)
+    {
+        UpdateModelMsg msg = ProtobufNet.Deserialize<UpdateModelMsg>(body);
+        LSingleton<CActor>.Instance.UpdateAvatar(LSingleton<MRole>.Instance.eActor, msg.avatar);
+        LSingleton<CActor>.Instance.UpdateAvatar(LSingleton<MRole>.Instance.eRole, msg.avatar);
+        UIBaseSystem system = IFUI.UISingleton<UIBaseSystem>.Instance;
+        if (system.IsActive && system.SystemTab == BaseSystemTabType.WingTab)
+            LSingleton<UIWing>.Instance.RefreshAvatar();
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>The gem holes (index -> gem id) of the equipment in package slot pos after an inlay, removal or upgrade.</summary>
+    void OnInlay(byte[] body)
+    {
+        InlayMsg msg = ProtobufNet.Deserialize<InlayMsg>(body);
+        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        IFUI.UISingleton<UIEquipment>.Instance.Refresh();
+    }
+
+    void OnErase(byte[] body)
+    {
+        EraseMsg msg = ProtobufNet.Deserialize<EraseMsg>(body);
+        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        IFUI.UISingleton<UIEquipment>.Instance.Refresh();
+    }
+
+    void OnStoneUpgrade(byte[] body)
+    {
+        StoneUpgradeMsg msg = ProtobufNet.Deserialize<StoneUpgradeMsg>(body);
+        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        IFUI.UISingleton<UIEquipment>.Instance.Refresh();
+    }
+
+    static void SetHole(int pos, int index, int id)
+    {
+        EItem item = LSingleton<CPackage>.Instance.FindItem(pos);
+        if (item != null)
+            item.holes[index] = id;
+    }
+
+    /// <summary>A combine result (flag 0: made desStoneNum of desStoneId): the combine window shows the package's new counts.</summary>
+    void OnProduct(byte[] body)
+    {
+        ProductMsg msg = ProtobufNet.Deserialize<ProductMsg>(body);
+        if (msg.flag == 0 && IFUI.TipsSingleton<UIEquipmentStoneMerge>.Instance.IsActive)
+            IFUI.TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI((uint)msg.desStoneId - 1, msg.srcStonePos);
     }
 
     /// <summary>The weapon's star level (its level), 0 without a weapon.</summary>

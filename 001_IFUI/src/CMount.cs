@@ -8,6 +8,7 @@ public class CMount : LSingleton<CMount>
     {
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Mount_Get, OnGet);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Mount_UpLevel, OnUpLevel);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Mount_UpStage, OnUpStage);
     }
 
     public void ReqGet()
@@ -68,5 +69,29 @@ public class CMount : LSingleton<CMount>
         }
         m.exp = msg.exp; m.level = msg.level; m.times = msg.times;
         LSingleton<UIMount>.Instance.Refresh(new List<uint>(msg.mult));
+    }
+
+    /// <summary>
+    /// A stage-up result: addShow lists each upgrade's blessing for the panel to replay (from
+    /// startShowPro); a new stage starts at level 0 with no blessing and rides the mount select.
+    /// </summary>
+    void OnUpStage(byte[] body)
+    {
+        MountUpStageMsg msg = ProtobufNet.Deserialize<MountUpStageMsg>(body);
+        EMount m = LSingleton<MMount>.Instance.TheEMount;
+        if (msg.ret != 0 || m == null)
+        {
+            LSingleton<UIMount>.Instance.Refresh(false);
+            return;
+        }
+        m.showPro = msg.startShowPro;
+        foreach (uint add in msg.addShow)
+            m.showPro += add;
+        m.nextDecayT = msg.nextDecayTime;
+        if (msg.stage != m.stage)
+        {
+            m.stage = msg.stage; m.level = 0; m.exp = 0; m.showPro = 0; m.curSelected = msg.select;
+        }
+        LSingleton<UIMount>.Instance.Refresh(new List<uint>(msg.addShow));
     }
 }

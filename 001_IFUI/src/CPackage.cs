@@ -14,8 +14,16 @@ public class CPackage
         PackageInfoMsg msg = ProtobufNet.Deserialize<PackageInfoMsg>(body);
         MPackage m = LSingleton<MPackage>.Instance;
         m.pack.Clear();
+        for (int part = 0; part <= (int)SCommon.Equipment.belt; part++)
+            m.equip[part] = null;
         foreach (Item it in msg.items)
+        {
             m.pack[it.packageId] = new EItem(it);
+            // Slots 0-6 hold the equipment worn on that part (SCommon.Equipment).
+            if (it.packageId <= (int)SCommon.Equipment.belt)
+                m.equip[it.packageId] = m.pack[it.packageId];
+        }
+        IFUI.UISingleton<UIEquipment>.Instance.Refresh();
     }
 
     void OnEconomy(byte[] body)

@@ -11,6 +11,7 @@ public class CPartner : LSingleton<CPartner>
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Partner_Info, OnPartnerInfo);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Train_Info, OnTrainInfo);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Train_Exp, OnTrainExp);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Partner_ModelChange, OnModelChange);
     }
 
     public void ReqPartnerInfo()
@@ -60,8 +61,36 @@ public class CPartner : LSingleton<CPartner>
         foreach (SoulProtocol.PartnerInfoMsg.Soul s in msg.souls)
             if (s.pos < 4)
                 p.souls[s.pos] = s.islock != 0 ? -1 : (s.index > 0 ? s.index : 0);
+        if (msg.model != null)
+            SetModel(msg.model.theDefault, msg.model.select, msg.model.package);
         mInit = true;
         UISingleton<UIPartner>.Instance.WeaponRefresh();
+    }
+
+    void OnModelChange(byte[] body)
+    {
+        SoulProtocol.PartnerModelChangeMsg msg = ProtobufNet.Deserialize<SoulProtocol.PartnerModelChangeMsg>(body);
+        SetModel(msg.theDefault, msg.select, msg.package);
+        LSingleton<UISuit>.Instance.Refresh();
+    }
+
+    /// <summary>
+    /// The partner's own model, the model shown and the model items owned (package). The models a
+    /// partner can take are ActorAvatar rows 200-220; model m's item is 1308101000 + m - 200
+    /// (item 1308101001 is model 201).
+    /// </summary>
+    void SetModel(uint theDefault, uint select, System.Collections.Generic.List<uint> package)
+    {
+        EPartner p = LSingleton<MRole>.Instance.ePartner;
+        p.defaultModel = theDefault;
+        p.selectModel = select;
+        p.model2item.Clear();
+        p.item2model.Clear();
+        for (uint m = 200; m <= 220; m++)
+            if (LSingleton<MCsv>.Instance.ContainsKey<ECsvActorAvatar>(m))
+                p.model2item[m] = 1308101000 + m - 200;
+        foreach (uint item in package)
+            p.item2model[item] = item - 1308101000 + 200;
     }
 
     void OnTrainInfo(byte[] body)

@@ -1,9 +1,12 @@
 using IFUI;
 
-/// <summary>Item tracking: tells the player where a missing item is found (its Item table "access").</summary>
+/// <summary>
+/// Item tracking: asks the server where a missing item is found (PTrackItemReq) and opens the trace
+/// window with its answer (the instances that drop it, the shops that sell it).
+/// </summary>
 public class CTrackItem
 {
-    /// <summary>What a cost button tracks: the item id, and the window and tab that asked.</summary>
+    /// <summary>What a cost button tracks: the item id, and the window and tab that asked (the trace returns there).</summary>
     public class TrackArg
     {
         public uint trackId;
@@ -18,6 +21,14 @@ public class CTrackItem
         }
     }
 
+    /// <summary>The tracking asked last, shown when the answer arrives.</summary>
+    TrackArg mArg;
+
+    public void Register()
+    {
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_TrackItem, OnTrackItem);
+    }
+
     /// <summary>Press handler for a cost button (args: TrackArg): tracks on release.</summary>
     public void OnTrackIitemPress(object obj, object args, object isPress)
     {
@@ -25,15 +36,24 @@ public class CTrackItem
             return;
         TrackArg arg = args as TrackArg;
         if (arg != null)
-            Track(arg.trackId);
+            Track(arg);
     }
 
-    /// <summary>Shows the item's name and where to get it.</summary>
+    /// <summary>Tracks item itemId for no window.</summary>
     public void Track(uint itemId)
     {
-        ECsvItem item = LSingleton<MCsv>.Instance.Get<ECsvItem>(itemId, false);
-        if (item == null)
-            return;
-        LSingleton<UIErrorTips>.Instance.CreateMessageWindow(item.name + " : " + item.access);
+        Track(new TrackArg(itemId, null, BaseSystemTabType.MountTab));
+    }
+
+    public void Track(TrackArg arg)
+    {
+        mArg = arg;
+        LSingleton<CGateServer>.Instance.RequestT(new SoulProtocol.PTrackItemReq { item = arg.trackId }, SMsgDefine.REQ_TrackItem);
+    }
+
+    void OnTrackItem(byte[] body)
+    {
+        if (mArg != null)
+            TipsSingleton<UIEquipmentTrace>.Instance.Show(mArg, ProtobufNet.Deserialize<SoulProtocol.PTrackItemMsg>(body));
     }
 }

@@ -8,6 +8,7 @@ public class CWing : LSingleton<CWing>
     {
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Wing_Get, OnGet);
         LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Wing_UpLevel, OnUpLevel);
+        LSingleton<MessageDispatcher>.Instance.Register(SMsgDefine.MSG_Wing_UpStage, OnUpStage);
     }
 
     public void ReqGet()
@@ -60,5 +61,25 @@ public class CWing : LSingleton<CWing>
         }
         w.exp = msg.exp; w.level = msg.level; w.times = msg.times;
         LSingleton<UIWing>.Instance.Refresh(new List<uint>(msg.mult));
+    }
+
+    /// <summary>A stage-up result: addShow lists each upgrade's blessing for the panel to replay; a new stage starts at level 0 with no blessing.</summary>
+    void OnUpStage(byte[] body)
+    {
+        WingUpStageMsg msg = ProtobufNet.Deserialize<WingUpStageMsg>(body);
+        EWing w = LSingleton<MWing>.Instance.TheEWing;
+        if (msg.ret != 0 || w == null)
+        {
+            LSingleton<UIWing>.Instance.Refresh(false);
+            return;
+        }
+        foreach (uint add in msg.addShow)
+            w.showPro += add;
+        w.days = msg.days;
+        if (msg.stage != w.stage)
+        {
+            w.stage = msg.stage; w.level = 0; w.exp = 0; w.showPro = 0;
+        }
+        LSingleton<UIWing>.Instance.Refresh(new List<uint>(msg.addShow));
     }
 }

@@ -63,6 +63,7 @@ public class Main : MonoBehaviour
         LSingleton<CActivity>.Instance.Register();
         LSingleton<CTask>.Instance.Register();
         LSingleton<CScene>.Instance.Register();
+        LSingleton<CTrackItem>.Instance.Register();
     }
 
     IEnumerator Start()

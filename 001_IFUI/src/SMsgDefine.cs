@@ -126,4 +126,21 @@ public static class SMsgDefine
     public const int REQ_Fight_SpawnMonster = 13723;
     public const int REQ_Fight_PickItem = 13724;
     public const int REQ_SoulStage_FightNext = 13725;
+
+    // Mount, wing, suit and equipment results (CMount, CWing, CEquipment, CPartner, CTrackItem)
+    public const int REQ_TrackItem = 11330;
+    public const int MSG_Mount_UpStage = 51330;
+    public const int MSG_Wing_UpStage = 51331;
+    public const int MSG_Suit_Puton = 51332;
+    public const int MSG_Fashion_Puton = 51333;
+    public const int MSG_Fashion_Buy = 51334;
+    public const int MSG_Fashion_Reset = 51335;
+    public const int MSG_Dress_Info = 51336;
+    public const int MSG_Inlay = 51337;
+    public const int MSG_Erase = 51338;
+    public const int MSG_StoneUpgrade = 51339;
+    public const int MSG_Product = 51340;
+    public const int MSG_Update_Model = 51341;
+    public const int MSG_Partner_ModelChange = 51342;
+    public const int MSG_TrackItem = 51343;
 }

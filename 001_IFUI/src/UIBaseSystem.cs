@@ -73,6 +73,13 @@ public class UIBaseSystem : IFUI.UISingleton<UIBaseSystem>
         ShowTab(SystemTab);
     }
 
+    /// <summary>Back from a screen this one led to (a tracked item's target): opens on tab arg.</summary>
+    public override void DoJumpUi(object arg)
+    {
+        SystemTab = (BaseSystemTabType)arg;
+        CreateUI();
+    }
+
     void OnTab(object obj, object args, object backArg)
     {
         ShowTab((BaseSystemTabType)args);

@@ -594,6 +594,8 @@ public class UISuit : LSingleton<UISuit>
         object middle = mDressCacheButton[id];
         ((IFUI.FUIButton)middle).MiddleSprite.Active = true;
         mDressSelectIndex = id;
+        // Refresh rebuilds the tab on the entry chosen last.
+        mChoose = id;
 
         uint low = id - id / 10 * 10;
         RefreshMiddle((Menu)low, id);
@@ -795,6 +797,7 @@ public class UISuit : LSingleton<UISuit>
         object middle = mModelCacheButton[id];
         ((IFUI.FUIButton)middle).MiddleSprite.Active = true;
         mModelSelectIndex = id;
+        mChoose = id;
         RefreshMiddle(Menu.MODEL, id);
     }
 

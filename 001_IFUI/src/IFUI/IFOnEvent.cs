@@ -4,8 +4,8 @@ namespace IFUI
 {
     /// <summary>
     /// Listener component added by AddEvent. UICamera.Notify sends OnClick / OnPress / OnDrag to
-    /// the GameObject, and the listener for that event type calls its handler. Destroying the
-    /// component removes the handler.
+    /// the GameObject, and the listener for that event type calls its handler (a click reaches a
+    /// press listener as press then release). Destroying the component removes the handler.
     /// </summary>
     public class IFOnEvent : MonoBehaviour
     {
@@ -23,6 +23,8 @@ namespace IFUI
         void OnClick()
         {
             if (EventType == FEventType.OnClick) Call(null);
+            // A click is a press and its release: a press listener gets both, as a tap gives them.
+            else if (EventType == FEventType.OnPress) { Call(true); Call(false); }
         }
 
         void OnPress(bool isPressed)
