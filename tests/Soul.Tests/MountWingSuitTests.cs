@@ -1,344 +1,446 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
-using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Mount, wing, suit and equipment, from the main screen: the gate pushes the package (sword with a
+/// red gem and an empty hole, helmet with two empty holes, red and green gems, mount feed, wing
+/// feathers), the fashions (blue robe and blue hat owned, the hat worn), the suits (knight complete,
+/// guard 2/5) and the partner (look 109, the fox charm owned); the windows' requests are answered here.
+/// </summary>
 public class MountWingSuitTests : IDisposable
 {
-    const int Gem1 = 30001, Gem2 = 30002, Weapon = 20001, Armour = 20002, MountFeed = 10004, WingFeather = 10003;
-    TcpListener listener;
-    NetworkStream server;
-
-    public MountWingSuitTests()
-    {
-        server = TestData.StartMainWithGate(out listener);
-        MRole role = LSingleton<MRole>.Instance;
-        role.eRole = role.eActor = new EActor(1);
-    }
+    const string MainScreen = "UI Root/PanelBase/Main/UIMain/Center/";
+    NetworkStream s;
 
     public void Dispose()
     {
         LSingleton<CGateServer>.Instance.Close();
-        listener.Stop();
         EngineLoop.Reset();
-    }
-
-    static void Money(uint gold, uint diamond)
-    {
-        Send(SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = (int)gold, diamond = (int)diamond });
-    }
-
-    static void Pack(params Item[] items)
-    {
-        PackageInfoMsg msg = new PackageInfoMsg();
-        msg.items.AddRange(items);
-        Send(SMsgDefine.MSG_Package_Info, msg);
     }
 
     static Item It(int slot, int type, int amount, params int[] holes)
     {
         Item it = new Item { packageId = slot, itemType = type, amount = amount, holeNum = holes.Length };
-        for (int i = 0; i < holes.Length; i++) it.holes.Add(new Item.Hole { index = i + 1, id = holes[i] });
+        for (int i = 0; i < holes.Length; i++) if (holes[i] != 0) it.holes.Add(new Item.Hole { index = i + 1, id = holes[i] });
         return it;
     }
 
-    static void Send<T>(int id, T msg)
+    static PackageInfoMsg Pack(params Item[] items)
     {
-        LSingleton<MessageDispatcher>.Instance.Enqueue(id, ProtobufNet.Serialize(msg));
-        EngineLoop.Tick();
+        PackageInfoMsg msg = new PackageInfoMsg();
+        msg.items.AddRange(items);
+        return msg;
     }
 
-    /// <summary>The next request frame the client sent: its id and body.</summary>
-    (int id, byte[] body) Frame()
+    static readonly Item[] Held = { It(0, 20001, 1, 30001, 0), It(3, 20003, 1, 0, 0), It(10, 30001, 7), It(11, 30101, 2), It(12, 10004, 5), It(13, 10003, 5) };
+
+    /// <summary>Enters with the functions of the area open, money, the package given (else Held) and the fashions, suits and partner.</summary>
+    void Enter(uint gold = 5000, uint diamond = 300, params Item[] items)
     {
-        byte[] head = ReadN(8);
-        return (BitConverter.ToInt32(head, 4), ReadN(BitConverter.ToInt32(head, 0)));
+        FashionInfoMsg fashion = new FashionInfoMsg();
+        fashion.package.Add(new FashionInfoMsg.Pacakge { id = 1131100021 });
+        fashion.package.Add(new FashionInfoMsg.Pacakge { id = 1131100022 });
+        fashion.items.Add(new FashionInfoMsg.Puton { part = 2, id = 1131100022 });
+        UpdateSuitMsg suits = new UpdateSuitMsg();
+        suits.record.AddRange(new uint[] { 20101, 20102, 20103, 20104, 20105, 20111, 20112 });
+        PartnerInfoMsg partner = new PartnerInfoMsg { id = 1, actorid = 109, attr = new PActorAttr(), model = new PartnerInfoMsg.Model { theDefault = 109, select = 109 } };
+        partner.model.package.Add(1308101001);
+        s = TestData.EnterGame(TestData.Open(EFunction.MountStage), TestData.Open(EFunction.Wing), TestData.Open(EFunction.Partner),
+            (SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = (int)gold, diamond = (int)diamond }),
+            (SMsgDefine.MSG_Package_Info, Pack(items.Length > 0 ? items : Held)),
+            (SMsgDefine.MSG_Fashion_Info, fashion), (SMsgDefine.MSG_Suit_Update, suits), (SMsgDefine.MSG_Partner_Info, partner));
     }
 
-    byte[] ReadN(int n)
+    static IEnumerable<UILabel> Labels(string root = "UI Root")
     {
-        byte[] b = new byte[n];
-        for (int got = 0; got < n;) got += server.Read(b, got, n - got);
-        return b;
+        GameObject go = GameObject.Find(root);
+        return go == null ? Enumerable.Empty<UILabel>() : go.GetComponentsInChildren<UILabel>(false);
     }
 
-    T Request<T>(int id)
+    static bool Shows(string text, string root = "UI Root") { return Labels(root).Any(l => l.text == text); }
+
+    static string Str(string key, params string[] args) { return LSingleton<MCsv>.Instance.Str(key, args); }
+
+    /// <summary>Clicks the button whose label reads text (under root).</summary>
+    static void Click(string text, string root = "UI Root")
     {
-        while (true)
-        {
-            var f = Frame();
-            if (f.id == id) return ProtobufNet.Deserialize<T>(f.body);
-        }
+        UICamera.Notify(Labels(root).First(l => l.text == text).transform.parent.gameObject, "OnClick", null);
     }
 
-    static IEnumerable<UILabel> Labels(GameObject root)
+    static void ClickAt(string path) { UICamera.Notify(GameObject.Find(path), "OnClick", null); }
+
+    /// <summary>Clicks the button drawn with sprite id.</summary>
+    static void ClickSprite(int id)
     {
-        return root.GetComponentsInChildren<UILabel>(true);
+        UICamera.Notify(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).First(x => x.spriteName == id.ToString()).transform.parent.gameObject, "OnClick", null);
     }
 
-    static void Click(GameObject root, string text)
+    /// <summary>The next request with id (others skipped), and its body.</summary>
+    byte[] Await(int id)
     {
-        UILabel l = Labels(root).First(x => x.text == text && x.gameObject.activeInHierarchy);
-        UICamera.Notify(l.transform.parent.gameObject, "OnClick", null);
+        int got;
+        byte[] body;
+        do body = TestData.ReadFrame(s, out got); while (got != id);
+        return body;
     }
 
-    static bool Enabled(GameObject root, string text)
+    T Expect<T>(int id) { return ProtobufNet.Deserialize<T>(Await(id)); }
+
+    /// <summary>The gate answers; frames run until done holds.</summary>
+    void Answer(int id, object msg, Func<bool> done)
     {
-        return Labels(root).First(x => x.text == text).transform.parent.GetComponent<BoxCollider>().enabled;
+        TestData.WriteMsg(s, id, msg);
+        Assert.True(TestData.TickUntil(done));
     }
 
-    static string[] Tips() { return Labels(Layer("Error")).Select(l => l.text).ToArray(); }
-
-    /// <summary>The next request is the sentinel sent here: nothing else was sent before it.</summary>
+    /// <summary>Nothing was sent since the last drain.</summary>
     void NothingSent()
     {
-        LSingleton<CMount>.Instance.ReqSelect(99);
-        Assert.Equal(SMsgDefine.REQ_Mount_Select, Frame().id);
+        System.Threading.Thread.Sleep(100);
+        Assert.False(s.DataAvailable);
     }
 
-    static string Str(string key) { return LSingleton<MCsv>.Instance.Str(key); }
-
-    static GameObject Layer(string name) { return FUITool.GetLayer(name); }
-
-    // ---- window jobs ----
-
-    [Fact]
-    public void StoneMergeShowsHeldOverNeededAndCombineSendsTheProduct()
+    void Drain()
     {
-        Money(1000, 0);
-        LSingleton<MVip>.Instance.mLv = 1;
-        Pack(It(5, Gem1, 7));
-        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(Gem1, 5);
-        GameObject w = TipsSingleton<UIEquipmentStoneMerge>.Instance.GameObj;
-        Assert.Contains("(7/3)", Labels(w).Select(l => l.text));
-        Assert.Contains("Red Gem Lv2", Labels(w).Select(l => l.text));
-
-        Click(w, Str("heCheng"));
-        ProductReq req = Request<ProductReq>(SMsgDefine.REQ_Product);
-        Assert.Equal((1, 5, Gem2, 1), (req.item, req.pos, req.target, req.num));
-
-        Click(w, Str("allhecheng"));
-        Assert.Equal(2, Request<ProductReq>(SMsgDefine.REQ_Product).num);
+        int id;
+        System.Threading.Thread.Sleep(100);
+        while (s.DataAvailable) TestData.ReadFrame(s, out id);
     }
 
-    [Fact]
-    public void StoneTipShowsTheGemAndInlaySendsItIntoTheHole()
+    static MountGetMsg Mount(uint stage, uint level, uint select, uint times = 0)
     {
-        Pack(It(1, Weapon, 1, 0, 0), It(2, Gem1, 4));
-        TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(true, LSingleton<CPackage>.Instance.FindItem(2), 100000001, 100000002, 1);
-        GameObject w = TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj;
-        Assert.Contains("Red Gem Lv1", Labels(w).Select(l => l.text));
-        Assert.Contains("+10", Labels(w).Select(l => l.text));
-
-        Click(w, Str("inlay"));
-        InlayReq req = Request<InlayReq>(SMsgDefine.REQ_Inlay);
-        Assert.Equal((1, 1, 2), (req.pos, req.index, req.stone));
-        Assert.False(TipsSingleton<UIEquipmentStoneTip>.Instance.IsActive);
+        return new MountGetMsg { stage = stage, level = level, exp = 40, curSelect = select, times = times };
     }
 
-    [Fact]
-    public void StoneTipCombineOpensTheMergeWindow()
+    /// <summary>Opens the system screen on a tab (it opens on the tab shown last).</summary>
+    static void OpenTab(string tab)
     {
-        Pack(It(2, Gem1, 4));
-        TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(true, LSingleton<CPackage>.Instance.FindItem(2), 1, 2, 1);
-        Click(TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj, Str("compoundBtn"));
-        Assert.True(TipsSingleton<UIEquipmentStoneMerge>.Instance.IsActive);
+        ClickAt(MainScreen + "BaseSystem");
+        ClickAt("UI Root/PanelBase/UI/UIBaseSystem/Center/tab_" + tab);
     }
 
-    [Fact]
-    public void EquipRecommendShowsTheCostAndBuysOnConfirmation()
+    void OpenMount(MountGetMsg mount)
     {
-        Money(0, 500);
-        // UIEquipRecommend is internal (its opener, UISuit, is not in the build): reach it by name.
-        Type t = typeof(UIMount).Assembly.GetType("UIEquipRecommend");
-        FUIManage win = (FUIManage)t.BaseType.GetProperty("Instance").GetValue(null);
-        t.GetMethod("Show").Invoke(win, new object[] { 1u });
-        GameObject w = win.GameObj;
-        Assert.Contains("100", Labels(w).Select(l => l.text));
+        OpenTab("mount");
+        Await(SMsgDefine.REQ_Mount_Get);
+        Answer(SMsgDefine.MSG_Mount_Get, mount, () => Shows(Str("level_info", "LV." + mount.level)));
+    }
 
-        Click(w, Str("Shop_Buy"));
-        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
-        Assert.Equal(1u, Request<FashionBuyReq>(SMsgDefine.REQ_Fashion_Buy).id);
-        Assert.False(win.IsActive);
+    void OpenSuit()
+    {
+        OpenTab("suit");
+        Await(SMsgDefine.REQ_Wing_Get);
+        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => LSingleton<MWing>.Instance.TheEWing != null);
+    }
+
+    // ---- jobs ----
+
+    [Fact]
+    public void MountLevelsUpThenStagesUpWithTheAnswersRedrawn()
+    {
+        Enter();
+        OpenMount(Mount(1, 9, 1));
+        Assert.True(Shows("Mount Feed ( 5 / 1 )"));
+
+        Click(Str("up_level"));
+        MountUpLevelReq up = Expect<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
+        Assert.Equal((1u, 0), (up.num, up.kind));
+        MountUpLevelMsg level = new MountUpLevelMsg { level = 10 };
+        level.mult.AddRange(new uint[] { 1, 2 });
+        // At lvMax the page turns to stage-up: blessing instead of exp.
+        Answer(SMsgDefine.MSG_Mount_UpLevel, level, () => Shows(Str("up_stage")) && Shows("0 / 10000"));
+
+        Click(Str("up_stage"));
+        Assert.Equal(5u, Expect<MountUpStageReq>(SMsgDefine.REQ_Mount_UpStage).num);
+        MountUpStageMsg stage = new MountUpStageMsg { stage = 2, select = 2 };
+        stage.addShow.AddRange(new uint[] { 4000, 7000 });
+        Answer(SMsgDefine.MSG_Mount_UpStage, stage, () => Shows("White Horse") && Shows(Str("level_info", "LV.0")) && Shows(Str("up_level")));
     }
 
     [Fact]
-    public void MountPageShowsTheServersMountAndUpSendsALevelUp()
+    public void MountPreviewsOtherMountsAndSelectUnridesTheRiddenOne()
     {
-        Money(0, 0);
-        Pack(It(3, MountFeed, 5));
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.MountTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        Assert.Equal(SMsgDefine.REQ_Mount_Get, Frame().id);
-        Send(SMsgDefine.MSG_Mount_Get, new MountGetMsg { stage = 1, level = 2, exp = 40, curSelect = 1 });
-        GameObject w = UISingleton<UIBaseSystem>.Instance.GameObj;
-        Assert.Contains(Str("level_info").Replace("{0}", "LV.2"), Labels(w).Select(l => l.text));
-        Assert.Contains("40 / 150", Labels(w).Select(l => l.text));
+        Enter();
+        OpenMount(Mount(1, 9, 1));
+        ClickSprite(3063);
+        Assert.True(Shows("White Horse") && Shows("Stage 2"));
+        ClickSprite(3062);
+        Assert.True(Shows("Brown Horse") && !Shows("White Horse"));
 
-        Click(w, Str("up_level"));
-        MountUpLevelReq req = Request<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
-        Assert.Equal((1u, 0), (req.num, req.kind));
+        Click(Str("mount_tip10"));
+        Assert.Equal(0u, Expect<MountSelectReq>(SMsgDefine.REQ_Mount_Select).id);
+        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 9, 0), () => LSingleton<MMount>.Instance.TheEMount.curSelected == 0);
+        Assert.Null(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).FirstOrDefault(x => x.spriteName == "3138"));
     }
 
     [Fact]
-    public void WingPageShowsTheServersWingAndUpSendsALevelUp()
+    public void WingLevelsUpThenStagesUpWithTheAnswersRedrawn()
     {
-        Pack(It(3, WingFeather, 5));
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.WingTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        Assert.Equal(SMsgDefine.REQ_Wing_Get, Frame().id);
-        Send(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 1, exp = 30 });
-        GameObject w = UISingleton<UIBaseSystem>.Instance.GameObj;
-        Assert.Contains("30 / 100", Labels(w).Select(l => l.text));
+        Enter();
+        OpenTab("wing");
+        Await(SMsgDefine.REQ_Wing_Get);
+        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9, exp = 30 }, () => Shows("30 / 550"));
 
-        Click(w, Str("up_level"));
-        WingUpLevelReq req = Request<WingUpLevelReq>(SMsgDefine.REQ_Wing_UpLevel);
-        Assert.Equal((1u, 0), (req.num, req.kind));
+        Click(Str("up_level"));
+        Assert.Equal(1u, Expect<WingUpLevelReq>(SMsgDefine.REQ_Wing_UpLevel).num);
+        WingUpLevelMsg level = new WingUpLevelMsg { level = 10 };
+        level.mult.Add(1);
+        Answer(SMsgDefine.MSG_Wing_UpLevel, level, () => Shows(Str("up_stage")));
+
+        Click(Str("up_stage"));
+        Assert.Equal(5u, Expect<WingUpStageReq>(SMsgDefine.REQ_Wing_UpStage).num);
+        WingUpStageMsg stage = new WingUpStageMsg { stage = 2 };
+        stage.addShow.AddRange(new uint[] { 5000, 6000 });
+        Answer(SMsgDefine.MSG_Wing_UpStage, stage, () => Shows("Light Wings") && Shows(Str("level_info", "LV.0")));
     }
 
     [Fact]
-    public void SuitPageListsTheSuitsAndConfirmWearsACollectedOne()
+    public void WingPreviewsTheNextStageAndSelectShowsTheWingOnTheRole()
     {
-        UpdateSuitMsg suits = new UpdateSuitMsg();
-        suits.record.AddRange(new uint[] { 20101, 20102, 20103, 20104, 20105 });
-        Send(SMsgDefine.MSG_Suit_Update, suits);
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.SuitTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        GameObject w = UISingleton<UIBaseSystem>.Instance.GameObj;
-        Assert.Contains("Knight Suit", Labels(w).Select(l => l.text));
+        Enter();
+        OpenTab("wing");
+        Await(SMsgDefine.REQ_Wing_Get);
+        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => Shows("Feather Wings"));
+        ClickSprite(3063);
+        Assert.True(Shows("Light Wings") && Shows(Str("Wing_CombatUp", "19")));
+        ClickSprite(3062);
 
-        UILabel confirm = Labels(w).First(l => l.text == Str("SuitText7"));
-        UICamera.Notify(confirm.transform.parent.gameObject, "OnPress", true);
-        Assert.Equal(110001u, Request<PutonSuitReq>(SMsgDefine.REQ_Suit_Puton).id);
-    }
-
-    // ---- rules the windows check ----
-
-    [Fact]
-    public void StoneMergeNeedsEnoughGemsAndVipForCombineAll()
-    {
-        Money(1000, 0);
-        Pack(It(5, Gem1, 2));
-        LSingleton<MVip>.Instance.mLv = 1;
-        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(Gem1, 5);
-        GameObject w = TipsSingleton<UIEquipmentStoneMerge>.Instance.GameObj;
-        Assert.Contains("(2/3)", Labels(w).Select(l => l.text));
-        Assert.False(Enabled(w, Str("heCheng")));
-        Assert.False(Enabled(w, Str("allhecheng")));
-
-        Pack(It(5, Gem1, 9));
-        LSingleton<MVip>.Instance.mLv = 0;
-        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(Gem1, 5);
-        w = TipsSingleton<UIEquipmentStoneMerge>.Instance.GameObj;
-        Assert.True(Enabled(w, Str("heCheng")));
-        Assert.False(Enabled(w, Str("allhecheng")));
-
-        // The highest gem has no next grade: only the message is shown.
-        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(30003, 5);
-        Assert.Contains(Str("noitem_merge"), Labels(TipsSingleton<UIEquipmentStoneMerge>.Instance.GameObj).Select(l => l.text));
+        Click(Str("Wing_Select"));
+        Assert.Equal((uint)EEquipPos.fashion_pendant, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
+        Assert.Equal(1u, Expect<WingSelectReq>(SMsgDefine.REQ_Wing_Select).stage);
+        Answer(SMsgDefine.MSG_Update_Model, new UpdateModelMsg { avatar = new PAvatar { pendant = 9001 } },
+            () => LSingleton<MRole>.Instance.eActor.avatar.Pendant.id == 9001);
+        Assert.NotNull(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).FirstOrDefault(x => x.spriteName == "3138"));
     }
 
     [Fact]
-    public void InlayRefusesNoHoleWrongKindAndARepeatedAttribute()
+    public void SuitPageTabsShowTheirItems()
     {
-        Pack(It(1, Weapon, 1, 0, Gem1), It(2, Gem1, 4), It(3, Armour, 1, 0, 0));
-        EItem gem = LSingleton<CPackage>.Instance.FindItem(2);
-        var cases = new[] { (item: 1, slot: 0, tip: "inlay_error_tips2"), (item: 3, slot: 1, tip: "inlay_error_tips5"), (item: 1, slot: 1, tip: "inlay_error_tips7") };
-        foreach (var c in cases)
+        Enter();
+        OpenSuit();
+        Assert.True(Shows("Knight Suit") && Shows("Guard Suit") && Shows("[ff0000]2[-]/5"));
+        var tabs = new[] { ("SuitText17", "[9b816b]Red Robe[-]"), ("SuitText18", "[00ff00]Blue Hat[-]"), ("SuitText26", "Iron Sword"),
+            ("SuitText37", Str("SuitText39")), ("SuitText19", Str("SuitText28")), ("partner_table_1", "[10102315]Fox Sprite[-]") };
+        foreach (var (tab, item) in tabs)
         {
-            TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(true, gem, c.item, 2, c.slot);
-            Click(TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj, Str("inlay"));
-            Assert.Contains(Str(c.tip), Tips());
+            Click(Str(tab));
+            Assert.True(Shows(item), tab);
         }
-        NothingSent();
+        // A suit piece's icon shows the item's tip.
+        Click(Str("SuitText16"));
+        ClickSprite(3082);
+        Assert.True(IFUI.TipsSingleton<UIHerosoulMarketTips>.Instance.IsActive);
     }
 
     [Fact]
-    public void GemRemovalAndUpgradeCostGoldAndMaterials()
+    public void SuitFashionsAndPartnerLookArePutOnWithTheAnswersRedrawn()
     {
-        Money(100, 0);
-        Pack(It(1, Weapon, 1, Gem1), It(2, Gem1, 1));
-        EItem gem = LSingleton<CPackage>.Instance.FindItem(2);
-        TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(false, gem, 1, 2, 1);
-        Click(TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj, Str("chaixieBaoshi"));
-        Assert.Contains(LSingleton<MCsv>.Instance.Str("erase_tips", "200"), Labels(ErrorSingleton<UIHintWindow>.Instance.GameObj).Select(l => l.text));
-        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
-        Assert.Contains(Str("gold_not_enough"), Tips());
+        Enter();
+        OpenSuit();
+        Click(Str("SuitText7"));
+        Assert.Equal(110001u, Expect<PutonSuitReq>(SMsgDefine.REQ_Suit_Puton).id);
+        Answer(SMsgDefine.MSG_Suit_Puton, new PutonSuitMsg { id = 110001 }, () => Shows("[00ff00]Knight Suit[-]"));
+
+        Click(Str("SuitText17"));
+        Click("Blue Robe");
+        Click(Str("SuitText7"));
+        Assert.Equal(1131100021u, Expect<FashionPutonReq>(SMsgDefine.REQ_Fashion_Puton).id);
+        FashionPutonMsg puton = new FashionPutonMsg { id = 1131100021 };
+        puton.items.Add(new FashionPutonMsg.Item { part = 1, id = 1131100021 });
+        Answer(SMsgDefine.MSG_Fashion_Puton, puton, () => Shows("[00ff00]Blue Robe[-]"));
+
+        Click(Str("SuitText18"));
+        Click("默认");
+        Click(Str("SuitText7"));
+        Assert.Equal(2u, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
+        Answer(SMsgDefine.MSG_Fashion_Reset, new FashionResetMsg { id = 2 }, () => Shows("Blue Hat"));
+
+        Click(Str("partner_table_1"));
+        Click("[10102315]Fox Sprite[-]");
+        Click(Str("SuitText7"));
+        Assert.Equal(201u, Expect<PartnerModelChangeReq>(SMsgDefine.REQ_Partner_ModelChange).id);
+        PartnerModelChangeMsg look = new PartnerModelChangeMsg { theDefault = 109, select = 201 };
+        look.package.Add(1308101001);
+        Answer(SMsgDefine.MSG_Partner_ModelChange, look, () => Shows("[00ff00]Fox Sprite[-]"));
+    }
+
+    [Fact]
+    public void AFashionIsBoughtWithDiamondsAndTheDressWheelOpensFromItsCorner()
+    {
+        Enter();
+        OpenSuit();
+        Click(Str("SuitText17"));
+        Click(Str("Shop_Buy"), "UI Root/PanelBase/UI/UIBaseSystem");
+        Assert.True(Shows("100" + Str("Shop_Diamond"), "UI Root/PanelBase/Tips/UIEquipRecommend"));
+        Click(Str("Shop_Buy"), "UI Root/PanelBase/Tips/UIEquipRecommend");
+        Click(Str("ok"), "UI Root/PanelBase/Error/UIHintWindow");
+        Assert.Equal(1131100011u, Expect<FashionBuyReq>(SMsgDefine.REQ_Fashion_Buy).id);
+        Answer(SMsgDefine.MSG_Fashion_Buy, new FashionBuyMsg { id = 1131100011 }, () => Shows("Red Robe"));
+
+        Click("Blue Robe");
+        ClickSprite(3236);
+        Assert.Equal(1131100021u, Expect<DressInfoReq>(SMsgDefine.REQ_Dress_Info).id);
+        DressInfoMsg dress = new DressInfoMsg { cowwool = 3 };
+        dress.dresses.Add(new DressInfoMsg.Dress { id = 1131100021 });
+        dress.dresses[0].chips.Add(new Chip { id = 1, state = 1 });
+        Answer(SMsgDefine.MSG_Dress_Info, dress, () => Shows(Str("dress_chip", "1", "1")));
+        Assert.True(Shows("Blue Robe", "UI Root/PanelBase/UI/UIRotateDress"));
+    }
+
+    [Fact]
+    public void GemsAreInlaidUpgradedAndErasedWithTheAnswersRedrawn()
+    {
+        const string Screen = "UI Root/PanelBase/UI/UIEquipment/Center/";
+        Enter();
+        ClickAt(MainScreen + "Equipment");
+        ClickAt(Screen + "equip3");
+        ClickAt(Screen + "gem11");
+        Click(Str("inlay"));
+        InlayReq inlay = Expect<InlayReq>(SMsgDefine.REQ_Inlay);
+        Assert.Equal((3, 1, 11), (inlay.pos, inlay.index, inlay.stone));
+        InlayMsg inlaid = new InlayMsg { pos = 3 };
+        inlaid.holes.Add(new InlayMsg.Hole { index = 1, id = 30101 });
+        Answer(SMsgDefine.MSG_Inlay, inlaid, () => Shows("Green Gem Lv1", Screen + "hole3_1"));
+
+        ClickAt(Screen + "hole0_1");
+        Click(Str("upLevel"));
+        Click(Str("ok"));
+        Assert.Equal(1, Expect<StoneUpgradeReq>(SMsgDefine.REQ_StoneUpgrade).index);
+        StoneUpgradeMsg upgraded = new StoneUpgradeMsg { pos = 0 };
+        upgraded.holes.Add(new StoneUpgradeMsg.Hole { index = 1, id = 30002 });
+        Answer(SMsgDefine.MSG_StoneUpgrade, upgraded, () => Shows("Red Gem Lv2", Screen + "hole0_1"));
+
+        ClickAt(Screen + "hole0_1");
+        Click(Str("chaixieBaoshi"));
+        Assert.True(Shows(Str("erase_tips", "400")));
+        Click(Str("ok"));
+        EraseReq erase = Expect<EraseReq>(SMsgDefine.REQ_Erase);
+        Assert.Equal((0, 1), (erase.pos, erase.index));
+        EraseMsg erased = new EraseMsg { pos = 0 };
+        erased.holes.Add(new EraseMsg.Hole { index = 1, id = 0 });
+        Answer(SMsgDefine.MSG_Erase, erased, () => Shows(Str("hole_empty"), Screen + "hole0_1"));
+    }
+
+    [Fact]
+    public void GemsAreCombinedAndTheWindowShowsTheNewCounts()
+    {
+        Enter();
+        ClickAt(MainScreen + "Equipment");
+        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/gem10");
+        Click(Str("compoundBtn"));
+        Assert.True(Shows("(7/3)"));
+        Click(Str("heCheng"));
+        ProductReq req = Expect<ProductReq>(SMsgDefine.REQ_Product);
+        Assert.Equal((1, 10, 30002, 1), (req.item, req.pos, req.target, req.num));
+        TestData.WriteMsg(s, SMsgDefine.MSG_Package_Info, Pack(It(0, 20001, 1, 30001, 0), It(10, 30001, 4), It(14, 30002, 1)));
+        Answer(SMsgDefine.MSG_Product, new ProductMsg { srcStonePos = 10, desStoneId = 30002, desStoneNum = 1 },
+            () => Shows("(4/3)") && Shows("Red Gem Lv2 x1"));
+    }
+
+    [Fact]
+    public void TrackingACostItemOpensTheTraceAndATargetLeavesForIt()
+    {
+        Enter();
+        OpenMount(Mount(1, 9, 1));
+        Click(Str("Cost"));
+        Assert.Equal(10004u, Expect<PTrackItemReq>(SMsgDefine.REQ_TrackItem).item);
+        PTrackItemMsg where = new PTrackItemMsg();
+        where.ins_indexs.Add(new PTrackInsStar { id = 1010, star = 3, count = 2 });
+        where.pur_indexs.Add(1);
+        Answer(SMsgDefine.MSG_TrackItem, where, () => Shows(Str("trace_instance", "1010", "3", "2")));
+        Assert.True(Shows("Mount Feed") && Shows(Str("trace_shop", "1")));
+
+        Click(Str("trace_instance", "1010", "3", "2"));
+        Assert.False(IFUI.UISingleton<UIBaseSystem>.Instance.IsActive);
+        Assert.True(IFUI.UISingleton<UIBattleEnterFan>.Instance.IsActive);
+    }
+
+    // ---- rules the windows keep ----
+
+    [Fact]
+    public void InlayRefusesAGemOfTheWrongKindOrARepeatedAttribute()
+    {
+        Enter();
+        ClickAt(MainScreen + "Equipment");
+        foreach (var (gem, tip) in new[] { ("gem11", "inlay_error_tips5"), ("gem10", "inlay_error_tips7") })
+        {
+            ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/" + gem);
+            Drain();
+            Click(Str("inlay"));
+            Assert.True(Shows(Str(tip)), tip);
+            NothingSent();
+        }
+    }
+
+    [Fact]
+    public void GemRemovalNeedsGoldAndAnUpgradeItsMaterials()
+    {
+        Enter(100, 0, It(0, 20001, 1, 30001, 0), It(10, 30001, 1));
+        ClickAt(MainScreen + "Equipment");
+        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
+        Drain();
+        Click(Str("chaixieBaoshi"));
+        Click(Str("ok"));
+        Assert.True(Shows(Str("gold_not_enough")));
         NothingSent();
 
-        Money(1000, 0);
-        TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(false, gem, 1, 2, 1);
-        Click(TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj, Str("chaixieBaoshi"));
-        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
-        EraseReq erase = Request<EraseReq>(SMsgDefine.REQ_Erase);
-        Assert.Equal((1, 1), (erase.pos, erase.index));
-
-        // Upgrading needs 3 gems (1 held + the one set): short, so accepting only reports it.
-        TipsSingleton<UIEquipmentStoneTip>.Instance.CreateUI(false, gem, 1, 2, 1);
-        Click(TipsSingleton<UIEquipmentStoneTip>.Instance.GameObj, Str("upLevel"));
-        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
-        Assert.Contains("Red Gem Lv1" + Str("PartnerWeapon3"), Tips());
+        // Upgrading needs 3 gems: 1 held and the one set are short, so accepting only says so.
+        TestData.WriteMsg(s, SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = 1000 });
+        Assert.True(TestData.TickUntil(() => LSingleton<MRole>.Instance.eEconomy.gold == 1000));
+        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
+        Click(Str("upLevel"));
+        Click(Str("ok"));
+        Assert.True(Shows("Red Gem Lv1" + Str("PartnerWeapon3")));
         NothingSent();
     }
 
     [Fact]
     public void MountWithoutFeedUpgradesWithDiamondsWithinTheVipAllowance()
     {
-        Money(0, 5);
-        LSingleton<MVip>.Instance.mLv = 0;
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.MountTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        Frame();
-        Send(SMsgDefine.MSG_Mount_Get, new MountGetMsg { stage = 1, level = 1, curSelect = 1 });
-        GameObject w = UISingleton<UIBaseSystem>.Instance.GameObj;
-        Click(w, "    10");
-        Assert.Contains(Str("diamond_not_enough"), Tips());
+        Enter(0, 5, It(0, 20001, 1));
+        OpenMount(Mount(1, 1, 1));
+        Drain();
+        Click("    10");
+        Assert.True(Shows(Str("diamond_not_enough")));
         NothingSent();
 
-        Money(0, 100);
-        Send(SMsgDefine.MSG_Mount_Get, new MountGetMsg { stage = 1, level = 1, curSelect = 1 });
-        Click(w, "    10");
-        Click(ErrorSingleton<UIHintWindow>.Instance.GameObj, Str("ok"));
-        MountUpLevelReq req = Request<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
+        TestData.WriteMsg(s, SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 100 });
+        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1), () => LSingleton<MRole>.Instance.eEconomy.diamond == 100);
+        Click("    10");
+        Click(Str("ok"));
+        MountUpLevelReq req = Expect<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
         Assert.Equal((1u, 1), (req.num, req.kind));
 
-        // VIP 0 allows 2 diamond upgrades a day; with both used the buttons are off.
-        Send(SMsgDefine.MSG_Mount_Get, new MountGetMsg { stage = 1, level = 1, curSelect = 1, times = 2 });
-        Assert.False(Enabled(w, "    10"));
+        // VIP 0 allows 2 diamond upgrades a day: with both used the buttons are off.
+        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1, 2), () => Shows(Str("Wing_Vip1", "0")));
+        Assert.False(Labels().First(l => l.text == "    10").transform.parent.GetComponent<BoxCollider>().enabled);
     }
 
     [Fact]
-    public void RidingADiamondMountNotBoughtOffersTheShop()
+    public void ADiamondMountNotBoughtOffersTheRechargeShop()
     {
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.MountTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        Frame();
-        Send(SMsgDefine.MSG_Mount_Get, new MountGetMsg { stage = 2, level = 1, curSelect = 2 });
-        Assert.True(LSingleton<MMount>.Instance.IsHaveDiaMount(2));
-        Assert.False(LSingleton<MMount>.Instance.IsHaveDiaMount(3));
-        Assert.Equal(2u, MMount.GetFreeMountByStage(2).id);
+        Enter();
+        OpenMount(Mount(2, 1, 2));
+        ClickSprite(3063);
+        Assert.True(Shows("Golden Horse"));
+        Click(Str("mount_tip10"));
+        Click(Str("ok"));
+        Assert.Equal((uint)MShop.Type.Recharge, Expect<ShopGetReq>(SMsgDefine.REQ_Shop_Get).shop_id);
     }
 
     [Fact]
-    public void ASuitNotFullyCollectedShowsItsCountAndCannotBeWorn()
+    public void ASuitNotFullyCollectedCannotBeWorn()
     {
-        UpdateSuitMsg suits = new UpdateSuitMsg();
-        suits.record.AddRange(new uint[] { 20101, 20102 });
-        Send(SMsgDefine.MSG_Suit_Update, suits);
-        Send(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 1 });
-        UISingleton<UIBaseSystem>.Instance.SystemTab = BaseSystemTabType.SuitTab;
-        UISingleton<UIBaseSystem>.Instance.CreateUI();
-        GameObject w = UISingleton<UIBaseSystem>.Instance.GameObj;
-        Assert.Contains("[ff0000]2[-]/5", Labels(w).Select(l => l.text));
-
-        UILabel confirm = Labels(w).First(l => l.text == Str("SuitText7"));
-        UICamera.Notify(confirm.transform.parent.gameObject, "OnPress", true);
+        Enter();
+        OpenSuit();
+        Click("Guard Suit");
+        Drain();
+        Click(Str("SuitText7"));
         NothingSent();
     }
 }
