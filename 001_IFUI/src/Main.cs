@@ -65,6 +65,7 @@ public class Main : MonoBehaviour
         LSingleton<CScene>.Instance.Register();
         LSingleton<CDaily>.Instance.Register();
         LSingleton<CFight>.Instance.Register();
+        LSingleton<CTrackItem>.Instance.Register();
     }
 
     IEnumerator Start()
