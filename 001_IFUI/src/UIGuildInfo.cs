@@ -28,6 +28,7 @@ public class UIGuildInfo : TipsSingleton<UIGuildInfo>
 
     protected override void OnCreateUI()
     {
+        FUITool.AddEvent(WindowParent, FEventType.OnPress, OnPressDestory);
         // The dimmed backdrop is scaled to the screen-scale vector so it covers the whole view
         // behind the popup.
         Vector3 vUiScar = FUITool.GetScreenScal();
@@ -125,5 +126,10 @@ public class UIGuildInfo : TipsSingleton<UIGuildInfo>
         // The guild data is dropped when the popup closes, so each Show call looks the guild up
         // again.
         m_guildData = null;
+    }
+
+    // A press outside the panel: the kit closes the popup after this hook.
+    void OnPressDestory(object obj, object arg, object isPress)
+    {
     }
 }

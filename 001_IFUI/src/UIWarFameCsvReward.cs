@@ -36,10 +36,11 @@ public class UIWarFameCsvReward : TipsSingleton<UIWarFameCsvReward>
 
     protected override void OnCreateUI()
     {
+        FUITool.AddEvent(WindowParent, FEventType.OnPress, OnPressDestory);
         Vector3 divideScal = FUITool.GetScreenScal();
 
         FUI.SpriteWithId(Center, 5010, UIWidget.Pivot.TopLeft, new FVector4(divideScal.x, divideScal.y, 0, 0)).Alpha = 0.7f;
-        FUI.SpriteWithId(Center, 3070, UIWidget.Pivot.TopLeft, new FVector4(960, 600, 0, 0));
+        FUI.SpriteWithId(Center, 3070, UIWidget.Pivot.TopLeft, new FVector4(960, 600, 0, 0)).AddCollider();
 
         FUIScrollGroup group = new FUIScrollGroup(Center, new Vector2(0, -10), new Vector4(0, 0, 800, 500f), new Vector2(0f, 10), FUIScrollGroup.STYLE.VERTICLE, true);
         GameObject courseRoot = FUITool.AddEmptyObject(group.GameObj, "course base");
@@ -92,6 +93,11 @@ public class UIWarFameCsvReward : TipsSingleton<UIWarFameCsvReward>
         }
         group.AddObject(courseRoot);
         
+    }
+
+    // A press outside the panel: the kit closes the table after this hook.
+    void OnPressDestory(object obj, object arg, object isPress)
+    {
     }
 
 }

@@ -88,6 +88,7 @@ namespace IFUI
             WindowParent = FUITool.AddEmptyObject(FUITool.GetLayer(LayerName), GetType().Name);
             Center = FUITool.AddEmptyObject(WindowParent, "Center");
             OnCreateUI();
+            HookPressClose();
             uint tween = OnActiveTween();
             if (tween > 0 && WindowParent != null)
                 FUITool.UIAnimation(WindowParent.transform, (int)tween);
@@ -102,6 +103,28 @@ namespace IFUI
             FUIPanel frame = new FUIPanel(WindowParent, "frame", screen);
             frame.AddCollider();
             frame.transform.SetAsFirstSibling();
+        }
+
+        /// <summary>
+        /// A press hooked on the window's root (a tips' OnPressDestory) is a press outside its panel:
+        /// the root takes presses over the whole screen and the window closes after the hook.
+        /// </summary>
+        private void HookPressClose()
+        {
+            if (WindowParent == null) return;
+            foreach (IFOnEvent ev in WindowParent.GetComponents<IFOnEvent>())
+            {
+                if (ev.EventType != FEventType.OnPress) continue;
+                WindowParent.AddComponent<BoxCollider>().size = FUITool.GetScreenScal();
+                ev.Handle += OnPressClose;
+                return;
+            }
+        }
+
+        private void OnPressClose(object obj, object arg, object isPress)
+        {
+            mIsPlayerClose = true;
+            DestoryUI();
         }
 
         public void DestoryUI()
