@@ -1563,7 +1563,7 @@ public class UIActivity : UISingleton<UIActivity>
     }
 
     /// <summary>
-    /// Runs every frame through OnUpdate so the countdown stays current. It uses the same rule as
+    /// Runs every second through OnUpdate so the countdown stays current. It uses the same rule as
     /// the initial fill.
     /// </summary>
     private void OnTimeUpdate(object obj, object arg, object isPress)

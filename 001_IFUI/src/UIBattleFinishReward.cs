@@ -236,7 +236,7 @@ public class UIBattleFinishReward : IFUI.UISingleton<UIBattleFinishReward>
         items.AddDone(true, 0);
 
         // With auto-fight on, the next fight is requested from the label's update event, which may
-        // fire on every frame the screen is open.
+        // fire once a second while the screen is open.
         if (LSingleton<MScene>.Instance.SceneType == ESceneType.HeroSoulStage && LSingleton<MHerosoulStage>.Instance.mAutoFightNext)
         {
             itemName.AddEvent(FEventType.OnUpdate, OnTimeUpdate);

@@ -138,7 +138,7 @@ public class UIHuntdevil_card
                 }
 
                 FUILabel countdown = new FUILabel(goCover, t, 10111310, UIWidget.Pivot.TopLeft, new FVector2(0, 13));
-                // The label is refreshed every frame from the card data, not from the value
+                // The label is refreshed every second from the card data, not from the value
                 // computed here.
                 countdown.AddEvent(FEventType.OnUpdate, OnUpdateCountdown);
 

@@ -1356,7 +1356,7 @@ public class UISuit : LSingleton<UISuit>
                     long _left = t_item.interval - t_data - t_item.start;
                     string strs = SCommon.FormatTime(_left);
                     new IFUI.FUILabel(parent, LSingleton<MCsv>.Instance.Str("SuitText22"), 10102015, new IFUI.FVector2(0, 30), UIWidget.Pivot.Center);
-                    // The label re-counts every frame through OnUpdate, bound with the item id.
+                    // The label re-counts every second through OnUpdate, bound with the item id.
                     new IFUI.FUILabel(parent, strs, 10102315, new IFUI.FVector2(0, -10), UIWidget.Pivot.Center).AddEvent(IFUI.FEventType.OnUpdate,OnUpdate, id);
                 }
             }

@@ -102,7 +102,7 @@ public class UIVenusLove: UISingleton<UIVenusLove>
 		if(mType == Type.Waiting)
 		{
 			new FUILabel(back.GameObj,LSingleton<MCsv>.Instance.Str("VenusText5"),10101510,new FVector2(-17,-205),UIWidget.Pivot.Center);
-			// The OnUpdate handler counts this label down by one per update call.
+			// The OnUpdate handler counts this label down by one a second.
 			new FUILabel(back.GameObj,SCommon.FormatTime(mRemainTime),10111010,new FVector2(63,-205),UIWidget.Pivot.Left).AddEvent(FEventType.OnUpdate,OnUpdate,null);
 		}
 		else if(mType == Type.Running)
@@ -138,7 +138,7 @@ public class UIVenusLove: UISingleton<UIVenusLove>
 	
 	public void OnUpdate(object obj,object args,object backargs)
 	{
-		// Decrements once per update call, not per second of elapsed time. The request fires only
+		// Decrements once per update call, one a second. The request fires only
 		// when the value lands exactly on zero; if it is already zero or below, it keeps going
 		// negative.
 		mRemainTime--;

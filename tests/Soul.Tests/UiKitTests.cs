@@ -44,16 +44,6 @@ public class UiKitTests : IDisposable
     }
 
     [Fact]
-    public void OnUpdateHandlersRunEachFrame()
-    {
-        var label = FUI.Label(FUITool.AddEmptyObject(null, "Root"), "x", 0);
-        int ticks = 0;
-        label.AddEvent(FEventType.OnUpdate, (obj, arg, value) => ticks++);
-        EngineLoop.Tick(3);
-        Assert.Equal(3, ticks);
-    }
-
-    [Fact]
     public void TileAndTableAndRowLayoutPlaceItemsByPivotAndSpacing()
     {
         var root = FUITool.AddEmptyObject(null, "Root");

@@ -119,7 +119,7 @@ namespace IFUI
 
         /// <summary>
         /// Adds a listener for type on go that calls handler(receiveObj ?? go, arg, event value).
-        /// OnUpdate gives an IFOnUpdate (every frame until its Times is set).
+        /// OnUpdate gives an IFOnUpdate (once a second unless its Times is set).
         /// </summary>
         public static IFOnEvent AddEvent(GameObject go, FEventType type, FEventHandle handler, object arg = null, object receiveObj = null)
         {

@@ -4,11 +4,11 @@ namespace IFUI
 {
     /// <summary>
     /// OnUpdate listener: calls its handler from the frame loop. Times is the interval in seconds
-    /// between calls; 0 or less calls it every frame.
+    /// between calls, one second unless set; 0 or less calls it every frame.
     /// </summary>
     public class IFOnUpdate : IFOnEvent
     {
-        public float Times = -1f;
+        public float Times = 1f;
         private float mElapsed = 0f;
 
         void Update()
