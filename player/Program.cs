@@ -32,6 +32,7 @@ static class Program
             GameObject go = line.StartsWith("> ") ? null : Find(line);
             if (line.StartsWith("> ")) Type(line.Substring(2));
             else if (go == null) Console.WriteLine("# no active " + line);
+            else if (!UICamera.IsHit(go)) Console.WriteLine("# refused " + line);
             else
             {
                 UICamera.Notify(go, "OnPress", true);

@@ -22,6 +22,13 @@ public class UICamera : MonoBehaviour
         get { if (mCamera == null) mCamera = GetComponent<Camera>(); return mCamera; }
     }
 
+    /// <summary>Whether a touch on go reaches it: NGUI's ray hits only an enabled collider of an active object.</summary>
+    public static bool IsHit(GameObject go)
+    {
+        Collider c = go != null && go.activeInHierarchy ? go.GetComponent<Collider>() : null;
+        return c != null && c.enabled;
+    }
+
     /// <summary>Sends funcName (with obj as its argument, if any) to go's components; inactive or missing targets get nothing.</summary>
     public static void Notify(GameObject go, string funcName, object obj)
     {
