@@ -37,8 +37,8 @@ namespace UnityEngine
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
         public static bool isQuitting { get; private set; }
-        // Asks the player to stop; the host reads isQuitting and ends its loop.
-        public static void Quit() { isQuitting = true; Debug.Log("Application.Quit"); }
+        // Asks the player to stop (the host reads isQuitting and ends its loop) and writes the prefs, as the engine does on quit.
+        public static void Quit() { isQuitting = true; PlayerPrefs.Save(); Debug.Log("Application.Quit"); }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
     }
 

@@ -52,7 +52,7 @@ namespace UnityEngine
             Time.unscaledTime += Time.FrameStep;
         }
 
-        // Destroys every live GameObject and clears the loop's state and the clock (for tests).
+        // Destroys every live GameObject and clears the loop's state, the clock and the prefs read (for tests).
         public static void Reset()
         {
             foreach (GameObject go in live.ToArray())
@@ -64,6 +64,7 @@ namespace UnityEngine
             toDestroy.Clear();
             invokes.Clear();
             AndroidJavaObject.ResetState();
+            PlayerPrefs.Forget();
             Time.time = 0f;
             Time.unscaledTime = 0f;
             Time.frameCount = 0;

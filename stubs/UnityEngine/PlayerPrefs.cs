@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine's PlayerPrefs (engine not available): key/value settings in memory, written by
-// Save to "playerprefs.txt" under Application.persistentDataPath and read back from there on first use.
+// Save (and on Application.Quit) to "playerprefs.txt" under Application.persistentDataPath and read back
+// from there on first use after each start (EngineLoop.Reset).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -51,6 +52,8 @@ namespace UnityEngine
             }
             return sb.ToString();
         }
+
+        internal static void Forget() { values = null; }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { Values.Remove(key); }
