@@ -94,6 +94,17 @@ static class TestData
         return s;
     }
 
+    /// <summary>A tap as the player makes it (press, release, click, a frame); false, reaching nothing, where no enabled collider takes it.</summary>
+    public static bool Tap(GameObject go)
+    {
+        if (!UICamera.IsHit(go)) return false;
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnPress", false);
+        UICamera.Notify(go, "OnClick", null);
+        EngineLoop.Tick();
+        return true;
+    }
+
     public static void WriteMsg(Stream s, int id, object msg)
     {
         MemoryStream ms = new MemoryStream();
