@@ -2,7 +2,8 @@
 // creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
 // first frame and after the first second. Each line on standard input names a
 // GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
-// on) that UICamera taps (press, release, click), or "drag <dx> <dy> <path>" to press, drag it and release;
+// on) that UICamera taps (press, release, click; "# refused" where no enabled collider takes it, as in
+// NGUI), or "drag <dx> <dy> <path>" to press, drag it and release;
 // a line "> text" types text into the input fields a tap selected. After a few frames the UI tree
 // (every active widget under the UI root: path, then text or sprite) is printed. End of input, or the client's
 // Application.Quit, ends the player.
