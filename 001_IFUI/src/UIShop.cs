@@ -2,7 +2,7 @@ using IFUI;
 using UnityEngine;
 
 /// <summary>
-/// The shop window: a tab per shop type ("tab_&lt;type&gt;") and one row per item of the shown type
+/// The shop window: a tab per shop type ("tab_&lt;type&gt;", asking the server for it) and one row per item of the shown type
 /// (MShop): "item&lt;id&gt;/text" shows the item id, count and price, "item&lt;id&gt;/buy" buys one
 /// (CShop.ReqBuy), or in the recharge shop asks for an order to pay through the SDK
 /// (CShop.ReqGetOrderId). "close" closes and returns to the window the shop was opened from.
@@ -40,10 +40,16 @@ public class UIShop : UISingleton<UIShop>
             FUIButton tab = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("shop_" + type), FontId);
             tab.Name = "tab_" + type;
             tab.SetVector2Pos(x, 250f);
-            tab.AddEvent(FEventType.OnClick, (r, a, b) => RefreshShop((MShop.Type)a), type);
+            tab.AddEvent(FEventType.OnClick, OnTab, type);
             x += 200f;
         }
         BuildItems();
+    }
+
+    // A tab asks the server for its shop; CShop.OnGet redraws the open window from the answer.
+    void OnTab(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqGet((MShop.Type)arg);
     }
 
     void BuildItems()

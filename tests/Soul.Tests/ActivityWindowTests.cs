@@ -144,14 +144,14 @@ public class ActivityWindowTests : IDisposable
         Click("UI Root/PanelBase/UI/UIShop/Center/items/item1/buy");
         Assert.Equal(1u, Read<ShopBuyReq>(s, SMsgDefine.REQ_Shop_Buy).id);
 
-        // The recharge shop asks for an order, whose answer goes to the SDK's payment.
+        // The Recharge tab asks for its shop; its buy asks for an order, whose answer goes to the SDK's payment.
+        Click("UI Root/PanelBase/UI/UIShop/Center/tab_Recharge");
+        Assert.Equal((uint)MShop.Type.Recharge, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
         ShopGetMsg recharge = new ShopGetMsg { shop_id = (uint)MShop.Type.Recharge };
         recharge.items.Add(new ShopGetMsg.PShopItem { id = 11, itemId = 10005, itemType = 2, onceNum = 60, priceNum = 6 });
         Answer(s, SMsgDefine.MSG_Shop_Get, recharge, () => GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy") != null);
         Click("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy");
         Assert.Equal(11u, Read<ShopOrderIdReq>(s, SMsgDefine.REQ_Shop_GetOrderId).goodsId);
-        Click("UI Root/PanelBase/UI/UIShop/Center/tab_Normal");
-        Assert.NotNull(GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item2"));
 
         Click(MainScreen + "gold");
         Wait(s, SMsgDefine.REQ_Get_BuyGold);
