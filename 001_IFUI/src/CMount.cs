@@ -34,7 +34,7 @@ public class CMount : LSingleton<CMount>
         LSingleton<CGateServer>.Instance.RequestT(new MountSelectReq { id = id }, SMsgDefine.REQ_Mount_Select);
     }
 
-    /// <summary>Buys diamond mount id (the activity page's offer); the reply is the mount info again.</summary>
+    /// <summary>Buys diamond mount id (the activity page's offer); answered with the money, the mount info and the sale result (OnActGetRewardMsg).</summary>
     public void ReqBuy(uint id)
     {
         LSingleton<CGateServer>.Instance.RequestT(new MountSelectReq { id = id }, SMsgDefine.REQ_Mount_Buy);

@@ -28,7 +28,7 @@ public class CWing : LSingleton<CWing>
         LSingleton<CGateServer>.Instance.RequestT(new WingUpStageReq { num = num, kind = kind }, SMsgDefine.REQ_Wing_UpStage);
     }
 
-    /// <summary>Buys the wing (the activity page's offer); the reply is the wing info again.</summary>
+    /// <summary>Buys the wing (the activity page's offer); answered with the money and the sale result (OnActGetRewardMsg); the wing page asks the wing info.</summary>
     public void ReqBuy()
     {
         LSingleton<CGateServer>.Instance.Request(new byte[0], SMsgDefine.REQ_Wing_Buy);
