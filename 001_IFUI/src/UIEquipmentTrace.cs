@@ -4,8 +4,8 @@ using Pivot = UIWidget.Pivot;
 
 /// <summary>
 /// Tracking window: the tracked item and where it is found, one row a target (an instance with the
-/// stars and count reached, or a shop). A target closes the window that asked and opens its screen,
-/// which goes back to that window's tab when the player closes it.
+/// stars and count reached, or a shop). A target closes the window that asked and enters its instance
+/// or opens its shop, which goes back to that window's tab when the player closes it.
 /// </summary>
 public class UIEquipmentTrace : TipsSingleton<UIEquipmentTrace>
 {
@@ -41,7 +41,7 @@ public class UIEquipmentTrace : TipsSingleton<UIEquipmentTrace>
         }
         foreach (uint shop in mMsg.pur_indexs)
         {
-            Row("shop" + shop, LSingleton<MCsv>.Instance.Str("trace_shop", shop.ToString()), y, null);
+            Row("shop" + shop, LSingleton<MCsv>.Instance.Str("trace_shop", shop.ToString()), y, shop);
             y -= 70;
         }
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
@@ -50,7 +50,7 @@ public class UIEquipmentTrace : TipsSingleton<UIEquipmentTrace>
         close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
     }
 
-    void Row(string name, string text, float y, SingleTarget target)
+    void Row(string name, string text, float y, object target)
     {
         FUIButton b = new FUIButton(Center, 6027, text, 11102315);
         b.Name = name;
@@ -58,15 +58,15 @@ public class UIEquipmentTrace : TipsSingleton<UIEquipmentTrace>
         b.AddEvent(FEventType.OnClick, OnTarget, target);
     }
 
-    /// <summary>An instance opens the battle screen, a shop the shop; either returns to the asking window's tab.</summary>
+    /// <summary>An instance enters that instance; a shop number opens that shop, which returns to the asking window's tab.</summary>
     void OnTarget(object obj, object args, object backArg)
     {
         DestoryUI();
         if (mArg.backUi != null)
             mArg.backUi.DestoryUI();
-        if (args != null)
-            UISingleton<UIBattleEnterFan>.Instance.CreateUI(mArg.backUi, mArg.tab);
+        if (args is SingleTarget)
+            LSingleton<CScene>.Instance.ReqEnterStage(((SingleTarget)args).instance);
         else
-            LSingleton<CShop>.Instance.ReqGet(MShop.Type.Recharge, mArg.backUi, mArg.tab);
+            LSingleton<CShop>.Instance.ReqGet((MShop.Type)(uint)args, mArg.backUi, mArg.tab);
     }
 }

@@ -360,13 +360,19 @@ public class MountWingSuitTests : IDisposable
         Assert.Equal(10004u, Expect<PTrackItemReq>(SMsgDefine.REQ_TrackItem).item);
         PTrackItemMsg where = new PTrackItemMsg();
         where.ins_indexs.Add(new PTrackInsStar { id = 1010, star = 3, count = 2 });
-        where.pur_indexs.Add(1);
+        where.pur_indexs.Add(2);
         Answer(SMsgDefine.MSG_TrackItem, where, () => Shows(Str("trace_instance", "1010", "3", "2")));
-        Assert.True(Shows("Mount Feed") && Shows(Str("trace_shop", "1")));
+        Assert.True(Shows("Mount Feed") && Shows(Str("trace_shop", "2")));
 
+        // The shop row asks for the shop it names; the instance row enters its instance.
+        Click(Str("trace_shop", "2"));
+        Assert.Equal((uint)MShop.Type.Normal, Expect<ShopGetReq>(SMsgDefine.REQ_Shop_Get).shop_id);
+        OpenMount(Mount(1, 9, 1));
+        Click(Str("Cost"));
+        Answer(SMsgDefine.MSG_TrackItem, where, () => Shows(Str("trace_instance", "1010", "3", "2")));
         Click(Str("trace_instance", "1010", "3", "2"));
         Assert.False(IFUI.UISingleton<UIBaseSystem>.Instance.IsActive);
-        Assert.True(IFUI.UISingleton<UIBattleEnterFan>.Instance.IsActive);
+        Assert.Equal(1010u, Expect<EnterStageReq>(SMsgDefine.REQ_Scene_EnterStage).stageId);
     }
 
     // ---- rules the windows keep ----
