@@ -1,8 +1,8 @@
-/// <summary>Equipment positions as the server numbers them; fashion parts follow the six equipment parts.</summary>
+/// <summary>Equipment positions as the server numbers them; fashion parts as FashionReset and the suit page number them (MFashion.Part).</summary>
 public enum EEquipPos
 {
     weapons = 0,
-    fashion_head = 7,
-    fashion_body = 8,
-    fashion_pendant = 9,
+    fashion_head = 2,
+    fashion_body = 1,
+    fashion_pendant = 4,
 }

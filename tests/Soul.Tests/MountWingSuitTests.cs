@@ -219,7 +219,7 @@ public class MountWingSuitTests : IDisposable
         ClickSprite(3062);
 
         Click(Str("Wing_Select"));
-        Assert.Equal((uint)EEquipPos.fashion_pendant, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
+        Assert.Equal((uint)UISuit.DefaultFashion.BACKSUIT, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
         Assert.Equal(1u, Expect<WingSelectReq>(SMsgDefine.REQ_Wing_Select).stage);
         Answer(SMsgDefine.MSG_Update_Model, new UpdateModelMsg { avatar = new PAvatar { pendant = 9001 } },
             () => LSingleton<MRole>.Instance.eActor.avatar.Pendant.id == 9001);
