@@ -1,6 +1,6 @@
 using SoulProtocol;
 
-/// <summary>Hero soul stage requests: fight the current stage or the next one; takes the stages' state from the server and redraws the stage tips.</summary>
+/// <summary>Hero soul stage requests: fight the current stage or the next one; takes the stages' state from the server and redraws the stage tips and the hero-soul screen.</summary>
 public class CHerosoulStage : LSingleton<CHerosoulStage>
 {
     public void Register()
@@ -11,9 +11,11 @@ public class CHerosoulStage : LSingleton<CHerosoulStage>
     void OnStageInfo(byte[] body)
     {
         LSingleton<MHerosoulStage>.Instance.Set(ProtobufNet.Deserialize<SoulStageInfoMsg>(body));
-        // A fight's answer: the stage tips redraw on the same stage.
+        // A fight's answer: the stage tips redraw on the same stage, the hero-soul screen on the current one.
         if (IFUI.TipsSingleton<UIHerosoulStageTips1>.Instance.IsActive)
             IFUI.TipsSingleton<UIHerosoulStageTips1>.Instance.CreateUI();
+        if (IFUI.UISingleton<UIHerosoulEx>.Instance.IsActive)
+            IFUI.UISingleton<UIHerosoulEx>.Instance.CreateUI();
     }
 
     /// <summary>Fights the current stage with the souls set up.</summary>

@@ -54,5 +54,7 @@ public class CVip : LSingleton<CVip>
             IFUI.TipsSingleton<UIVipBadge>.Instance.DestoryUI();
             IFUI.TipsSingleton<UIVipBadge>.Instance.CreateUI();
         }
+        if (IFUI.UISingleton<UIVip>.Instance.IsActive)
+            IFUI.UISingleton<UIVip>.Instance.CreateUI();
     }
 }

@@ -192,7 +192,7 @@ public class PartnerGoddessVipTests
         Tap(stage, Str("soul_stage13")); // two souls set up: asked first
         Tap(Hint, Str("sure_qr"));
         Req<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
-        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(2, 2), () => LSingleton<MHerosoulStage>.Instance.mCurIndex == 2);
+        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(2, 2), () => Texts(w).Contains(string.Format(Str("soul_stage26"), 2)));
         Tap(stage, Str("soul_stage13")); // stage 1 is passed now: no fight
         Assert.False(Hint.IsActive);
     }
@@ -237,6 +237,7 @@ public class PartnerGoddessVipTests
         Tap(Hint, Str("sure_qr"));
         Assert.Equal(2u, Req<VipBadgeActiveReq>(SMsgDefine.REQ_VipBadge_Active).lv);
         Answer(SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 }, () => Texts(w).Contains(Str("vipbadge4")));
+        Assert.Contains("VIP 3", Texts(vip));
 
         Tap(vip, "Bronze Badge");
         Assert.Contains(Str("vipbadge2"), Texts(TipsSingleton<UIVipBadgeOther>.Instance));
