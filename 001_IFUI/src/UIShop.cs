@@ -2,7 +2,7 @@ using IFUI;
 using UnityEngine;
 
 /// <summary>
-/// The shop window: a tab per shop type ("tab_&lt;type&gt;", asking the server for it) and one row per item of the shown type
+/// The shop window: a tab per shop type ("tab_&lt;type&gt;") and one row per item of the shown type
 /// (MShop): "item&lt;id&gt;/text" shows the item id, count and price, "item&lt;id&gt;/buy" buys one
 /// (CShop.ReqBuy), or in the recharge shop asks for an order to pay through the SDK
 /// (CShop.ReqGetOrderId). "close" closes and returns to the window the shop was opened from.
