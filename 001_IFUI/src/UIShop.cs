@@ -40,10 +40,16 @@ public class UIShop : UISingleton<UIShop>
             FUIButton tab = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("shop_" + type), FontId);
             tab.Name = "tab_" + type;
             tab.SetVector2Pos(x, 250f);
-            tab.AddEvent(FEventType.OnClick, (r, a, b) => RefreshShop((MShop.Type)a), type);
+            tab.AddEvent(FEventType.OnClick, OnTab, type);
             x += 200f;
         }
         BuildItems();
+    }
+
+    // A tab asks the server for its shop; CShop.OnGet redraws the open window from the answer.
+    void OnTab(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqGet((MShop.Type)arg);
     }
 
     void BuildItems()
