@@ -54,7 +54,7 @@ public class CScene : LSingleton<CScene>
         MScene scene = LSingleton<MScene>.Instance;
         scene.SceneId = msg.sceneId;
         scene.CurScene = LSingleton<MCsv>.Instance.Get<ECsvScene>(msg.sceneId, false);
-        scene.SceneType = ESceneType.City;
+        scene.SceneType = scene.CurScene != null ? scene.CurScene.type : ESceneType.City;
 
         LSingleton<UIMomentLoad>.Instance.DestoryUI();
         SdkFunc.Instance.EnterGame();
@@ -138,6 +138,9 @@ public class CScene : LSingleton<CScene>
         AssetManager<ActorManager>.Instance.ReqDespawn(battle.eActor);
         battle.itemInfos.Clear();
         battle.monsters.Clear();
+        // The windows of the scene left close; the loading window shows while the scene comes up.
+        IFUI.FUIManage.DestoryAll("UI", "Tips");
+        Main.Instance.StartCoroutine(UIDownLoad.Instance.ChangeScene());
         if (!scene.GetIdleFight)
         {
             com.ragnarok.UIBattle.Instance.DestoryUI();
@@ -149,6 +152,19 @@ public class CScene : LSingleton<CScene>
         com.ragnarok.UIBattle.Instance.CreateUI();
         AssetManager<ActorManager>.Instance.UISpawn(battle.eActor, com.ragnarok.UIBattle.Instance.GameObj.transform, new UnityEngine.Vector2(msg.pos.x, msg.pos.y));
         doors.InitSceneDoor();
+    }
+
+    /// <summary>Leaves the game (change role): closes every window and drops what entering filled, so the next account's pushes start afresh.</summary>
+    public void LeaveGame()
+    {
+        IFUI.FUIManage.DestoryAll("Main", "UI", "Tips", "Error");
+        LSingleton<MTask>.Instance.DeleteInstance();
+        LSingleton<MScene>.Instance.DeleteInstance();
+        LSingleton<MRole>.Instance.DeleteInstance();
+        LSingleton<MVip>.Instance.DeleteInstance();
+        LSingleton<MGuild>.Instance.DeleteInstance();
+        LSingleton<MBattleChoose>.Instance.DeleteInstance();
+        LSingleton<MBattle>.Instance.DeleteInstance();
     }
 
     public void QuitStage()

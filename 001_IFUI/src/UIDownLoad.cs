@@ -136,6 +136,21 @@ public class UIDownLoad : UISingleton<UIDownLoad>
         isLoading = false;
     }
 
+    /// <summary>The loading window of a scene change, as a coroutine: the tip by the role's level, up while the scene comes up.</summary>
+    public IEnumerator ChangeScene()
+    {
+        isLoading = true;
+        m_Loader = DownLoadEx.Instance();
+        m_Loader.OnCreate();
+        Tips = m_Loader.GetTips(0);
+        CreateUI();
+        SetState(ProgressState.ChangingScene, 1f);
+        yield return new WaitForSeconds(1.5f);
+        DestoryUI();
+        m_Loader.OnDestory();
+        isLoading = false;
+    }
+
     /// <summary>The file a local path or file:// URL names (relative paths are under the data folder).</summary>
     static string LocalPath(string url)
     {

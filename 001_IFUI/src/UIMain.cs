@@ -35,7 +35,15 @@ public class UIMain : MainSingleton<UIMain>
             FUIButton b = new FUIButton(Center, ButtonId, row != null ? row.title : Functions[i].ToString(), FontId);
             b.Name = Functions[i].ToString();
             b.SetVector2Pos(-500f + 200f * (i % 6), -200f - 100f * (i / 6));
-            b.AddEvent(FEventType.OnClick, OnFuncPress, Functions[i]);
+            // A function the server did not open is locked as the hub locks its entries; hunt-devil needs Explore too.
+            if (!LSingleton<MTask>.Instance.FuncIsOpen(Functions[i])
+                || (Functions[i] == EFunction.Huntdevil && !LSingleton<MTask>.Instance.FuncIsOpen(EFunction.Explore)))
+            {
+                b.BackSprite.Enable = false;
+                b.AddEvent(FEventType.OnClick, OnNotOpen, Functions[i]);
+            }
+            else
+                b.AddEvent(FEventType.OnClick, OnFuncPress, Functions[i]);
             if (Functions[i] == EFunction.Partner) m_Partner = b;
         }
         if (mFuncFlicker) FuncFlicker();
@@ -72,6 +80,12 @@ public class UIMain : MainSingleton<UIMain>
 
     /// <summary>The function the player chose last (a function button, or a mode in UIBattleEnterFan).</summary>
     public EFunction PressedFunc;
+
+    /// <summary>A locked function button's handler: says the function is not open.</summary>
+    void OnNotOpen(object obj, object arg, object isPress)
+    {
+        LSingleton<UIErrorTips>.Instance.CreateMessageWindow(LSingleton<MCsv>.Instance.Str("FuncNotOpen"), true, 1.5f);
+    }
 
     /// <summary>A function button's handler: arg is the EFunction chosen; opens its window.</summary>
     public void OnFuncPress(object obj, object arg, object isPress)

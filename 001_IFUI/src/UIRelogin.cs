@@ -13,6 +13,7 @@ public class UIRelogin : ErrorSingleton<UIRelogin>
     {
         if (closeGate)
             LSingleton<CGateServer>.Instance.Close();
+        LSingleton<CScene>.Instance.LeaveGame();
         SdkFunc.Instance.SwtichAccount();
     }
 

@@ -200,7 +200,7 @@ public class PartnerGoddessVipTests
     [Fact]
     public void HuntdevilCardsAreAskedForDrawnAndOneOpenedAndRedrawn()
     {
-        s = TestData.EnterGame();
+        s = TestData.EnterGame(TestData.Open(EFunction.Explore));
         TapMain("Huntdevil");
         Req<PHuntdevilInit>(SMsgDefine.REQ_Huntdevil_Init);
         PHuntdevilOnCards cards = new PHuntdevilOnCards();
@@ -265,7 +265,7 @@ public class PartnerGoddessVipTests
     public void TrainingByDiamondsNeedsVipThreeAndClosedCardsNeedALootChance()
     {
         PartnerInfoMsg p = new PartnerInfoMsg { level = 1, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
-        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), (SMsgDefine.MSG_Partner_Info, p));
+        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), TestData.Open(EFunction.Explore), (SMsgDefine.MSG_Partner_Info, p));
         TapMain("Partner");
         UIPartner w = UISingleton<UIPartner>.Instance;
         Tap(w, Str("partner_table_3"));

@@ -56,7 +56,7 @@ static class TestData
 
     /// <summary>
     /// Starts the client as the player does, against a loopback center server (answers the login)
-    /// and gate: the gate answers EnterGameReq with pushes, then the role (level 12, career 1, id
+    /// and gate: the gate answers EnterGameReq with the main screen's functions opened, the pushes, then the role (level 12, career 1, id
     /// 10001) and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once
     /// the role is in; the center server stops after its answer.
     /// </summary>
@@ -84,6 +84,7 @@ static class TestData
         int id;
         ReadFrame(s, out id);
         if (id != SMsgDefine.REQ_EnterGame) throw new IOException("first request " + id + ", not EnterGameReq");
+        foreach (int f in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 14, 1401, 1402 }) WriteMsg(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = f, state = 1 });
         foreach ((int pushId, object msg) in pushes) WriteMsg(s, pushId, msg);
         WriteMsg(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
         var init = new InitEnterMsg();

@@ -18,6 +18,8 @@ namespace IFUI
 
         private FUIManage mBackUi;
         private object mBackArg;
+        /// <summary>The open windows, for closing a layer's all at once.</summary>
+        private static readonly System.Collections.Generic.List<FUIManage> mOpened = new System.Collections.Generic.List<FUIManage>();
 
         /// <summary>Layer under the UI root: Main, UI, Tips or Error.</summary>
         protected abstract string LayerName { get; }
@@ -87,6 +89,7 @@ namespace IFUI
             mIsPlayerClose = false;
             WindowParent = FUITool.AddEmptyObject(FUITool.GetLayer(LayerName), GetType().Name);
             Center = FUITool.AddEmptyObject(WindowParent, "Center");
+            mOpened.Add(this);
             OnCreateUI();
             uint tween = OnActiveTween();
             if (tween > 0 && WindowParent != null)
@@ -106,6 +109,7 @@ namespace IFUI
 
         public void DestoryUI()
         {
+            mOpened.Remove(this);
             if (WindowParent == null) return;
             BeforeDestoryUI();
             GameObject.DestroyImmediate(WindowParent);
@@ -120,6 +124,14 @@ namespace IFUI
             mBackArg = null;
             if (playerClose && back != null)
                 back.DoJumpUi(arg);
+        }
+
+        /// <summary>Closes every open window of the layers named (a scene change, leaving the game).</summary>
+        public static void DestoryAll(params string[] layers)
+        {
+            foreach (FUIManage ui in mOpened.ToArray())
+                if (System.Array.IndexOf(layers, ui.LayerName) >= 0)
+                    ui.DestoryUI();
         }
 
         /// <summary>Opens the window for a jump from another window; the default just opens it.</summary>
