@@ -138,7 +138,7 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void SystemTogglesMusicAndViewAndChangeRoleLogsInAndEntersAgain()
     {
-        TestData.EnterGame();
+        TestData.EnterGame(TestData.Open(EFunction.Partner));
         Tap(Main + "System");
         const string sys = "UI Root/PanelBase/UI/UISystem";
         Tap(Button(sys, "Music"));
@@ -158,15 +158,20 @@ public class GuildSystemBattleTests : IDisposable
         Tap(Button(sys, "Change role"));
         Assert.True(TestData.TickUntil(() => login.IsCompleted));
         Assert.Contains("act=login", new StreamReader(login.Result.Request.InputStream).ReadToEnd());
-        byte[] answer = Encoding.UTF8.GetBytes("uid=10001&token=t2&merge_id=1");
+        byte[] answer = Encoding.UTF8.GetBytes("uid=10002&token=t2&merge_id=1");
         login.Result.Response.OutputStream.Write(answer, 0, answer.Length);
         login.Result.Response.Close();
         center.Close();
         Assert.True(TestData.TickUntil(() => gate.Pending()));
-        int id;
-        TestData.ReadFrame(gate.AcceptTcpClient().GetStream(), out id);
+        Stream s = gate.AcceptTcpClient().GetStream();
         gate.Stop();
-        Assert.Equal(SMsgDefine.REQ_EnterGame, id);
+        // The second account: Partner not opened; the first account's windows and opened functions are gone.
+        Assert.Equal(10002u, ProtobufNet.Deserialize<EnterGameReq>(Answer(s, SMsgDefine.REQ_EnterGame,
+            (SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10002, nick = "Bea", career = 1, level = 3, avatar = new PAvatar(), curPos = new PVector2() }))).roleId);
+        Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
+        Assert.False(UISingleton<UISystem>.Instance.IsActive);
+        Tap(Main + "Partner");
+        Assert.False(UISingleton<UIPartner>.Instance.IsActive);
     }
 
     [Fact]
@@ -216,10 +221,10 @@ public class GuildSystemBattleTests : IDisposable
         Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
     }
 
-    static (int, object) Stage(int count)
+    static (int, object) Stage(int count, uint id = 1011)
     {
-        StageInfoMsg msg = new StageInfoMsg { curStageId = 1011 };
-        msg.stages.Add(new PStageInfo { id = 1011, count = count, max_count = 3 });
+        StageInfoMsg msg = new StageInfoMsg { curStageId = id };
+        msg.stages.Add(new PStageInfo { id = id, count = count, max_count = 3 });
         return (SMsgDefine.MSG_Stage_Info, msg);
     }
 
@@ -227,12 +232,12 @@ public class GuildSystemBattleTests : IDisposable
 
     static (int, object) Energy(int ep) { return (SMsgDefine.MSG_Economy, new UpEconomyMsg { ep = ep }); }
 
-    static Stream EnterStage(params (int, object)[] pushes)
+    static Stream EnterStage(uint stage, uint scene, params (int, object)[] pushes)
     {
         Stream s = TestData.EnterGame(pushes.Append(TestData.Open(EFunction.TaskSection)).ToArray());
         Tap(Main + "Battle");
         Tap(Button("UI Root/PanelBase/UI/UIBattleEnterFan", "Chapters"));
-        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101))).stageId);
+        Assert.Equal(stage, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(scene))).stageId);
         Assert.True(TestData.TickUntil(() => com.ragnarok.UIBattle.Instance.IsActive));
         return s;
     }
@@ -240,10 +245,12 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void AStageIsFoughtThroughTheScenesAnswersAndTheRewardGoesBackToTown()
     {
-        Stream s = EnterStage(Stage(0));
+        Stream s = EnterStage(1011, 101, Stage(0));
         Assert.Equal(ESceneType.PVE, LSingleton<MScene>.Instance.SceneType);
         Assert.Equal(101101u, LSingleton<UIBattleDoorCtrl>.Instance.CurrentZoneId);
         Assert.False(MainSingleton<UIMain>.Instance.IsActive);
+        const string loading = "UI Root/PanelBase/UI/UIDownLoad/Center";
+        Assert.Contains("Tip: Upgrade your mount to ride faster.", Texts(loading));
 
         InitEnterMsg spawn = new InitEnterMsg();
         spawn.actors.Add(new PActorInfo { id = 20001, actor_id = 7002, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 15000, hpmax = 20000 } });
@@ -276,6 +283,44 @@ public class GuildSystemBattleTests : IDisposable
         Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
         Assert.False(com.ragnarok.UIBattle.Instance.IsActive);
         Assert.Equal(ESceneType.City, LSingleton<MScene>.Instance.SceneType);
+        Assert.Contains("Tip: Upgrade your mount to ride faster.", Texts(loading));
+        Assert.True(TestData.TickUntil(() => !UIDownLoad.Instance.IsActive));
+    }
+
+    [Fact]
+    public void ASecondStageInItsOwnSceneIsFoughtToItsReward()
+    {
+        Stream s = EnterStage(1020, 102, Stage(0, 1020));
+        GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
+        Tap(arrows.transform.Find("sprite_16011").gameObject);
+        Answer(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 102001 }));
+        Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
+        Answer(s, SMsgDefine.REQ_Fight_SpawnMonster);
+        Tap("UI Root/PanelBase/UI/UIBattle/Center/attack");
+        Answer(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, new ResultMsg { gold = 30 }));
+        Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
+    }
+
+    [Fact]
+    public void BuildGoesToTheGuildHallLeavingNoGuildWindowOverTheMainScreen()
+    {
+        Stream s = TestData.EnterGame(GuildPushes(2));
+        Tap(Main + "Guild");
+        Tap(Button(Guild, "Lianmengjianzhu"));
+        Assert.Equal(5u, ProtobufNet.Deserialize<EnterSceneReq>(Answer(s, SMsgDefine.REQ_Scene_Transfer, Transfer(5))).scene_id);
+        Assert.True(TestData.TickUntil(() => !UISingleton<UIGuildManage>.Instance.IsActive));
+        Assert.True(MainSingleton<UIMain>.Instance.IsActive);
+    }
+
+    [Fact]
+    public void AMainScreenFunctionTheServerDidNotOpenIsLocked()
+    {
+        TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }));
+        Tap(Main + "Guild");
+        Tap(Main + "Huntdevil");
+        Assert.False(UISingleton<UIGuildManage>.Instance.IsActive);
+        Assert.False(UISingleton<UIExplore>.Instance.IsActive);
+        Assert.Contains("Func Not Open", Texts("UI Root/PanelBase/Error"));
     }
 
     // Rules the windows rest on.
@@ -283,7 +328,7 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void RetryIsOfferedOnlyWithPlaysLeftAndEnergyForTheStage()
     {
-        Stream s = EnterStage(Stage(3));
+        Stream s = EnterStage(1011, 101, Stage(3));
         const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
         string[] Finish(params (int id, object msg)[] before)
         {
