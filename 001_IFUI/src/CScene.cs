@@ -9,7 +9,8 @@ using SoulProtocol;
 /// scene), closes the spinner, tells the SDK, opens the main screen and its prompts (role-back or
 /// notice, then sign-in when the server flagged it); InitEnterMsg gives the actors' stats.
 /// Stages: StageInfoMsg gives the stages' play counts and the current stage; entering one
-/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg: a battle scene
+/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg, which closes the
+/// windows of the scene left and shows the loading window: a battle scene
 /// (Scene table type) hides the main screen, brings up the battle screen with the fighting role and
 /// sets up the stage's doors; a town scene takes them away again. The role's moves go to the server
 /// (MoveReq).

@@ -3,7 +3,8 @@ using IFUI;
 /// <summary>
 /// The main screen (HUD): shows the player's role level and hp, gold and diamonds, and one button a
 /// function (title from the Function table). Refresh redraws it from MRole when the screen is up. A
-/// function button calls OnFuncPress, which opens that function's window; the gold show leads to
+/// function button calls OnFuncPress, which opens that function's window (OnNotOpen when the server
+/// did not open it); the gold show leads to
 /// buying gold, the diamond show to the recharge shop.
 /// </summary>
 public class UIMain : MainSingleton<UIMain>
