@@ -9,7 +9,8 @@ using SoulProtocol;
 /// scene), closes the spinner, tells the SDK, opens the main screen and its prompts (role-back or
 /// notice, then sign-in when the server flagged it); InitEnterMsg gives the actors' stats.
 /// Stages: StageInfoMsg gives the stages' play counts and the current stage; entering one
-/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg: a battle scene
+/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg, which closes the
+/// windows of the scene left and shows the loading window: a battle scene
 /// (Scene table type) hides the main screen, brings up the battle screen with the fighting role and
 /// sets up the stage's doors; a town scene takes them away again. The role's moves go to the server
 /// (MoveReq).
@@ -54,7 +55,7 @@ public class CScene : LSingleton<CScene>
         MScene scene = LSingleton<MScene>.Instance;
         scene.SceneId = msg.sceneId;
         scene.CurScene = LSingleton<MCsv>.Instance.Get<ECsvScene>(msg.sceneId, false);
-        scene.SceneType = ESceneType.City;
+        scene.SceneType = scene.CurScene != null ? scene.CurScene.type : ESceneType.City;
 
         LSingleton<UIMomentLoad>.Instance.DestoryUI();
         SdkFunc.Instance.EnterGame();
@@ -138,6 +139,9 @@ public class CScene : LSingleton<CScene>
         AssetManager<ActorManager>.Instance.ReqDespawn(battle.eActor);
         battle.itemInfos.Clear();
         battle.monsters.Clear();
+        // The windows of the scene left close; the loading window shows while the scene comes up.
+        IFUI.FUIManage.DestoryAll("UI", "Tips");
+        Main.Instance.StartCoroutine(UIDownLoad.Instance.ChangeScene());
         if (!scene.GetIdleFight)
         {
             com.ragnarok.UIBattle.Instance.DestoryUI();
@@ -149,6 +153,19 @@ public class CScene : LSingleton<CScene>
         com.ragnarok.UIBattle.Instance.CreateUI();
         AssetManager<ActorManager>.Instance.UISpawn(battle.eActor, com.ragnarok.UIBattle.Instance.GameObj.transform, new UnityEngine.Vector2(msg.pos.x, msg.pos.y));
         doors.InitSceneDoor();
+    }
+
+    /// <summary>Leaves the game (change role): closes every window and drops what entering filled, so the next account's pushes start afresh.</summary>
+    public void LeaveGame()
+    {
+        IFUI.FUIManage.DestoryAll("Main", "UI", "Tips", "Error");
+        LSingleton<MTask>.Instance.DeleteInstance();
+        LSingleton<MScene>.Instance.DeleteInstance();
+        LSingleton<MRole>.Instance.DeleteInstance();
+        LSingleton<MVip>.Instance.DeleteInstance();
+        LSingleton<MGuild>.Instance.DeleteInstance();
+        LSingleton<MBattleChoose>.Instance.DeleteInstance();
+        LSingleton<MBattle>.Instance.DeleteInstance();
     }
 
     public void QuitStage()
