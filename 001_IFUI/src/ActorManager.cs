@@ -3,9 +3,10 @@ using UnityEngine;
 
 /// <summary>
 /// Shows actors in windows: UISpawn puts the actor's main model (its avatar's Main part, an ActorModel
-/// row whose asset AssetLoader loads from the character directory) and, if it rides, its mount's model
-/// under a parent; models are pooled by ActorModel id. ReqDespawn takes them away again, UpdateAvatar
-/// shows the actor's current look in the same place.
+/// row whose asset AssetLoader loads from the character directory) under a parent, then its mount's
+/// and back piece's models under it; models are pooled by ActorModel id. ReqDespawn takes them away
+/// again, UpdateAvatar shows the actor's current look in the same place. Each model gets the
+/// animation controller (UMecAnimCtrl): the main model idles, and its controller rides and wears the rest.
 /// </summary>
 public class ActorManager : AssetManager<ActorManager>
 {
@@ -16,6 +17,7 @@ public class ActorManager : AssetManager<ActorManager>
         public Vector3 Dir;
         public AssetHandler Model;
         public AssetHandler Mount;
+        public AssetHandler Pendant;
     }
 
     Dictionary<EActor, Shown> m_Shown = new Dictionary<EActor, Shown>();
@@ -84,18 +86,51 @@ public class ActorManager : AssetManager<ActorManager>
         s.Parent = parent;
         s.Pos = new Vector3(pos.x, pos.y, 0f);
         s.Dir = dir;
-        s.Model = SpawnPart(actor.avatar.Main.id, s);
-        s.Mount = SpawnPart(actor.mount.Main.id, s);
+        s.Model = Part(actor.avatar.Main.id, parent, s.Pos, s.Dir);
         m_Shown[actor] = s;
+        SpawnPart(s.Model);
     }
 
-    AssetHandler SpawnPart(uint modelId, Shown s)
+    AssetHandler Part(uint modelId, Transform parent, Vector3 pos, Vector3 dir)
     {
-        if (modelId == 0)
-            return null;
-        AssetHandler h = AssetHandler.Create(modelId, s.Pos, s.Dir, s.Parent, 0f);
-        ReqSpawn(h);
-        return h;
+        return modelId == 0 ? null : AssetHandler.Create(modelId, pos, dir, parent, 0f);
+    }
+
+    void SpawnPart(AssetHandler h)
+    {
+        if (h != null)
+            ReqSpawn(h);
+    }
+
+    /// <summary>A spawned model gets the controller: a main model idles and brings its mount and back piece under it.</summary>
+    protected override void DoDoSpawnEx(AssetHandler hanlder)
+    {
+        UMecAnimCtrl.InitHashs();
+        UMecAnimCtrl ctrl = hanlder.GO.GetComponent<UMecAnimCtrl>();
+        if (ctrl == null)
+            ctrl = hanlder.GO.AddComponent<UMecAnimCtrl>();
+        ctrl.Init();
+        UMecAnimCtrl rider = hanlder.Parent == null ? null : hanlder.Parent.GetComponent<UMecAnimCtrl>();
+        ECsvActorModel csv = LSingleton<MCsv>.Instance.Get<ECsvActorModel>(hanlder.ID);
+        if (rider != null && csv.type == EAvatar.Type.Pendant)
+            rider.SetPendentAnimator(hanlder.Xform);
+        else if (rider != null)
+            rider.SetMountAnimator(hanlder.Xform, csv.kind, csv.offset);
+        foreach (KeyValuePair<EActor, Shown> kv in m_Shown)
+        {
+            if (kv.Value.Model != hanlder)
+                continue;
+            kv.Key.ctrl.anim = ctrl;
+            // A pooled model drops the mount and back piece of its last showing.
+            ctrl.SetMountAnimator(null, 0, Vector3.zero);
+            ctrl.SetPendentAnimator(null);
+            ctrl.PlayIdle();
+            kv.Value.Mount = Part(kv.Key.mount.Main.id, hanlder.Xform, Vector3.zero, Vector3.zero);
+            kv.Value.Pendant = Part(kv.Key.avatar.Pendant.id, hanlder.Xform, Vector3.zero, Vector3.zero);
+            SpawnPart(kv.Value.Mount);
+            SpawnPart(kv.Value.Pendant);
+            return;
+        }
     }
 
     /// <summary>Takes the actor's models away; false if the actor is not shown.</summary>
@@ -105,6 +140,9 @@ public class ActorManager : AssetManager<ActorManager>
         if (actor == null || !m_Shown.TryGetValue(actor, out s))
             return false;
         m_Shown.Remove(actor);
+        actor.ctrl.anim = null;
+        if (s.Pendant != null)
+            ReqDespawn(s.Pendant);
         if (s.Model != null)
             ReqDespawn(s.Model);
         if (s.Mount != null)

@@ -3,9 +3,10 @@ using SoulProtocol;
 
 /// <summary>
 /// Fight requests: start a zone's monsters, pick up dropped items, use a skill. The answers: the zone
-/// the role reached (FightRoadMsg) closes its doors and starts its monsters; spawned monsters and
-/// their hurts redraw the boss bar; a round over opens the zone's doors; drops and pick-ups keep the
-/// items on the ground; the result (gold, items) shows the finish reward.
+/// the role reached (FightRoadMsg) closes its doors and starts its monsters; spawned monsters are
+/// shown and, with their hurts, redraw the boss bar (a hurt plays their hit, hp 0 their death); a
+/// round over opens the zone's doors; drops and pick-ups keep the items on the ground; the result
+/// (gold, items) shows the finish reward.
 /// </summary>
 public class CFight : LSingleton<CFight>
 {
@@ -36,7 +37,7 @@ public class CFight : LSingleton<CFight>
         LSingleton<CGateServer>.Instance.RequestT<PickItemReq>(req, SMsgDefine.REQ_Fight_PickItem);
     }
 
-    /// <summary>The fighting actor uses its first normal attack.</summary>
+    /// <summary>The fighting actor uses its first normal attack and plays the attack of its first stage.</summary>
     public void ReqUseSkill()
     {
         EActor a = LSingleton<MBattle>.Instance.eActor;
@@ -45,6 +46,9 @@ public class CFight : LSingleton<CFight>
         req.id = a.id;
         req.skill_id = a.eSkill.normal != null && a.eSkill.normal.Length > 0 ? a.eSkill.normal[0] : 0;
         LSingleton<CGateServer>.Instance.RequestT<UseSkillReq>(req, SMsgDefine.REQ_Fight_UseSkill);
+        ESkill.SkillInfo skill = LSingleton<MCsv>.Instance.GetState(a.eSkill, req.skill_id);
+        if (a.ctrl.anim != null && skill != null && skill.stages.Count > 0)
+            a.ctrl.anim.PlayAttack(skill.stages[0].atkAnim, 0);
     }
 
     void OnRoad(byte[] body)
@@ -58,6 +62,10 @@ public class CFight : LSingleton<CFight>
         foreach (PActorInfo info in ProtobufNet.Deserialize<InitEnterMsg>(body).actors)
         {
             LSingleton<MBattle>.Instance.monsters[info.id] = info;
+            EActor monster = new EActor(info.actor_id, true);
+            monster.id = info.id;
+            LSingleton<MBattle>.Instance.monsterActors[info.id] = monster;
+            AssetManager<ActorManager>.Instance.UISpawn(monster, com.ragnarok.UIBattle.Instance.GameObj.transform, new UnityEngine.Vector2(info.pos.x, info.pos.y));
             LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(info.actor_id, (float)info.attr.hp / info.attr.hpmax);
         }
     }
@@ -71,6 +79,10 @@ public class CFight : LSingleton<CFight>
             info.attr.hp = (int)hurt.hp;
             LSingleton<UIBattleBossBar>.Instance.RefreshBossBlood(info.actor_id, (float)hurt.hp / info.attr.hpmax);
             if (hurt.hp == 0) LSingleton<MBattle>.Instance.monsters.Remove(hurt.id);
+            EActor monster;
+            if (!LSingleton<MBattle>.Instance.monsterActors.TryGetValue(hurt.id, out monster) || monster.ctrl.anim == null) continue;
+            monster.ctrl.anim.PlayHit(UHit.Hit);
+            if (hurt.hp == 0) monster.ctrl.anim.PlayDie();
         }
     }
 

@@ -47,6 +47,8 @@ public class CScene : LSingleton<CScene>
         MRole role = LSingleton<MRole>.Instance;
         role.eRole = RoleActor(msg, false);
         role.eActor = RoleActor(msg, true);
+        // The fighting actor walks on the role's orders.
+        role.eActor.ctrl = role.eRole.ctrl;
         role.eEconomy.ep = msg.ep;
         LSingleton<MVip>.Instance.mLv = msg.viplevel;
         LSingleton<MVip>.Instance.mBadgeLv = msg.vipbadge_lv;
@@ -136,6 +138,9 @@ public class CScene : LSingleton<CScene>
         doors.Clear();
         LSingleton<UIBattleBossBar>.Instance.Destory();
         AssetManager<ActorManager>.Instance.ReqDespawn(battle.eActor);
+        foreach (EActor monster in battle.monsterActors.Values)
+            AssetManager<ActorManager>.Instance.ReqDespawn(monster);
+        battle.monsterActors.Clear();
         battle.itemInfos.Clear();
         battle.monsters.Clear();
         if (!scene.GetIdleFight)

@@ -9,6 +9,8 @@ public class MBattle : LSingleton<MBattle>
 {
     public EActor eActor;
     public Dictionary<uint, SoulProtocol.PActorInfo> monsters = new Dictionary<uint, SoulProtocol.PActorInfo>();
+    /// <summary>The monsters shown on the battle screen, by object id (the dead stay until the scene changes).</summary>
+    public Dictionary<uint, EActor> monsterActors = new Dictionary<uint, EActor>();
     public Dictionary<uint, int> itemInfos = new Dictionary<uint, int>();
     public uint FinishGold;
     public Dictionary<uint, int> wards = new Dictionary<uint, int>();

@@ -8,6 +8,8 @@ public class UActorCtrl
     public bool IsMoving;
     /// <summary>The player's role id on the role's orders (its moves go to the server), else 0.</summary>
     public uint movesSentAs;
+    /// <summary>The animation controller of the actor's model while it is shown, else null.</summary>
+    public UMecAnimCtrl anim;
 
     public void StartMoveTo(Vector3 target, IMove mode)
     {
@@ -16,5 +18,7 @@ public class UActorCtrl
         MoveTarget = target;
         MoveMode = mode;
         IsMoving = true;
+        if (anim != null)
+            anim.PlayMove((UMove)mode);
     }
 }

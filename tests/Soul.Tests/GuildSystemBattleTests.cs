@@ -248,14 +248,19 @@ public class GuildSystemBattleTests : IDisposable
         InitEnterMsg spawn = new InitEnterMsg();
         spawn.actors.Add(new PActorInfo { id = 20001, actor_id = 7002, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 15000, hpmax = 20000 } });
         GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
+        EActor role = LSingleton<MBattle>.Instance.eActor;
+        Assert.True(TestData.TickUntil(() => role.xform != null && role.xform.GetComponent<UMecAnimCtrl>().IsIdle));
         Tap(arrows.transform.Find("sprite_16011").gameObject);
         Answer(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 101101 }));
+        Assert.True(role.xform.GetComponent<UMecAnimCtrl>().IsMoving);
         Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
         Answer(s, SMsgDefine.REQ_Fight_SpawnMonster, (SMsgDefine.MSG_Fight_Spawn, spawn));
         const string bar = "UI Root/PanelBase/UI/UIBattle/Center/bottom/boss bar";
         Assert.True(TestData.TickUntil(() => GameObject.Find(bar) != null));
         Assert.Contains("X2", Texts(bar));
         Assert.Contains(GameObject.Find(bar).GetComponentsInChildren<UISprite>(), w => Math.Abs(w.fillAmount - 0.5f) < 0.001f);
+        EActor monster = LSingleton<MBattle>.Instance.monsterActors[20001];
+        Assert.True(TestData.TickUntil(() => monster.xform != null));
 
         HurtInfosMsg hurt = new HurtInfosMsg { caster = new PHurtInfo { id = 10001, pos = new PVector2() } };
         hurt.hurt_infos.Add(new PHurtInfo { id = 20001, hp = 0, pos = new PVector2() });
@@ -264,6 +269,8 @@ public class GuildSystemBattleTests : IDisposable
         Tap("UI Root/PanelBase/UI/UIBattle/Center/attack");
         Answer(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_Hurt, hurt), (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, result));
         Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
+        Assert.True(role.xform.GetComponent<UMecAnimCtrl>().IsSkilling);
+        Assert.True(monster.xform.GetComponent<UMecAnimCtrl>().IsDie);
         Assert.Null(GameObject.Find(bar));
         const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
         Assert.Equal(new[] { "55" }, Texts(reward + "/itemBase/1300600000"));
