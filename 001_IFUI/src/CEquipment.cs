@@ -104,21 +104,24 @@ public class CEquipment
     void OnInlay(byte[] body)
     {
         InlayMsg msg = ProtobufNet.Deserialize<InlayMsg>(body);
-        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        foreach (var h in msg.holes)
+            SetHole(msg.pos, h.index, h.id);
         IFUI.UISingleton<UIEquipment>.Instance.Refresh();
     }
 
     void OnErase(byte[] body)
     {
         EraseMsg msg = ProtobufNet.Deserialize<EraseMsg>(body);
-        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        foreach (var h in msg.holes)
+            SetHole(msg.pos, h.index, h.id);
         IFUI.UISingleton<UIEquipment>.Instance.Refresh();
     }
 
     void OnStoneUpgrade(byte[] body)
     {
         StoneUpgradeMsg msg = ProtobufNet.Deserialize<StoneUpgradeMsg>(body);
-        msg.holes.ForEach(h => SetHole(msg.pos, h.index, h.id));
+        foreach (var h in msg.holes)
+            SetHole(msg.pos, h.index, h.id);
         IFUI.UISingleton<UIEquipment>.Instance.Refresh();
     }
 

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using SoulProtocol;
 
 /// <summary>
-/// Fight requests: start a zone's monsters, pick up dropped items, use a skill. The answers: the zone
-/// the role reached (FightRoadMsg) closes its doors and starts its monsters; spawned monsters and
-/// their hurts redraw the boss bar; a round over opens the zone's doors; drops and pick-ups keep the
-/// items on the ground; the result (gold, items) shows the finish reward.
+/// Fight requests (start a zone, pick up drops, use a skill) and their answers: the zone's doors and
+/// monsters, the boss bar, the drops on the ground and the finish reward.
 /// </summary>
 public class CFight : LSingleton<CFight>
 {

@@ -1,4 +1,5 @@
 using IFUI;
+using System.Collections.Generic;
 
 /// <summary>Partner controller: asks for the partner and its training, fetches or speeds up training exp, and fills MRole.ePartner from the answers, redrawing UIPartner.</summary>
 public class CPartner : LSingleton<CPartner>
@@ -79,7 +80,7 @@ public class CPartner : LSingleton<CPartner>
     /// partner can take are ActorAvatar rows 200-220; model m's item is 1308101000 + m - 200
     /// (item 1308101001 is model 201).
     /// </summary>
-    void SetModel(uint theDefault, uint select, System.Collections.Generic.List<uint> package)
+    void SetModel(uint theDefault, uint select, List<uint> package)
     {
         EPartner p = LSingleton<MRole>.Instance.ePartner;
         p.defaultModel = theDefault;

@@ -3,16 +3,9 @@ using IFM;
 using SoulProtocol;
 
 /// <summary>
-/// Scene requests: enter the game, go to a scene, leave the stage, play the stage again. SetMark
-/// keeps which scene doors are open (IsMarked). Entering: after the center server's login EnterGame
-/// connects the gate and sends EnterGameReq; the answer EnterGameMsg fills MRole (and VIP, energy,
-/// scene), closes the spinner, tells the SDK, opens the main screen and its prompts (role-back or
-/// notice, then sign-in when the server flagged it); InitEnterMsg gives the actors' stats.
-/// Stages: StageInfoMsg gives the stages' play counts and the current stage; entering one
-/// (EnterStageReq), playing it again or leaving it is answered by TransferSceneMsg: a battle scene
-/// (Scene table type) hides the main screen, brings up the battle screen with the fighting role and
-/// sets up the stage's doors; a town scene takes them away again. The role's moves go to the server
-/// (MoveReq).
+/// Scene requests: enter the game (gate connect, EnterGameReq; EnterGameMsg fills MRole and opens the
+/// main screen and its prompts), enter, replay or leave a stage (answered by TransferSceneMsg: a battle
+/// scene brings up the battle screen and the doors, a town scene the main screen), and the role's moves.
 /// </summary>
 public class CScene : LSingleton<CScene>
 {

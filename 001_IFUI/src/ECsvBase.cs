@@ -5,11 +5,9 @@ using LitJson;
 using UnityEngine;
 
 /// <summary>
-/// Base of every config table row. MCsv hands each cell to SetField as null (empty cell), a string
-/// or, for cells starting with '[' or '{', parsed JsonData. Columns named arr_key_n, key_key_n and
-/// val_key_n are gathered by key and handed to SetFieldArray / SetFieldDict.
-/// Header row: field names. Rows whose first cell starts with '#' (titles, comments) or names a type
-/// (uint, int, string ...) are skipped, and so are columns whose header is empty or starts with '#'.
+/// Base of every config table row: MCsv hands each cell to SetField (null, a string, or JsonData for
+/// '[' and '{'); arr_/key_/val_ columns go to SetFieldArray / SetFieldDict. Rows starting with '#' or
+/// naming a type, and columns headed empty or '#', are skipped.
 /// </summary>
 public class ECsvBase
 {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The client's start, the script the engine runs first. Awake reads the settings (data folder's
-/// settings.txt) and the config tables, builds the strings, the camera, the scene loader, the asset
-/// loader and the SDK callback object, and registers every controller's message handlers. Start
-/// runs the update step (UIDownLoad from the settings' update source into the persistent data
-/// folder), then starts the SDK, whose init leads to the sign-in; the center server's login answer
-/// enters the game on the gate (CScene.EnterGame). Update hands the received messages to their
-/// handlers and turns the loading spinner.
+/// The client's start: Awake reads the settings and tables, builds the camera, loaders and SDK callback
+/// object and registers every controller's handlers; Start runs the update step, then the SDK sign-in,
+/// which leads to entering the game. Update hands received messages to their handlers.
 /// </summary>
 public class Main : MonoBehaviour
 {

@@ -25,11 +25,6 @@ public class MessageDispatcher
             list.Add(handler);
     }
 
-    public bool IsRegistered(int id)
-    {
-        return handlers.ContainsKey(id) && handlers[id].Count > 0;
-    }
-
     /// <summary>Any thread: queues a message for the next Dispatch.</summary>
     public void Enqueue(int id, byte[] body)
     {

@@ -69,8 +69,13 @@ public class UIBaseSystem : IFUI.UISingleton<UIBaseSystem>
         FUIButton close = new FUIButton(Center, CloseId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(560f, 320f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
         ShowTab(SystemTab);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     /// <summary>Back from a screen this one led to (a tracked item's target): opens on tab arg.</summary>

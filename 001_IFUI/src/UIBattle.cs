@@ -15,7 +15,12 @@ namespace com.ragnarok
             FUIButton attack = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("battle_attack"), 11102315);
             attack.Name = "attack";
             attack.SetVector2Pos(500f, -250f);
-            attack.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CFight>.Instance.ReqUseSkill());
+            attack.AddEvent(FEventType.OnClick, OnAttack);
+        }
+
+        void OnAttack(object obj, object arg, object isPress)
+        {
+            LSingleton<CFight>.Instance.ReqUseSkill();
         }
 
         protected override void OnDestoryUI()

@@ -26,11 +26,22 @@ public class UIBuyGold : UISingleton<UIBuyGold>
         mInfo.Name = "info";
         FUIButton buy = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("buy"), FontId);
         buy.Name = "buy";
-        buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqBuyGold());
+        buy.AddEvent(FEventType.OnClick, OnBuy);
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(200f, 120f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        mIsPlayerClose = true;
+        DestoryUI();
+    }
+
+    void OnBuy(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqBuyGold();
     }
 
     protected override void OnDestoryUI()

@@ -31,11 +31,26 @@ public class UIBuyNum : TipsSingleton<UIBuyNum>
         mNumLabel.Name = "num";
         mCostLabel = new FUILabel(Center, "", FontId, new FVector2(0f, -20f));
         mCostLabel.Name = "cost";
-        AddButton("minus", "-", -120f, 30f, (r, a, b) => SetNum(mNum - 1));
-        AddButton("plus", "+", 120f, 30f, (r, a, b) => SetNum(mNum + 1));
+        AddButton("minus", "-", -120f, 30f, OnMinus);
+        AddButton("plus", "+", 120f, 30f, OnPlus);
         AddButton("buy", LSingleton<MCsv>.Instance.Str("daily_discount_tip2"), -90f, -100f, OnBuy);
-        AddButton("close", LSingleton<MCsv>.Instance.Str("cancel"), 90f, -100f, (r, a, b) => DestoryUI());
+        AddButton("close", LSingleton<MCsv>.Instance.Str("cancel"), 90f, -100f, OnClose);
         SetNum(mNum);
+    }
+
+    void OnMinus(object obj, object arg, object isPress)
+    {
+        SetNum(mNum - 1);
+    }
+
+    void OnPlus(object obj, object arg, object isPress)
+    {
+        SetNum(mNum + 1);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     void AddButton(string name, string text, float x, float y, FEventHandle onClick)

@@ -14,10 +14,21 @@ public class UICompensation : TipsSingleton<UICompensation>
         days.Name = "days";
         FUIButton claim = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("activity_todone"), FontId);
         claim.Name = "claim";
-        claim.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CSignin>.Instance.ToCompensation(1));
+        claim.AddEvent(FEventType.OnClick, OnClaim);
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(0f, -80f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        mIsPlayerClose = true;
+        DestoryUI();
+    }
+
+    void OnClaim(object obj, object arg, object isPress)
+    {
+        LSingleton<CSignin>.Instance.ToCompensation(1);
     }
 }

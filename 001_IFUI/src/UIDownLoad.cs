@@ -7,12 +7,9 @@ using IFUI;
 using UnityEngine;
 
 /// <summary>
-/// The download window; isLoading is true while a download runs. DownLoad(sourceDir, targetDir), run
-/// as a coroutine, updates the data in targetDir from sourceDir (a local path or file:// URL, read
-/// with WWW): it compares the two version.txt files and, if they differ, copies every file listed in
-/// the source's files.txt (one relative path a line), unpacks the .zip ones, then writes the new
-/// version.txt. State, Progress (0..1) and ProgressText move as it goes, one step a frame; Error is
-/// set if a file cannot be read.
+/// The download window. DownLoad(sourceDir, targetDir), a coroutine, copies the files the source's
+/// files.txt lists when the two version.txt differ (unpacking .zip), then writes version.txt; State,
+/// Progress and ProgressText move a step a frame, Error tells of a file it could not read.
 /// </summary>
 public class UIDownLoad : UISingleton<UIDownLoad>
 {

@@ -1,11 +1,8 @@
 using IFUI;
 
 /// <summary>
-/// The equipment screen; mStartIndex is the page it opens on (star-up, advance or forge, with
-/// mStartItemIndex the package slot of the item to forge), shown as its title. Under it the worn
-/// equipment with gem holes (a row a piece: a hole shows its gem, whose tip upgrades or removes it)
-/// and the package's gems (a gem's tip combines it or sets it into the chosen piece's first empty
-/// hole). Refresh redraws it when the server's answers change them.
+/// The equipment screen, titled by its page (mStartIndex): the worn pieces with their gem holes and the
+/// package's gems, each opening its tip (upgrade, remove, combine, inlay). Refresh redraws it.
 /// </summary>
 public class UIEquipment : UISingleton<UIEquipment>
 {
@@ -51,7 +48,12 @@ public class UIEquipment : UISingleton<UIEquipment>
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
         close.Name = "close";
         close.SetVector2Pos(560f, 320f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     static string Name(int typeId)

@@ -47,7 +47,12 @@ public class UIEquipmentTrace : TipsSingleton<UIEquipmentTrace>
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
         close.Name = "close";
         close.SetVector2Pos(0, -260);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     void Row(string name, string text, float y, SingleTarget target)

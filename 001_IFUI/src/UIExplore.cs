@@ -18,8 +18,13 @@ public class UIExplore : UISingleton<UIExplore>
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
         close.Name = "close";
         close.SetVector2Pos(560f, 320f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
         RefreshCards();
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     protected override void OnDestoryUI()

@@ -28,6 +28,11 @@ public class UIFlashSaleTip : TipsSingleton<UIFlashSaleTip>
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(0f, -100f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 }

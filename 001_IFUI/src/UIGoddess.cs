@@ -25,11 +25,21 @@ public class UIGoddess : UISingleton<UIGoddess>
         FUIButton attr = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("gd_total_attr"), FontId);
         attr.Name = "attr";
         attr.SetVector2Pos(-150f, -200f);
-        attr.AddEvent(FEventType.OnClick, (r, a, b) => TipsSingleton<UIGoddessAttr>.Instance.CreateUI());
+        attr.AddEvent(FEventType.OnClick, OnAttr);
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(150f, -200f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
+    }
+
+    void OnAttr(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UIGoddessAttr>.Instance.CreateUI();
     }
 
     void OnGift(object obj, object arg, object backArg)

@@ -23,7 +23,12 @@ public class UIGuildPresent : UISingleton<UIGuildPresent>
         FUIButton close = new FUIButton(Center, 3222);
         close.Name = "close";
         close.LocalPosition = new Vector3(190, 110, 0);
-        close.AddEvent(FEventType.OnClick, (o, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 
     protected override void OnDestoryUI()

@@ -13,6 +13,11 @@ public class UIGuildRankRule : TipsSingleton<UIGuildRankRule>
         FUIButton close = new FUIButton(Center, 3222);
         close.Name = "close";
         close.LocalPosition = new Vector3(236, 180, 0);
-        close.AddEvent(FEventType.OnClick, (o, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 }

@@ -34,7 +34,7 @@ public class UIHerosoulEx : UISingleton<UIHerosoulEx>
             FUIButton tips = new FUIButton(Center, 6027, soul.name + " LV." + soul.level, FONTS[Mathf.Clamp(soul.star - 1, 0, FONTS.Length - 1)]);
             tips.Name = "soul" + pair.Key;
             tips.SetVector2Pos(0, 200 - 60 * row);
-            tips.AddEvent(FEventType.OnClick, (o, a, b) => TipsSingleton<UIHerosoulTips>.Instance.ShowWithIndex((int)a), pair.Key);
+            tips.AddEvent(FEventType.OnClick, OnSoul, pair.Key);
             row++;
         }
         uint cur = LSingleton<MHerosoulStage>.Instance.mCurIndex;
@@ -43,11 +43,21 @@ public class UIHerosoulEx : UISingleton<UIHerosoulEx>
             FUIButton stage = new FUIButton(Center, 6027, string.Format(LSingleton<MCsv>.Instance.Str("soul_stage26"), cur), 11102315);
             stage.Name = "stage";
             stage.SetVector2Pos(0, -250);
-            stage.AddEvent(FEventType.OnClick, (o, a, b) => TipsSingleton<UIHerosoulStageTips1>.Instance.Show(cur));
+            stage.AddEvent(FEventType.OnClick, OnStage, cur);
         }
         FUIButton close = new FUIButton(Center, 3056, "");
         close.LocalPosition = new Vector3(560, 300);
         close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnSoul(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UIHerosoulTips>.Instance.ShowWithIndex((int)arg);
+    }
+
+    void OnStage(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UIHerosoulStageTips1>.Instance.Show((uint)arg);
     }
 
     void OnClose(object obj, object args, object backargs)

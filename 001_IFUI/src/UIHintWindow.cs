@@ -64,18 +64,33 @@ public class UIHintWindow : ErrorSingleton<UIHintWindow>
         FUIButton ok = new FUIButton(Center, ButtonId, string.IsNullOrEmpty(mOkText) ? LSingleton<MCsv>.Instance.Str("ok") : mOkText, FontId);
         ok.Name = "ok";
         ok.LocalPosition = new UnityEngine.Vector3(-90, -60, 0);
-        ok.AddEvent(FEventType.OnClick, (r, a, b) => Answer(r, false));
+        ok.AddEvent(FEventType.OnClick, OnOk);
         FUIButton cancel = new FUIButton(Center, ButtonId, string.IsNullOrEmpty(mCancelText) ? LSingleton<MCsv>.Instance.Str("cancel") : mCancelText, FontId);
         cancel.Name = "cancel";
         cancel.LocalPosition = new UnityEngine.Vector3(90, -60, 0);
-        cancel.AddEvent(FEventType.OnClick, (r, a, b) => Answer(r, true));
+        cancel.AddEvent(FEventType.OnClick, OnCancel);
         if (mNoMore != NoMoreTipType.Default)
         {
             FUIButton noMore = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("no_more_tip"), FontId);
             noMore.Name = "nomore";
             noMore.LocalPosition = new UnityEngine.Vector3(0, -10, 0);
-            noMore.AddEvent(FEventType.OnClick, (r, a, b) => mNoMoreChecked = !mNoMoreChecked);
+            noMore.AddEvent(FEventType.OnClick, OnNoMore);
         }
+    }
+
+    void OnOk(object obj, object arg, object isPress)
+    {
+        Answer(obj, false);
+    }
+
+    void OnCancel(object obj, object arg, object isPress)
+    {
+        Answer(obj, true);
+    }
+
+    void OnNoMore(object obj, object arg, object isPress)
+    {
+        mNoMoreChecked = !mNoMoreChecked;
     }
 
     void Answer(object button, bool cancelled)

@@ -37,8 +37,14 @@ public class UIInteraction : UISingleton<UIInteraction>
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(0f, -200f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        close.AddEvent(FEventType.OnClick, OnClose);
         ShowPage();
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        mIsPlayerClose = true;
+        DestoryUI();
     }
 
     void AddTab(RankType rank, float x)
@@ -46,7 +52,13 @@ public class UIInteraction : UISingleton<UIInteraction>
         FUIButton tab = new FUIButton(Center, ButtonId, rank.ToString(), FontId);
         tab.Name = rank.ToString();
         tab.SetVector2Pos(x, 140f);
-        tab.AddEvent(FEventType.OnClick, (r, a, b) => { mChartInitMenu = rank; ShowPage(); });
+        tab.AddEvent(FEventType.OnClick, OnTab, rank);
+    }
+
+    void OnTab(object obj, object arg, object isPress)
+    {
+        mChartInitMenu = (RankType)arg;
+        ShowPage();
     }
 
     void ShowPage()

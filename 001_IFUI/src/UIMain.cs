@@ -1,10 +1,8 @@
 using IFUI;
 
 /// <summary>
-/// The main screen (HUD): shows the player's role level and hp, gold and diamonds, and one button a
-/// function (title from the Function table). Refresh redraws it from MRole when the screen is up. A
-/// function button calls OnFuncPress, which opens that function's window; the gold show leads to
-/// buying gold, the diamond show to the recharge shop.
+/// The main screen: the role line, gold (buys gold), diamonds (the recharge shop) and one button a
+/// function (title from the Function table), which opens that function's window.
 /// </summary>
 public class UIMain : MainSingleton<UIMain>
 {
@@ -18,17 +16,17 @@ public class UIMain : MainSingleton<UIMain>
         EFunction.WarFame, EFunction.Shop, EFunction.ActivityPage, EFunction.RechargeBack,
     };
 
-    FUILabel m_RoleLabel;
-    FUIButton m_Gold;
-    FUIButton m_Diamond;
-    FUIButton m_Partner;
+    FUILabel mRoleLabel;
+    FUIButton mGold;
+    FUIButton mDiamond;
+    FUIButton mPartner;
 
     protected override void OnCreateUI()
     {
-        m_RoleLabel = new FUILabel(Center, "", 0, new FVector2(0f, 300f));
-        m_RoleLabel.Name = "role";
-        m_Gold = MoneyButton("gold", -200f, (o, a, p) => LSingleton<CShop>.Instance.ReqGetBuyGold(this, null));
-        m_Diamond = MoneyButton("diamond", 200f, (o, a, p) => LSingleton<CShop>.Instance.ReqGetRecharge(this, null));
+        mRoleLabel = new FUILabel(Center, "", 0, new FVector2(0f, 300f));
+        mRoleLabel.Name = "role";
+        mGold = MoneyButton("gold", -200f, OnGold);
+        mDiamond = MoneyButton("diamond", 200f, OnDiamond);
         for (int i = 0; i < Functions.Length; i++)
         {
             ECsvFunction row = LSingleton<MCsv>.Instance.Get<ECsvFunction>((uint)Functions[i], false);
@@ -36,10 +34,20 @@ public class UIMain : MainSingleton<UIMain>
             b.Name = Functions[i].ToString();
             b.SetVector2Pos(-500f + 200f * (i % 6), -200f - 100f * (i / 6));
             b.AddEvent(FEventType.OnClick, OnFuncPress, Functions[i]);
-            if (Functions[i] == EFunction.Partner) m_Partner = b;
+            if (Functions[i] == EFunction.Partner) mPartner = b;
         }
         if (mFuncFlicker) FuncFlicker();
         Refresh();
+    }
+
+    void OnGold(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqGetBuyGold(this, null);
+    }
+
+    void OnDiamond(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqGetRecharge(this, null);
     }
 
     FUIButton MoneyButton(string name, float x, FEventHandle onClick)
@@ -53,8 +61,8 @@ public class UIMain : MainSingleton<UIMain>
 
     protected override void OnDestoryUI()
     {
-        m_RoleLabel = null;
-        m_Gold = m_Diamond = m_Partner = null;
+        mRoleLabel = null;
+        mGold = mDiamond = mPartner = null;
     }
 
     /// <summary>Makes the function button flicker to call the player back (the partner's training is full); true from then on.</summary>
@@ -63,22 +71,19 @@ public class UIMain : MainSingleton<UIMain>
     public void FuncFlicker()
     {
         mFuncFlicker = true;
-        if (m_Partner != null && m_Partner.GameObj.GetComponent<TweenAlpha>() == null)
+        if (mPartner != null && mPartner.GameObj.GetComponent<TweenAlpha>() == null)
         {
-            TweenAlpha t = TweenAlpha.Begin(m_Partner.GameObj, 0.5f, 0.2f);
+            TweenAlpha t = TweenAlpha.Begin(mPartner.GameObj, 0.5f, 0.2f);
             t.style = UITweener.Style.PingPong;
         }
     }
 
-    /// <summary>The function the player chose last (a function button, or a mode in UIBattleEnterFan).</summary>
-    public EFunction PressedFunc;
-
     /// <summary>A function button's handler: arg is the EFunction chosen; opens its window.</summary>
     public void OnFuncPress(object obj, object arg, object isPress)
     {
-        PressedFunc = (EFunction)arg;
-        LUtil.Log("function chosen: " + PressedFunc);
-        switch (PressedFunc)
+        EFunction func = (EFunction)arg;
+        LUtil.Log("function chosen: " + func);
+        switch (func)
         {
             case EFunction.Battle: UISingleton<UIBattleEnterFan>.Instance.CreateUI(); break;
             case EFunction.Activity: UISingleton<UIActivityIn>.Instance.CreateUI(); break;
@@ -100,12 +105,12 @@ public class UIMain : MainSingleton<UIMain>
 
     public void Refresh()
     {
-        if (m_RoleLabel == null)
+        if (mRoleLabel == null)
             return;
         MRole m = LSingleton<MRole>.Instance;
         EActor role = m.eRole;
-        m_RoleLabel.text = role == null ? "" : role.title + "  Lv." + role.level + "  HP " + role.BaseAttr.hp + "/" + role.BaseAttr.hpmax;
-        m_Gold.Text = LSingleton<MCsv>.Instance.Str("gold") + " " + m.eEconomy.gold;
-        m_Diamond.Text = LSingleton<MCsv>.Instance.Str("diamond") + " " + m.eEconomy.diamond;
+        mRoleLabel.text = role == null ? "" : role.title + "  " + LSingleton<MCsv>.Instance.Str("lv") + role.level + "  " + LSingleton<MCsv>.Instance.Str("hp") + " " + role.BaseAttr.hp + "/" + role.BaseAttr.hpmax;
+        mGold.Text = LSingleton<MCsv>.Instance.Str("gold") + " " + m.eEconomy.gold;
+        mDiamond.Text = LSingleton<MCsv>.Instance.Str("diamond") + " " + m.eEconomy.diamond;
     }
 }

@@ -24,12 +24,14 @@ public class UIMessageBox : ErrorSingleton<UIMessageBox>
         FUIButton sure = new FUIButton(Center, ButtonId, !string.IsNullOrEmpty(mSure) ? mSure : LSingleton<MCsv>.Instance.Str("ok"), FontId);
         sure.Name = "sure";
         sure.SetVector2Pos(0f, -100f);
-        sure.AddEvent(FEventType.OnClick, (r, a, b) =>
-        {
-            FEventHandle cb = mOnSure;
-            object args = mArgs;
-            DestoryUI();
-            if (cb != null) cb(this, args, false);
-        });
+        sure.AddEvent(FEventType.OnClick, OnSureClick);
+    }
+
+    void OnSureClick(object obj, object arg, object isPress)
+    {
+        FEventHandle cb = mOnSure;
+        object args = mArgs;
+        DestoryUI();
+        if (cb != null) cb(this, args, false);
     }
 }

@@ -26,7 +26,13 @@ namespace IFNational
             FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
             close.Name = "close";
             close.SetVector2Pos(200f, 120f);
-            close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+            close.AddEvent(FEventType.OnClick, OnClose);
+        }
+
+        void OnClose(object obj, object arg, object isPress)
+        {
+            mIsPlayerClose = true;
+            DestoryUI();
         }
     }
 }

@@ -27,6 +27,12 @@ public class UIRelogin : ErrorSingleton<UIRelogin>
         text.Name = "text";
         FUIButton ok = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("ok"), FontId);
         ok.Name = "ok";
-        ok.AddEvent(FEventType.OnClick, (r, a, b) => { DestoryUI(); SdkFunc.Instance.Login(); });
+        ok.AddEvent(FEventType.OnClick, OnOk);
+    }
+
+    void OnOk(object obj, object arg, object isPress)
+    {
+        DestoryUI();
+        SdkFunc.Instance.Login();
     }
 }

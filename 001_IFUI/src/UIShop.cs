@@ -33,17 +33,28 @@ public class UIShop : UISingleton<UIShop>
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(300f, 250f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        close.AddEvent(FEventType.OnClick, OnClose);
         float x = -300f;
         foreach (MShop.Type type in new[] { MShop.Type.Normal, MShop.Type.Recharge })
         {
             FUIButton tab = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("shop_" + type), FontId);
             tab.Name = "tab_" + type;
             tab.SetVector2Pos(x, 250f);
-            tab.AddEvent(FEventType.OnClick, (r, a, b) => RefreshShop((MShop.Type)a), type);
+            tab.AddEvent(FEventType.OnClick, OnTab, type);
             x += 200f;
         }
         BuildItems();
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        mIsPlayerClose = true;
+        DestoryUI();
+    }
+
+    void OnTab(object obj, object arg, object isPress)
+    {
+        RefreshShop((MShop.Type)arg);
     }
 
     void BuildItems()
@@ -59,13 +70,23 @@ public class UIShop : UISingleton<UIShop>
             FUIButton buy = new FUIButton(row, ButtonId, LSingleton<MCsv>.Instance.Str("buy"), FontId);
             buy.Name = "buy";
             buy.SetVector2Pos(150f, 0f);
-            EShopItem one = item;
-            ECsvItem csv = LSingleton<MCsv>.Instance.Get<ECsvItem>(item.itemId, false);
             if (mType == MShop.Type.Recharge)
-                buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqGetOrderId(one, csv != null ? csv.name : text.text));
+                buy.AddEvent(FEventType.OnClick, OnRecharge, item);
             else
-                buy.AddEvent(FEventType.OnClick, (r, a, b) => LSingleton<CShop>.Instance.ReqBuy(one.id, 1));
+                buy.AddEvent(FEventType.OnClick, OnBuy, item);
             y -= 60f;
         }
+    }
+
+    void OnRecharge(object obj, object arg, object isPress)
+    {
+        EShopItem one = (EShopItem)arg;
+        ECsvItem csv = LSingleton<MCsv>.Instance.Get<ECsvItem>(one.itemId, false);
+        LSingleton<CShop>.Instance.ReqGetOrderId(one, csv != null ? csv.name : one.itemId + " x" + one.onceNum + " : " + one.priceNum);
+    }
+
+    void OnBuy(object obj, object arg, object isPress)
+    {
+        LSingleton<CShop>.Instance.ReqBuy(((EShopItem)arg).id, 1);
     }
 }

@@ -1,13 +1,8 @@
 using IFUI;
 
 /// <summary>
-/// The sign-in window: the cycle, the next refresh time and one icon a day of the cycle
-/// ("day&lt;d&gt;": signed, today or to come, as CSignin hands over the last signed day and whether
-/// today is taken). A click on a day selects it; RefreshIcon with isChangeSelected selects the next
-/// day to sign, else the selection stays. "signin" asks CSignin to sign the selected day (only the
-/// next one is taken); "compensation" (shown while EnableCompensation allows it) opens
-/// UICompensation; "close" closes. Opened on entering (isFromEnterScene), the window closes once
-/// the server answers that today is signed.
+/// The sign-in window: one icon a day of the cycle ("day&lt;d&gt;", a click selects it); "signin" signs
+/// the selected day (only the next one is taken), "compensation" opens UICompensation, "close" closes.
 /// </summary>
 public class UISignin : UISingleton<UISignin>
 {
@@ -31,25 +26,44 @@ public class UISignin : UISingleton<UISignin>
             mDays[d] = new FUIButton(Center, DayIconId, "", FontId);
             mDays[d].Name = "day" + d;
             mDays[d].SetVector2Pos(-450f + 150f * (d - 1), 60f);
-            mDays[d].AddEvent(FEventType.OnClick, (r, a, b) => { mSelected = (int)a; ShowDays(); }, d);
+            mDays[d].AddEvent(FEventType.OnClick, OnDay, d);
         }
         mSignin = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("signin"), FontId);
         mSignin.Name = "signin";
         mSignin.SetVector2Pos(0f, -80f);
-        mSignin.AddEvent(FEventType.OnClick, (r, a, b) =>
-        {
-            if (!LSingleton<CSignin>.Instance.TrySignin(mSelected))
-                LSingleton<UIErrorTips>.Instance.CreateMessageWindow(LSingleton<MCsv>.Instance.Str("signin_next_only"), true, 1.5f);
-        });
+        mSignin.AddEvent(FEventType.OnClick, OnSignin);
         mCompensationButton = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("compensation"), FontId);
         mCompensationButton.Name = "compensation";
         mCompensationButton.SetVector2Pos(0f, -160f);
-        mCompensationButton.AddEvent(FEventType.OnClick, (r, a, b) => TipsSingleton<UICompensation>.Instance.CreateUI());
+        mCompensationButton.AddEvent(FEventType.OnClick, OnCompensation);
         mCompensationButton.Active = mCompensation;
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(450f, 200f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => { mIsPlayerClose = true; DestoryUI(); });
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnSignin(object obj, object arg, object isPress)
+    {
+        if (!LSingleton<CSignin>.Instance.TrySignin(mSelected))
+            LSingleton<UIErrorTips>.Instance.CreateMessageWindow(LSingleton<MCsv>.Instance.Str("signin_next_only"), true, 1.5f);
+    }
+
+    void OnDay(object obj, object arg, object isPress)
+    {
+        mSelected = (int)arg;
+        ShowDays();
+    }
+
+    void OnCompensation(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UICompensation>.Instance.CreateUI();
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        mIsPlayerClose = true;
+        DestoryUI();
     }
 
     int mDay;

@@ -26,6 +26,11 @@ public class UIStageRewardTip : TipsSingleton<UIStageRewardTip>
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
         close.Name = "close";
         close.SetVector2Pos(0f, -150f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 }

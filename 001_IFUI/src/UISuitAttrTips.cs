@@ -14,6 +14,11 @@ public class UISuitAttrTips : TipsSingleton<UISuitAttrTips>
         FUIButton close = new FUIButton(Center, 6027, LSingleton<MCsv>.Instance.Str("close"), 11102315);
         close.Name = "close";
         close.SetVector2Pos(0f, -220f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
     }
 }

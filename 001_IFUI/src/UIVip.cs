@@ -23,7 +23,7 @@ public class UIVip : UISingleton<UIVip>
         FUIButton badge = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("vip_badge"), FontId);
         badge.Name = "badge";
         badge.SetVector2Pos(-250f, 0f);
-        badge.AddEvent(FEventType.OnClick, (r, a, b) => TipsSingleton<UIVipBadge>.Instance.CreateUI());
+        badge.AddEvent(FEventType.OnClick, OnBadge);
         // Each badge tier as another player wears it.
         float x = 0f;
         foreach (ECsvBase row in LSingleton<MCsv>.Instance.GetDict<ECsvVipBadge>().Values)
@@ -31,12 +31,27 @@ public class UIVip : UISingleton<UIVip>
             FUIButton other = new FUIButton(Center, ButtonId, ((ECsvVipBadge)row).desc, FontId);
             other.Name = "badge" + row.id;
             other.SetVector2Pos(x, 0f);
-            other.AddEvent(FEventType.OnClick, (r, a, b) => TipsSingleton<UIVipBadgeOther>.Instance.Show((uint)a), row.id);
+            other.AddEvent(FEventType.OnClick, OnOtherBadge, row.id);
             x += 200f;
         }
         FUIButton close = new FUIButton(Center, ButtonId, LSingleton<MCsv>.Instance.Str("close"), FontId);
         close.Name = "close";
         close.SetVector2Pos(0f, -200f);
-        close.AddEvent(FEventType.OnClick, (r, a, b) => DestoryUI());
+        close.AddEvent(FEventType.OnClick, OnClose);
+    }
+
+    void OnClose(object obj, object arg, object isPress)
+    {
+        DestoryUI();
+    }
+
+    void OnBadge(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UIVipBadge>.Instance.CreateUI();
+    }
+
+    void OnOtherBadge(object obj, object arg, object isPress)
+    {
+        TipsSingleton<UIVipBadgeOther>.Instance.Show((uint)arg);
     }
 }

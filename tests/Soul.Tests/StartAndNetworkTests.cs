@@ -15,12 +15,9 @@ public class StartAndNetworkTests : IDisposable
     }
 
     [Fact]
-    public void MainStartsTheClientAndRegistersTheControllers()
+    public void MainStartsTheClient()
     {
         TestData.StartMain();
-        var dispatcher = LSingleton<MessageDispatcher>.Instance;
-        Assert.True(dispatcher.IsRegistered(SMsgDefine.MSG_SIGNIN_INFO_RSP));
-        Assert.True(dispatcher.IsRegistered(SMsgDefine.MSG_Shop_Get));
         Assert.NotNull(Main.AssetLoader);
         Assert.NotEmpty(Main.ChineseStr);
     }

@@ -3,14 +3,9 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// Base of every kit element: one root GameObject (gameObj) with the element's widgets on it
-    /// or under it. Conventions of the kit:
-    /// - LocalPosition's setter moves the element by the value (it adds to the local position);
-    ///   SetVector2Pos sets x and y outright.
-    /// - LocalScal is the element's size in its parent's units.
-    /// - Pivot says which point of the content sits at the element's origin; the content is laid
-    ///   out centred and shifted by PivotOffset(pivot, size).
-    /// - GetAnchor(p) gives a child object at point p of the content, for placing things there.
+    /// Base of every kit element: one root GameObject with its widgets. LocalPosition's setter adds to the
+    /// position, SetVector2Pos sets x and y; LocalScal is the size; Pivot places the content at the origin;
+    /// GetAnchor(p) gives a child object at point p of the content.
     /// </summary>
     public class FUIBase
     {

@@ -3,12 +3,9 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// Base of every window. CreateUI builds WindowParent under the window's layer of the UI root
-    /// (see FUITool), a Center object under it at the screen centre, then calls OnCreateUI,
-    /// plays the OnActiveTween animation (0: none) and calls OnCreateDone. Creating a window that is
-    /// open rebuilds it. DestoryUI calls BeforeDestoryUI, destroys WindowParent, calls
-    /// OnDestoryUI and, when the player closed it (mIsPlayerClose) and it was opened with a back
-    /// window, reopens that window with DoJumpUi(backArg).
+    /// Base of every window: CreateUI builds WindowParent and its Center under the window's layer, calls
+    /// OnCreateUI, plays the OnActiveTween and calls OnCreateDone; DestoryUI destroys it and, when the player
+    /// closed it (mIsPlayerClose), reopens the back window.
     /// </summary>
     public abstract class FUIManage
     {

@@ -4,11 +4,9 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// A clipped, draggable list. GameObj carries a UIPanel clipped (soft) to clipRange and a
-    /// UIDraggablePanel moving along the style's axis; callers create and place the rows under
-    /// GameObj and register them with AddObject, which forwards their press and drag to the panel.
-    /// A release springs the content back inside the view, then reports OnDragDirection
-    /// (direction of the last drag, its length), OnSpringEnd and OnToCacheScrollArg.
+    /// A clipped, draggable list: callers put rows under GameObj and register them with AddObject, which
+    /// forwards their press and drag; a release springs the content back, then reports OnDragDirection,
+    /// OnSpringEnd and OnToCacheScrollArg.
     /// </summary>
     public class FUIScrollGroup : FUIBase
     {
