@@ -5,6 +5,7 @@ using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
+using static TestData;
 
 /// <summary>Activities, sign-in and shop, each from the main screen against a loopback gate.</summary>
 public class ActivityWindowTests : IDisposable
@@ -15,31 +16,9 @@ public class ActivityWindowTests : IDisposable
     {
         // The page keeps its chosen tab until it is closed: close it as the player does.
         UIActivity page = UISingleton<UIActivity>.Instance;
-        if (page.IsActive) UICamera.Notify(page.GameObj.transform.Find("Center/button").gameObject, "OnPress", false);
+        if (page.IsActive) Tap(page.GameObj.transform.Find("Center/button").gameObject);
         LSingleton<CGateServer>.Instance.Close();
         EngineLoop.Reset();
-    }
-
-    static void Click(string path) { UICamera.Notify(GameObject.Find(path), "OnClick", null); }
-
-    static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
-
-    /// <summary>The body of the next request with the wanted id (earlier ones skipped).</summary>
-    static byte[] Wait(Stream s, int wanted)
-    {
-        int id;
-        byte[] body;
-        do body = TestData.ReadFrame(s, out id); while (id != wanted);
-        return body;
-    }
-
-    static T Read<T>(Stream s, int wanted) { return ProtobufNet.Deserialize<T>(Wait(s, wanted)); }
-
-    /// <summary>The gate's answer, then frames until done holds.</summary>
-    static void Answer(Stream s, int id, object msg, Func<bool> done)
-    {
-        TestData.WriteMsg(s, id, msg);
-        Assert.True(TestData.TickUntil(done));
     }
 
     static string[] Texts(FUIManage w) { return w.GameObj.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray(); }
@@ -79,7 +58,7 @@ public class ActivityWindowTests : IDisposable
     static UIActivity OpenPage(Stream s, string button, OnActInitMsg list)
     {
         GameObject before = UISingleton<UIActivity>.Instance.GameObj;
-        Click(MainScreen + button);
+        Tap(MainScreen + button);
         Read<ActReq>(s, 10610);
         Answer(s, 50610, list, () => UISingleton<UIActivity>.Instance.IsActive && UISingleton<UIActivity>.Instance.GameObj != before);
         return UISingleton<UIActivity>.Instance;
@@ -89,14 +68,14 @@ public class ActivityWindowTests : IDisposable
     public void HubListsItsEntriesOpensThemAndExplainsALockedOne()
     {
         TestData.EnterGame(TestData.Open(EFunction.Daily), TestData.Open(EFunction.FameHall));
-        Click(MainScreen + "Activity");
+        Tap(MainScreen + "Activity");
         UIActivityIn hub = UISingleton<UIActivityIn>.Instance;
         Assert.Equal(new[] { "Daily Task", "Explore", "Sign-in", "Hall of fame", "Goddess", "Venus love", "Star soul tasks" },
             Texts(hub).Where(t => t.Length > 0).Skip(1).ToArray());
 
-        Click(Button(hub, "Explore"));
+        Tap(Button(hub, "Explore"));
         Assert.Contains("Opens at level 30.", Errors());
-        Click(Button(hub, "Hall of fame"));
+        Tap(Button(hub, "Hall of fame"));
         Assert.False(hub.IsActive);
         Assert.True(UISingleton<UIFameHall>.Instance.IsActive);
     }
@@ -110,20 +89,20 @@ public class ActivityWindowTests : IDisposable
         Assert.Equal(new[] { "Day 3: signed", "Day 4: today", "Day 5" }, Texts(window).Where(t => t.StartsWith("Day")).Skip(2).Take(3).ToArray());
 
         // Only the next day is taken: day 6 sends nothing, day 4 (selected on opening) goes out.
-        Click("UI Root/PanelBase/UI/UISignin/Center/day6");
-        Click("UI Root/PanelBase/UI/UISignin/Center/signin");
+        Tap("UI Root/PanelBase/UI/UISignin/Center/day6");
+        Tap("UI Root/PanelBase/UI/UISignin/Center/signin");
         Assert.Contains("Only the next day can be signed.", Errors());
-        Click("UI Root/PanelBase/UI/UISignin/Center/day4");
-        Click("UI Root/PanelBase/UI/UISignin/Center/signin");
+        Tap("UI Root/PanelBase/UI/UISignin/Center/day4");
+        Tap("UI Root/PanelBase/UI/UISignin/Center/signin");
         Assert.Equal(4, Read<ReqSignin>(s, SMsgDefine.MSG_SIGNIN_REQ).day);
         Answer(s, SMsgDefine.MSG_SIGNIN_INFO_RSP, new RspSigninInfo { cycle = 1, day = 4, is_got = true, compensation_day = 1 }, () => !window.IsActive);
 
-        Click(MainScreen + "Activity");
-        Click(Button(UISingleton<UIActivityIn>.Instance, "Sign-in"));
+        Tap(MainScreen + "Activity");
+        Tap(Button(UISingleton<UIActivityIn>.Instance, "Sign-in"));
         Assert.Contains("Day 4: signed", Texts(window));
-        Click("UI Root/PanelBase/UI/UISignin/Center/compensation");
+        Tap("UI Root/PanelBase/UI/UISignin/Center/compensation");
         Assert.Contains("Days to make up: 1", Texts(TipsSingleton<UICompensation>.Instance));
-        Click("UI Root/PanelBase/Tips/UICompensation/Center/claim");
+        Tap("UI Root/PanelBase/Tips/UICompensation/Center/claim");
         Assert.Equal(1, Read<ReqCompensation>(s, SMsgDefine.MSG_SIGNIN_COMPENSATION_REQ).type);
         Answer(s, SMsgDefine.MSG_SIGNIN_INFO_RSP, new RspSigninInfo { cycle = 1, day = 4, compensation_day = 0 },
             () => !GameObject.Find("UI Root/PanelBase/UI/UISignin/Center/compensation"));
@@ -134,30 +113,30 @@ public class ActivityWindowTests : IDisposable
     public void ShopListsTwoItemsAndBuysTheRechargeShopOrdersAndGoldIsBought()
     {
         Stream s = TestData.EnterGame();
-        Click(MainScreen + "Shop");
+        Tap(MainScreen + "Shop");
         Assert.Equal((uint)MShop.Type.Normal, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
         ShopGetMsg shop = new ShopGetMsg { shop_id = (uint)MShop.Type.Normal };
         shop.items.Add(new ShopGetMsg.PShopItem { id = 1, itemId = 10003, itemType = 2, onceNum = 5, priceNum = 50 });
         shop.items.Add(new ShopGetMsg.PShopItem { id = 2, itemId = 10004, itemType = 2, onceNum = 5, priceNum = 40 });
         Answer(s, SMsgDefine.MSG_Shop_Get, shop, () => UISingleton<UIShop>.Instance.IsActive);
         Assert.Equal("10004 x5 : 40", GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item2/text").GetComponent<UILabel>().text);
-        Click("UI Root/PanelBase/UI/UIShop/Center/items/item1/buy");
+        Tap("UI Root/PanelBase/UI/UIShop/Center/items/item1/buy");
         Assert.Equal(1u, Read<ShopBuyReq>(s, SMsgDefine.REQ_Shop_Buy).id);
 
         // The recharge shop asks for an order, whose answer goes to the SDK's payment.
         ShopGetMsg recharge = new ShopGetMsg { shop_id = (uint)MShop.Type.Recharge };
         recharge.items.Add(new ShopGetMsg.PShopItem { id = 11, itemId = 10005, itemType = 2, onceNum = 60, priceNum = 6 });
         Answer(s, SMsgDefine.MSG_Shop_Get, recharge, () => GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy") != null);
-        Click("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy");
+        Tap("UI Root/PanelBase/UI/UIShop/Center/items/item11/buy");
         Assert.Equal(11u, Read<ShopOrderIdReq>(s, SMsgDefine.REQ_Shop_GetOrderId).goodsId);
-        Click("UI Root/PanelBase/UI/UIShop/Center/tab_Normal");
+        Tap("UI Root/PanelBase/UI/UIShop/Center/tab_Normal");
         Assert.NotNull(GameObject.Find("UI Root/PanelBase/UI/UIShop/Center/items/item2"));
 
-        Click(MainScreen + "gold");
-        Wait(s, SMsgDefine.REQ_Get_BuyGold);
+        Tap(MainScreen + "gold");
+        Read(s, SMsgDefine.REQ_Get_BuyGold);
         Answer(s, SMsgDefine.MSG_Get_BuyGold, new BuyGoldMsg { ret = 1, cost = 10, times = 5, gold = 1000 }, () => UISingleton<UIBuyGold>.Instance.IsActive);
-        Click("UI Root/PanelBase/UI/UIBuyGold/Center/buy");
-        Wait(s, SMsgDefine.REQ_BuyGold);
+        Tap("UI Root/PanelBase/UI/UIBuyGold/Center/buy");
+        Read(s, SMsgDefine.REQ_BuyGold);
         Answer(s, SMsgDefine.MSG_BuyGold, new BuyGoldMsg { ret = 1, cost = 20, times = 4, gold = 1000 },
             () => Texts(UISingleton<UIBuyGold>.Instance).Contains("20 -> 1000 (4)"));
         Assert.Contains("Buy Gold Result 1000", Errors());
@@ -173,7 +152,7 @@ public class ActivityWindowTests : IDisposable
         // Reward 50001 gives 3 ore and a gem; reward 50002 three kinds.
         Assert.Equal(new[] { "3", "1", "2", "2", "1" }, page.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.gameObject.name == "num").Select(l => l.text).ToArray());
 
-        Click(Button(page, "Activity todone"));
+        Tap(Button(page, "Activity todone"));
         GetActRewardReq req = Read<GetActRewardReq>(s, 10611);
         Assert.Equal(3, req.id);
         Assert.Equal(1, req.index);
@@ -192,13 +171,13 @@ public class ActivityWindowTests : IDisposable
         Assert.DoesNotContain("Level Gifts", Texts(page));
 
         GameObject claim = Button(page, "Activity todone");
-        UICamera.Notify(claim, "OnPress", true);
+        Tap(claim);
         Assert.Equal(7, Read<GetActRewardReq>(s, 10611).id);
         Answer(s, 50611, new OnActGetRewardMsg { id = 7, index = 1, state = (int)EActivityRewardState.SUCCESS },
             () => Texts(page).Contains("Activity done"));
 
         // The unpaid-preview row (11) lays its gifts out as its Activity page reads them.
-        Click(Button(page, "Recharge Preview"));
+        Tap(Button(page, "Recharge Preview"));
         Assert.Contains("Recharge 30", Texts(page));
     }
 
@@ -213,23 +192,23 @@ public class ActivityWindowTests : IDisposable
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.NotCont)));
 
         // Daily discount: day 2 has not come; day 1 has 3 - 1 left, and a buy of 2 is redrawn as none left.
-        Click(Button(page, "Daily Discount"));
+        Tap(Button(page, "Daily Discount"));
         Read<DailyDiscountInfoReq>(s, 10625);
         DailyDiscountInfoMsg info = new DailyDiscountInfoMsg { day = 1 };
         info.items.Add(new DailyDiscountInfoMsg.item { index = 1, num = 1 });
         Answer(s, 50624, info, () => Texts(page).Contains("Daily discount tip 2"));
         Assert.NotNull(Button(page, "Daily discount tip2", false));
-        Click(Button(page, "Daily discount tip2"));
+        Tap(Button(page, "Daily discount tip2"));
         UIBuyNum buy = TipsSingleton<UIBuyNum>.Instance;
-        for (int i = 0; i < 3; i++) Click(Button(buy, "+"));
-        Click(Button(buy, "Daily discount tip2"));
+        for (int i = 0; i < 3; i++) Tap(Button(buy, "+"));
+        Tap(Button(buy, "Daily discount tip2"));
         DailyDiscountBoxReq box = Read<DailyDiscountBoxReq>(s, 10626);
         Assert.Equal(new uint[] { 1, 2 }, new[] { box.item_index, box.item_num });
         info.items[0].num = 3;
         Answer(s, 50624, info, () => Texts(page).Contains("Daily discount tip 0"));
 
         // Login days: 3 logins, day 1 claimed: only the 3-day row can be claimed, then it is off too.
-        Click(Button(page, "Login Days"));
+        Tap(Button(page, "Login Days"));
         Read<AccumLoginInfoReq>(s, 10629);
         AccumLoginInfoMsg login = new AccumLoginInfoMsg { num = 3 };
         login.index.Add(1);
@@ -237,7 +216,7 @@ public class ActivityWindowTests : IDisposable
         Func<bool[]> rows = () => page.GameObj.GetComponentsInChildren<UILabel>(true).Where(l => l.text == "Activity todone")
             .Select(l => l.transform.parent.GetComponent<BoxCollider>().enabled).ToArray();
         Assert.Equal(new[] { false, true, false }, rows());
-        Click(Button(page, "Activity todone"));
+        Tap(Button(page, "Activity todone"));
         Assert.Equal(2u, Read<AccumLoginBoxReq>(s, 10630).index);
         login.index.Add(2);
         Answer(s, 50629, login, () => rows().All(on => !on));
@@ -248,11 +227,11 @@ public class ActivityWindowTests : IDisposable
     {
         Stream s = TestData.EnterGame();
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.NotCont)));
-        UICamera.Notify(Button(page, "Act fir rech button"), "OnPress", true);
+        Tap(Button(page, "Act fir rech button"));
         Assert.Equal((uint)MShop.Type.Recharge, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
 
         page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.CanAccept)));
-        UICamera.Notify(Button(page, "Activity todone"), "OnPress", true);
+        Tap(Button(page, "Activity todone"));
         Assert.Equal(5, Read<GetActRewardReq>(s, 10611).id);
         Answer(s, 50611, new OnActGetRewardMsg { id = 5, index = 1, state = (int)EActivityRewardState.SUCCESS },
             () => Texts(page).Contains("Activity done"));
@@ -269,8 +248,8 @@ public class ActivityWindowTests : IDisposable
             () => Texts(page).Any(t => t.StartsWith("Flashsale lefttime 2 ")));
 
         // The partner egg's gift opens the item tips.
-        Click(Button(page, "Partner Egg"));
-        Click(page.GameObj.GetComponentsInChildren<UISprite>(true).First(sp => sp.spriteName == "19031").transform.parent.gameObject);
+        Tap(Button(page, "Partner Egg"));
+        Tap(page.GameObj.GetComponentsInChildren<UISprite>(true).First(sp => sp.spriteName == "19031").transform.parent.gameObject);
         Assert.True(TipsSingleton<UIHerosoulMarketTips>.Instance.IsActive);
     }
 
@@ -279,12 +258,12 @@ public class ActivityWindowTests : IDisposable
     {
         Stream s = TestData.EnterGame();
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(13)));
-        Click(Button(page, "Partner Weapon6"));
+        Tap(Button(page, "Partner Weapon6"));
         Assert.False(page.IsActive);
         Assert.True(UISingleton<UIBaseSystem>.Instance.IsActive);
 
         page = OpenPage(s, "RechargeBack", List(Act(12)));
-        Click(Button(page, "Wing open"));
+        Tap(Button(page, "Wing open"));
         Assert.False(page.IsActive);
         Assert.True(UISingleton<UIBaseSystem>.Instance.IsActive);
     }
@@ -295,7 +274,7 @@ public class ActivityWindowTests : IDisposable
         Stream s = TestData.EnterGame((50633, new RoleBackAwardMsg { get = false, item_type = 2, item_id = 10001 }));
         UIRoleBack window = UISingleton<UIRoleBack>.Instance;
         Assert.Contains("Role back vip", Texts(window));
-        Click(Button(window, "Activity todone"));
+        Tap(Button(window, "Activity todone"));
         Assert.Equal(2u, Read<RoleBackAwardReq>(s, 10633).req_type);
         Assert.False(window.IsActive);
         Assert.True(UISingleton<UINotice>.Instance.IsActive);
@@ -305,7 +284,7 @@ public class ActivityWindowTests : IDisposable
     public void NoActivityClosesThePageAndAVipRuleSlotLeadsToTheVipWindow()
     {
         Stream s = TestData.EnterGame();
-        Click(MainScreen + "ActivityPage");
+        Tap(MainScreen + "ActivityPage");
         Read<ActReq>(s, 10610);
         Answer(s, 50610, List(), () => Errors().Contains("No activity"));
         Assert.False(UISingleton<UIActivity>.Instance.IsActive);
@@ -313,8 +292,8 @@ public class ActivityWindowTests : IDisposable
 
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.NotCont), Act(4, EActivityShowState.NotCont)));
         Assert.NotNull(Button(page, "Activity todone", false));
-        Click(Button(page, "VIP Gifts"));
-        Click(Button(page, "VIPText10"));
+        Tap(Button(page, "VIP Gifts"));
+        Tap(Button(page, "VIPText10"));
         Assert.False(page.IsActive);
     }
 }

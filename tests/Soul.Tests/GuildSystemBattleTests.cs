@@ -9,6 +9,7 @@ using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
+using static TestData;
 
 public class GuildSystemBattleTests : IDisposable
 {
@@ -22,17 +23,6 @@ public class GuildSystemBattleTests : IDisposable
         EngineLoop.Reset();
     }
 
-    /// <summary>A user's tap: press, release, click.</summary>
-    static void Tap(GameObject go)
-    {
-        Assert.NotNull(go);
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnPress", false);
-        UICamera.Notify(go, "OnClick", null);
-    }
-
-    static void Tap(string path) { Tap(GameObject.Find(path)); }
-
     static string[] Texts(string path)
     {
         GameObject go = GameObject.Find(path);
@@ -45,16 +35,6 @@ public class GuildSystemBattleTests : IDisposable
         Transform t = GameObject.Find(path).GetComponentsInChildren<UILabel>(true).First(l => l.text == text).transform;
         while (t.gameObject.GetComponent<BoxCollider>() == null) t = t.parent;
         return t.gameObject;
-    }
-
-    /// <summary>Reads the client's next request (it must be req), then sends the replies; returns the request's body.</summary>
-    static byte[] Answer(Stream s, int req, params (int id, object msg)[] replies)
-    {
-        int id;
-        byte[] body = TestData.ReadFrame(s, out id);
-        Assert.Equal(req, id);
-        foreach ((int rid, object msg) in replies) TestData.WriteMsg(s, rid, msg);
-        return body;
     }
 
     static guild_member Member(uint id, string name, int jobs) { return new guild_member { role_id = id, role_name = name, jobs = jobs, level = 10 }; }
@@ -90,7 +70,7 @@ public class GuildSystemBattleTests : IDisposable
         Assert.Equal(new[] { "Cid", "Kick" }, Texts("UI Root/PanelBase/Tips/UIMemberPopTips/Center/member_pop"));
         Tap("UI Root/PanelBase/Tips/UIMemberPopTips/Center/member_pop/row1");
 
-        byte[] kick = Answer(s, SMsgDefine.REQ_Guild_MemOp, Members(0, Member(10002, "Bob", 1), Member(10001, "Arthur", 2)));
+        byte[] kick = Reply(s, SMsgDefine.REQ_Guild_MemOp, Members(0, Member(10002, "Bob", 1), Member(10001, "Arthur", 2)));
         Assert.Equal(10003, ProtobufNet.Deserialize<Guild_Mem_Operator_req>(kick).mem_id);
         Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10003") == null));
     }
@@ -102,16 +82,16 @@ public class GuildSystemBattleTests : IDisposable
         Tap(Main + "Guild");
         Tap(Button(Guild, "Guide Table2"));
         Tap(Rows + "10004/achor/button");
-        Answer(s, SMsgDefine.REQ_Guild_Agree, Members(1, Member(10005, "Eve", 3)));
+        Reply(s, SMsgDefine.REQ_Guild_Agree, Members(1, Member(10005, "Eve", 3)));
         Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10004") == null));
         Tap(Rows + "10005/button");
-        Assert.Equal(10005, ProtobufNet.Deserialize<Guild_Mem_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Refuse, Members(1))).mem_id);
+        Assert.Equal(10005, ProtobufNet.Deserialize<Guild_Mem_Operator_req>(Reply(s, SMsgDefine.REQ_Guild_Refuse, Members(1))).mem_id);
         Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "10005") == null));
 
         Guild_Page_Data_rsp page = new Guild_Page_Data_rsp { cur_page = 0, max_page = 1 };
         page.page_data.Add(new guild_page_data { guild_id = 9, guild_name = "Wolves", guild_president_name = "Ann", mem_cur = 5, mem_max = 20, guild_rank_place = 5, guild_rank_grade = 1 });
         Tap(Button(Guild, "Guide Table4"));
-        Answer(s, SMsgDefine.REQ_Guild_Page, (SMsgDefine.MSG_Guild_Page, page));
+        Reply(s, SMsgDefine.REQ_Guild_Page, (SMsgDefine.MSG_Guild_Page, page));
         Assert.True(TestData.TickUntil(() => GameObject.Find(Rows + "9") != null));
         Tap(Rows + "9");
         Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIGuildInfo"));
@@ -124,13 +104,13 @@ public class GuildSystemBattleTests : IDisposable
         Stream s = TestData.EnterGame(GuildPushes(2));
         Tap(Main + "Guild");
         Tap(Guild + "/button");
-        Assert.Equal("Hunt", ProtobufNet.Deserialize<Guild_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Notice)).@params);
+        Assert.Equal("Hunt", ProtobufNet.Deserialize<Guild_Operator_req>(Reply(s, SMsgDefine.REQ_Guild_Notice)).@params);
 
         Tap(Main + "Guild");
         Tap(Button(Guild, "Guide Table3"));
         Tap(Button(Guild, "Quit guild btn"));
         Tap("UI Root/PanelBase/Error/UIHintWindow/Center/ok");
-        Answer(s, SMsgDefine.REQ_Guild_Quit, (SMsgDefine.MSG_Guild_Role, new Guild_Role_rsp { role_id = 10001, guild_id = 0 }));
+        Reply(s, SMsgDefine.REQ_Guild_Quit, (SMsgDefine.MSG_Guild_Role, new Guild_Role_rsp { role_id = 10001, guild_id = 0 }));
         Assert.True(TestData.TickUntil(() => !UISingleton<UIGuildManage>.Instance.IsActive));
         Assert.True(MainSingleton<UIMain>.Instance.IsActive);
     }
@@ -210,7 +190,7 @@ public class GuildSystemBattleTests : IDisposable
         rsp.players.Add(new PWarFameCourseRsp.Role { id = 7, nick = "Zed", rank = 1 });
         rsp.players.Add(new PWarFameCourseRsp.Role { id = 8, nick = "Ann", rank = 64 });
         rsp.win1.Add(1);
-        Assert.Equal(0u, ProtobufNet.Deserialize<PWarFameCourseReq>(Answer(s, SMsgDefine.REQ_WarFame_Course, (SMsgDefine.MSG_WarFame_Course, rsp))).period);
+        Assert.Equal(0u, ProtobufNet.Deserialize<PWarFameCourseReq>(Reply(s, SMsgDefine.REQ_WarFame_Course, (SMsgDefine.MSG_WarFame_Course, rsp))).period);
         Assert.True(TestData.TickUntil(() => TipsSingleton<UIWarFameCourse>.Instance.IsActive));
         Assert.Contains("Zed", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
         Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
@@ -232,7 +212,7 @@ public class GuildSystemBattleTests : IDisposable
         Stream s = TestData.EnterGame(pushes.Append(TestData.Open(EFunction.TaskSection)).ToArray());
         Tap(Main + "Battle");
         Tap(Button("UI Root/PanelBase/UI/UIBattleEnterFan", "Chapters"));
-        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101))).stageId);
+        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Reply(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101))).stageId);
         Assert.True(TestData.TickUntil(() => com.ragnarok.UIBattle.Instance.IsActive));
         return s;
     }
@@ -249,9 +229,9 @@ public class GuildSystemBattleTests : IDisposable
         spawn.actors.Add(new PActorInfo { id = 20001, actor_id = 7002, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 15000, hpmax = 20000 } });
         GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
         Tap(arrows.transform.Find("sprite_16011").gameObject);
-        Answer(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 101101 }));
+        Reply(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 101101 }));
         Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
-        Answer(s, SMsgDefine.REQ_Fight_SpawnMonster, (SMsgDefine.MSG_Fight_Spawn, spawn));
+        Reply(s, SMsgDefine.REQ_Fight_SpawnMonster, (SMsgDefine.MSG_Fight_Spawn, spawn));
         const string bar = "UI Root/PanelBase/UI/UIBattle/Center/bottom/boss bar";
         Assert.True(TestData.TickUntil(() => GameObject.Find(bar) != null));
         Assert.Contains("X2", Texts(bar));
@@ -262,7 +242,7 @@ public class GuildSystemBattleTests : IDisposable
         ResultMsg result = new ResultMsg { gold = 55 };
         result.items.Add(new ResultMsg.Item { id = 2000001, num = 3 });
         Tap("UI Root/PanelBase/UI/UIBattle/Center/attack");
-        Answer(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_Hurt, hurt), (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, result));
+        Reply(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_Hurt, hurt), (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, result));
         Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
         Assert.Null(GameObject.Find(bar));
         const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
@@ -272,7 +252,7 @@ public class GuildSystemBattleTests : IDisposable
         Assert.Contains("Old Sword", Texts(reward));
 
         Tap(Button(reward, "Go back city"));
-        Answer(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
+        Reply(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
         Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
         Assert.False(com.ragnarok.UIBattle.Instance.IsActive);
         Assert.Equal(ESceneType.City, LSingleton<MScene>.Instance.SceneType);
@@ -294,13 +274,13 @@ public class GuildSystemBattleTests : IDisposable
         }
         Assert.DoesNotContain("Zai ci tiaozhan", Finish(Energy(40)));
         Tap(Button(reward, "Go back city"));
-        Answer(s, SMsgDefine.REQ_Scene_Quit);
+        Reply(s, SMsgDefine.REQ_Scene_Quit);
         Assert.DoesNotContain("Zai ci tiaozhan", Finish(Stage(1), Energy(11)));
         Tap(Button(reward, "Go back city"));
-        Answer(s, SMsgDefine.REQ_Scene_Quit);
+        Reply(s, SMsgDefine.REQ_Scene_Quit);
         Assert.Contains("Zai ci tiaozhan", Finish(Energy(12)));
         Tap(Button(reward, "Zai ci tiaozhan"));
-        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Answer(s, SMsgDefine.REQ_Scene_Reset)).stageId);
+        Assert.Equal(1011u, ProtobufNet.Deserialize<EnterStageReq>(Reply(s, SMsgDefine.REQ_Scene_Reset)).stageId);
     }
 
     [Fact]
@@ -309,7 +289,7 @@ public class GuildSystemBattleTests : IDisposable
         Stream s = TestData.EnterGame(GuildPushes(2, 0));
         Tap(Main + "Guild");
         Assert.Null(GameObject.Find(Guild));
-        Assert.Equal(1, ProtobufNet.Deserialize<Guild_Operator_req>(Answer(s, SMsgDefine.REQ_Guild_Op)).type);
+        Assert.Equal(1, ProtobufNet.Deserialize<Guild_Operator_req>(Reply(s, SMsgDefine.REQ_Guild_Op)).type);
 
         TestData.EnterGame(GuildPushes(1));
         Tap(Main + "Guild");

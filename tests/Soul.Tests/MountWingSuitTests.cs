@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
+using static TestData;
 
 /// <summary>
 /// Mount, wing, suit and equipment, from the main screen: the gate pushes the package (sword with a
@@ -74,36 +75,10 @@ public class MountWingSuitTests : IDisposable
 
     static void ClickAt(string path) { Tap(GameObject.Find(path)); }
 
-    /// <summary>A tap as NGUI delivers it: press, release, click.</summary>
-    static void Tap(GameObject go)
-    {
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnPress", false);
-        UICamera.Notify(go, "OnClick", null);
-    }
-
     /// <summary>Clicks the button drawn with sprite id.</summary>
     static void ClickSprite(int id)
     {
         Tap(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).First(x => x.spriteName == id.ToString()).transform.parent.gameObject);
-    }
-
-    /// <summary>The next request with id (others skipped), and its body.</summary>
-    byte[] Await(int id)
-    {
-        int got;
-        byte[] body;
-        do body = TestData.ReadFrame(s, out got); while (got != id);
-        return body;
-    }
-
-    T Expect<T>(int id) { return ProtobufNet.Deserialize<T>(Await(id)); }
-
-    /// <summary>The gate answers; frames run until done holds.</summary>
-    void Answer(int id, object msg, Func<bool> done)
-    {
-        TestData.WriteMsg(s, id, msg);
-        Assert.True(TestData.TickUntil(done));
     }
 
     /// <summary>Nothing was sent since the last drain.</summary>
@@ -135,15 +110,15 @@ public class MountWingSuitTests : IDisposable
     void OpenMount(MountGetMsg mount)
     {
         OpenTab("mount");
-        Await(SMsgDefine.REQ_Mount_Get);
-        Answer(SMsgDefine.MSG_Mount_Get, mount, () => Shows(Str("level_info", "LV." + mount.level)));
+        Read(s, SMsgDefine.REQ_Mount_Get);
+        Answer(s, SMsgDefine.MSG_Mount_Get, mount, () => Shows(Str("level_info", "LV." + mount.level)));
     }
 
     void OpenSuit()
     {
         OpenTab("suit");
-        Await(SMsgDefine.REQ_Wing_Get);
-        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => LSingleton<MWing>.Instance.TheEWing != null);
+        Read(s, SMsgDefine.REQ_Wing_Get);
+        Answer(s, SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => LSingleton<MWing>.Instance.TheEWing != null);
     }
 
     // ---- jobs ----
@@ -156,18 +131,18 @@ public class MountWingSuitTests : IDisposable
         Assert.True(Shows("Mount Feed ( 5 / 1 )"));
 
         Click(Str("up_level"));
-        MountUpLevelReq up = Expect<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
+        MountUpLevelReq up = Read<MountUpLevelReq>(s, SMsgDefine.REQ_Mount_UpLevel);
         Assert.Equal((1u, 0), (up.num, up.kind));
         MountUpLevelMsg level = new MountUpLevelMsg { level = 10 };
         level.mult.AddRange(new uint[] { 1, 2 });
         // At lvMax the page turns to stage-up: blessing instead of exp.
-        Answer(SMsgDefine.MSG_Mount_UpLevel, level, () => Shows(Str("up_stage")) && Shows("0 / 10000"));
+        Answer(s, SMsgDefine.MSG_Mount_UpLevel, level, () => Shows(Str("up_stage")) && Shows("0 / 10000"));
 
         Click(Str("up_stage"));
-        Assert.Equal(5u, Expect<MountUpStageReq>(SMsgDefine.REQ_Mount_UpStage).num);
+        Assert.Equal(5u, Read<MountUpStageReq>(s, SMsgDefine.REQ_Mount_UpStage).num);
         MountUpStageMsg stage = new MountUpStageMsg { stage = 2, select = 2 };
         stage.addShow.AddRange(new uint[] { 4000, 7000 });
-        Answer(SMsgDefine.MSG_Mount_UpStage, stage, () => Shows("White Horse") && Shows(Str("level_info", "LV.0")) && Shows(Str("up_level")));
+        Answer(s, SMsgDefine.MSG_Mount_UpStage, stage, () => Shows("White Horse") && Shows(Str("level_info", "LV.0")) && Shows(Str("up_level")));
     }
 
     [Fact]
@@ -181,8 +156,8 @@ public class MountWingSuitTests : IDisposable
         Assert.True(Shows("Brown Horse") && !Shows("White Horse"));
 
         Click(Str("mount_tip10"));
-        Assert.Equal(0u, Expect<MountSelectReq>(SMsgDefine.REQ_Mount_Select).id);
-        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 9, 0), () => LSingleton<MMount>.Instance.TheEMount.curSelected == 0);
+        Assert.Equal(0u, Read<MountSelectReq>(s, SMsgDefine.REQ_Mount_Select).id);
+        Answer(s, SMsgDefine.MSG_Mount_Get, Mount(1, 9, 0), () => LSingleton<MMount>.Instance.TheEMount.curSelected == 0);
         Assert.Null(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).FirstOrDefault(x => x.spriteName == "3138"));
     }
 
@@ -191,20 +166,20 @@ public class MountWingSuitTests : IDisposable
     {
         Enter();
         OpenTab("wing");
-        Await(SMsgDefine.REQ_Wing_Get);
-        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9, exp = 30 }, () => Shows("30 / 550"));
+        Read(s, SMsgDefine.REQ_Wing_Get);
+        Answer(s, SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9, exp = 30 }, () => Shows("30 / 550"));
 
         Click(Str("up_level"));
-        Assert.Equal(1u, Expect<WingUpLevelReq>(SMsgDefine.REQ_Wing_UpLevel).num);
+        Assert.Equal(1u, Read<WingUpLevelReq>(s, SMsgDefine.REQ_Wing_UpLevel).num);
         WingUpLevelMsg level = new WingUpLevelMsg { level = 10 };
         level.mult.Add(1);
-        Answer(SMsgDefine.MSG_Wing_UpLevel, level, () => Shows(Str("up_stage")));
+        Answer(s, SMsgDefine.MSG_Wing_UpLevel, level, () => Shows(Str("up_stage")));
 
         Click(Str("up_stage"));
-        Assert.Equal(5u, Expect<WingUpStageReq>(SMsgDefine.REQ_Wing_UpStage).num);
+        Assert.Equal(5u, Read<WingUpStageReq>(s, SMsgDefine.REQ_Wing_UpStage).num);
         WingUpStageMsg stage = new WingUpStageMsg { stage = 2 };
         stage.addShow.AddRange(new uint[] { 5000, 6000 });
-        Answer(SMsgDefine.MSG_Wing_UpStage, stage, () => Shows("Light Wings") && Shows(Str("level_info", "LV.0")));
+        Answer(s, SMsgDefine.MSG_Wing_UpStage, stage, () => Shows("Light Wings") && Shows(Str("level_info", "LV.0")));
     }
 
     [Fact]
@@ -212,16 +187,16 @@ public class MountWingSuitTests : IDisposable
     {
         Enter();
         OpenTab("wing");
-        Await(SMsgDefine.REQ_Wing_Get);
-        Answer(SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => Shows("Feather Wings"));
+        Read(s, SMsgDefine.REQ_Wing_Get);
+        Answer(s, SMsgDefine.MSG_Wing_Get, new WingGetMsg { stage = 1, level = 9 }, () => Shows("Feather Wings"));
         ClickSprite(3063);
         Assert.True(Shows("Light Wings") && Shows(Str("Wing_CombatUp", "19")));
         ClickSprite(3062);
 
         Click(Str("Wing_Select"));
-        Assert.Equal((uint)EEquipPos.fashion_pendant, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
-        Assert.Equal(1u, Expect<WingSelectReq>(SMsgDefine.REQ_Wing_Select).stage);
-        Answer(SMsgDefine.MSG_Update_Model, new UpdateModelMsg { avatar = new PAvatar { pendant = 9001 } },
+        Assert.Equal((uint)EEquipPos.fashion_pendant, Read<FashionResetReq>(s, SMsgDefine.REQ_Fashion_Reset).id);
+        Assert.Equal(1u, Read<WingSelectReq>(s, SMsgDefine.REQ_Wing_Select).stage);
+        Answer(s, SMsgDefine.MSG_Update_Model, new UpdateModelMsg { avatar = new PAvatar { pendant = 9001 } },
             () => LSingleton<MRole>.Instance.eActor.avatar.Pendant.id == 9001);
         Assert.NotNull(GameObject.Find("UI Root").GetComponentsInChildren<UISprite>(false).FirstOrDefault(x => x.spriteName == "3138"));
     }
@@ -251,30 +226,30 @@ public class MountWingSuitTests : IDisposable
         Enter();
         OpenSuit();
         Click(Str("SuitText7"));
-        Assert.Equal(110001u, Expect<PutonSuitReq>(SMsgDefine.REQ_Suit_Puton).id);
-        Answer(SMsgDefine.MSG_Suit_Puton, new PutonSuitMsg { id = 110001 }, () => Shows("[00ff00]Knight Suit[-]"));
+        Assert.Equal(110001u, Read<PutonSuitReq>(s, SMsgDefine.REQ_Suit_Puton).id);
+        Answer(s, SMsgDefine.MSG_Suit_Puton, new PutonSuitMsg { id = 110001 }, () => Shows("[00ff00]Knight Suit[-]"));
 
         Click(Str("SuitText17"));
         Click("Blue Robe");
         Click(Str("SuitText7"));
-        Assert.Equal(1131100021u, Expect<FashionPutonReq>(SMsgDefine.REQ_Fashion_Puton).id);
+        Assert.Equal(1131100021u, Read<FashionPutonReq>(s, SMsgDefine.REQ_Fashion_Puton).id);
         FashionPutonMsg puton = new FashionPutonMsg { id = 1131100021 };
         puton.items.Add(new FashionPutonMsg.Item { part = 1, id = 1131100021 });
-        Answer(SMsgDefine.MSG_Fashion_Puton, puton, () => Shows("[00ff00]Blue Robe[-]"));
+        Answer(s, SMsgDefine.MSG_Fashion_Puton, puton, () => Shows("[00ff00]Blue Robe[-]"));
 
         Click(Str("SuitText18"));
         Click("默认");
         Click(Str("SuitText7"));
-        Assert.Equal(2u, Expect<FashionResetReq>(SMsgDefine.REQ_Fashion_Reset).id);
-        Answer(SMsgDefine.MSG_Fashion_Reset, new FashionResetMsg { id = 2 }, () => Shows("Blue Hat"));
+        Assert.Equal(2u, Read<FashionResetReq>(s, SMsgDefine.REQ_Fashion_Reset).id);
+        Answer(s, SMsgDefine.MSG_Fashion_Reset, new FashionResetMsg { id = 2 }, () => Shows("Blue Hat"));
 
         Click(Str("partner_table_1"));
         Click("[10102315]Fox Sprite[-]");
         Click(Str("SuitText7"));
-        Assert.Equal(201u, Expect<PartnerModelChangeReq>(SMsgDefine.REQ_Partner_ModelChange).id);
+        Assert.Equal(201u, Read<PartnerModelChangeReq>(s, SMsgDefine.REQ_Partner_ModelChange).id);
         PartnerModelChangeMsg look = new PartnerModelChangeMsg { theDefault = 109, select = 201 };
         look.package.Add(1308101001);
-        Answer(SMsgDefine.MSG_Partner_ModelChange, look, () => Shows("[00ff00]Fox Sprite[-]"));
+        Answer(s, SMsgDefine.MSG_Partner_ModelChange, look, () => Shows("[00ff00]Fox Sprite[-]"));
     }
 
     [Fact]
@@ -288,16 +263,16 @@ public class MountWingSuitTests : IDisposable
         Assert.True(Shows("100" + Str("Shop_Diamond"), "UI Root/PanelBase/Tips/UIEquipRecommend"));
         Click(Str("Shop_Buy"), "UI Root/PanelBase/Tips/UIEquipRecommend");
         Click(Str("ok"), "UI Root/PanelBase/Error/UIHintWindow");
-        Assert.Equal(1131100011u, Expect<FashionBuyReq>(SMsgDefine.REQ_Fashion_Buy).id);
-        Answer(SMsgDefine.MSG_Fashion_Buy, new FashionBuyMsg { id = 1131100011 }, () => Shows("Red Robe"));
+        Assert.Equal(1131100011u, Read<FashionBuyReq>(s, SMsgDefine.REQ_Fashion_Buy).id);
+        Answer(s, SMsgDefine.MSG_Fashion_Buy, new FashionBuyMsg { id = 1131100011 }, () => Shows("Red Robe"));
 
         Click("Blue Robe");
         ClickSprite(3236);
-        Assert.Equal(1131100021u, Expect<DressInfoReq>(SMsgDefine.REQ_Dress_Info).id);
+        Assert.Equal(1131100021u, Read<DressInfoReq>(s, SMsgDefine.REQ_Dress_Info).id);
         DressInfoMsg dress = new DressInfoMsg { cowwool = 3 };
         dress.dresses.Add(new DressInfoMsg.Dress { id = 1131100021 });
         dress.dresses[0].chips.Add(new Chip { id = 1, state = 1 });
-        Answer(SMsgDefine.MSG_Dress_Info, dress, () => Shows(Str("dress_chip", "1", "1")));
+        Answer(s, SMsgDefine.MSG_Dress_Info, dress, () => Shows(Str("dress_chip", "1", "1")));
         Assert.True(Shows("Blue Robe", "UI Root/PanelBase/UI/UIRotateDress"));
     }
 
@@ -310,29 +285,29 @@ public class MountWingSuitTests : IDisposable
         ClickAt(Screen + "equip3");
         ClickAt(Screen + "gem11");
         Click(Str("inlay"));
-        InlayReq inlay = Expect<InlayReq>(SMsgDefine.REQ_Inlay);
+        InlayReq inlay = Read<InlayReq>(s, SMsgDefine.REQ_Inlay);
         Assert.Equal((3, 1, 11), (inlay.pos, inlay.index, inlay.stone));
         InlayMsg inlaid = new InlayMsg { pos = 3 };
         inlaid.holes.Add(new InlayMsg.Hole { index = 1, id = 30101 });
-        Answer(SMsgDefine.MSG_Inlay, inlaid, () => Shows("Green Gem Lv1", Screen + "hole3_1"));
+        Answer(s, SMsgDefine.MSG_Inlay, inlaid, () => Shows("Green Gem Lv1", Screen + "hole3_1"));
 
         ClickAt(Screen + "hole0_1");
         Click(Str("upLevel"));
         Click(Str("ok"));
-        Assert.Equal(1, Expect<StoneUpgradeReq>(SMsgDefine.REQ_StoneUpgrade).index);
+        Assert.Equal(1, Read<StoneUpgradeReq>(s, SMsgDefine.REQ_StoneUpgrade).index);
         StoneUpgradeMsg upgraded = new StoneUpgradeMsg { pos = 0 };
         upgraded.holes.Add(new StoneUpgradeMsg.Hole { index = 1, id = 30002 });
-        Answer(SMsgDefine.MSG_StoneUpgrade, upgraded, () => Shows("Red Gem Lv2", Screen + "hole0_1"));
+        Answer(s, SMsgDefine.MSG_StoneUpgrade, upgraded, () => Shows("Red Gem Lv2", Screen + "hole0_1"));
 
         ClickAt(Screen + "hole0_1");
         Click(Str("chaixieBaoshi"));
         Assert.True(Shows(Str("erase_tips", "400")));
         Click(Str("ok"));
-        EraseReq erase = Expect<EraseReq>(SMsgDefine.REQ_Erase);
+        EraseReq erase = Read<EraseReq>(s, SMsgDefine.REQ_Erase);
         Assert.Equal((0, 1), (erase.pos, erase.index));
         EraseMsg erased = new EraseMsg { pos = 0 };
         erased.holes.Add(new EraseMsg.Hole { index = 1, id = 0 });
-        Answer(SMsgDefine.MSG_Erase, erased, () => Shows(Str("hole_empty"), Screen + "hole0_1"));
+        Answer(s, SMsgDefine.MSG_Erase, erased, () => Shows(Str("hole_empty"), Screen + "hole0_1"));
     }
 
     [Fact]
@@ -344,10 +319,10 @@ public class MountWingSuitTests : IDisposable
         Click(Str("compoundBtn"));
         Assert.True(Shows("(7/3)"));
         Click(Str("heCheng"));
-        ProductReq req = Expect<ProductReq>(SMsgDefine.REQ_Product);
+        ProductReq req = Read<ProductReq>(s, SMsgDefine.REQ_Product);
         Assert.Equal((1, 10, 30002, 1), (req.item, req.pos, req.target, req.num));
         TestData.WriteMsg(s, SMsgDefine.MSG_Package_Info, Pack(It(0, 20001, 1, 30001, 0), It(10, 30001, 4), It(14, 30002, 1)));
-        Answer(SMsgDefine.MSG_Product, new ProductMsg { srcStonePos = 10, desStoneId = 30002, desStoneNum = 1 },
+        Answer(s, SMsgDefine.MSG_Product, new ProductMsg { srcStonePos = 10, desStoneId = 30002, desStoneNum = 1 },
             () => Shows("(4/3)") && Shows("Red Gem Lv2 x1"));
     }
 
@@ -357,11 +332,11 @@ public class MountWingSuitTests : IDisposable
         Enter();
         OpenMount(Mount(1, 9, 1));
         Click(Str("Cost"));
-        Assert.Equal(10004u, Expect<PTrackItemReq>(SMsgDefine.REQ_TrackItem).item);
+        Assert.Equal(10004u, Read<PTrackItemReq>(s, SMsgDefine.REQ_TrackItem).item);
         PTrackItemMsg where = new PTrackItemMsg();
         where.ins_indexs.Add(new PTrackInsStar { id = 1010, star = 3, count = 2 });
         where.pur_indexs.Add(1);
-        Answer(SMsgDefine.MSG_TrackItem, where, () => Shows(Str("trace_instance", "1010", "3", "2")));
+        Answer(s, SMsgDefine.MSG_TrackItem, where, () => Shows(Str("trace_instance", "1010", "3", "2")));
         Assert.True(Shows("Mount Feed") && Shows(Str("trace_shop", "1")));
 
         Click(Str("trace_instance", "1010", "3", "2"));
@@ -419,14 +394,14 @@ public class MountWingSuitTests : IDisposable
         NothingSent();
 
         TestData.WriteMsg(s, SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 100 });
-        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1), () => LSingleton<MRole>.Instance.eEconomy.diamond == 100);
+        Answer(s, SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1), () => LSingleton<MRole>.Instance.eEconomy.diamond == 100);
         Click("    10");
         Click(Str("ok"));
-        MountUpLevelReq req = Expect<MountUpLevelReq>(SMsgDefine.REQ_Mount_UpLevel);
+        MountUpLevelReq req = Read<MountUpLevelReq>(s, SMsgDefine.REQ_Mount_UpLevel);
         Assert.Equal((1u, 1), (req.num, req.kind));
 
         // VIP 0 allows 2 diamond upgrades a day: with both used the buttons are off.
-        Answer(SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1, 2), () => Shows(Str("Wing_Vip1", "0")));
+        Answer(s, SMsgDefine.MSG_Mount_Get, Mount(1, 1, 1, 2), () => Shows(Str("Wing_Vip1", "0")));
         Assert.False(Labels().First(l => l.text == "    10").transform.parent.GetComponent<BoxCollider>().enabled);
     }
 
@@ -439,7 +414,7 @@ public class MountWingSuitTests : IDisposable
         Assert.True(Shows("Golden Horse"));
         Click(Str("mount_tip10"));
         Click(Str("ok"));
-        Assert.Equal((uint)MShop.Type.Recharge, Expect<ShopGetReq>(SMsgDefine.REQ_Shop_Get).shop_id);
+        Assert.Equal((uint)MShop.Type.Recharge, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
     }
 
     [Fact]

@@ -4,6 +4,7 @@ using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
+using static TestData;
 
 /// <summary>Partner, goddess, Venus love, hero souls, hunt-devil cards and VIP badges, reached from the main screen against a loopback gate.</summary>
 public class PartnerGoddessVipTests
@@ -11,24 +12,6 @@ public class PartnerGoddessVipTests
     Stream s;
 
     // ---- the gate's side ----
-
-    /// <summary>Reads the client's frames up to the request with this id and returns its body.</summary>
-    byte[] Frame(int id)
-    {
-        int got;
-        byte[] body;
-        do body = TestData.ReadFrame(s, out got); while (got != id);
-        return body;
-    }
-
-    T Req<T>(int id) { return ProtobufNet.Deserialize<T>(Frame(id)); }
-
-    /// <summary>Answers with a frame and runs frames until the condition holds.</summary>
-    void Answer(int id, object msg, System.Func<bool> until)
-    {
-        TestData.WriteMsg(s, id, msg);
-        Assert.True(TestData.TickUntil(until));
-    }
 
     static (int, object) SoulsPush()
     {
@@ -53,22 +36,12 @@ public class PartnerGoddessVipTests
 
     // ---- the client's side ----
 
-    /// <summary>A tap as the player makes it: press, release, click.</summary>
-    static void Tap(GameObject go)
-    {
-        Assert.NotNull(go);
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnPress", false);
-        UICamera.Notify(go, "OnClick", null);
-        EngineLoop.Tick();
-    }
-
-    static void TapMain(string function) { Tap(GameObject.Find("UI Root/PanelBase/Main/UIMain/Center/" + function)); }
+    static void TapMain(string function) { TestData.Tap(GameObject.Find("UI Root/PanelBase/Main/UIMain/Center/" + function)); }
 
     /// <summary>Taps the button whose label shows text (the last one drawn when several do).</summary>
     static void Tap(FUIManage ui, string text)
     {
-        Tap(ui.GameObj.GetComponentsInChildren<UILabel>().Last(l => l.text == text).transform.parent.gameObject);
+        TestData.Tap(ui.GameObj.GetComponentsInChildren<UILabel>().Last(l => l.text == text).transform.parent.gameObject);
     }
 
     static string[] Texts(FUIManage ui) { return ui.GameObj.GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
@@ -104,19 +77,19 @@ public class PartnerGoddessVipTests
         Assert.Contains("2", Texts(w));
 
         Tap(w, Str("partner_table_3"));
-        Req<TrainInfoReq>(SMsgDefine.REQ_Train_Info);
-        Answer(SMsgDefine.MSG_Train_Info, new TrainInfoMsg { remain = 0, token = 2 }, () => Texts(w).Contains("16:00:00/16:00:00"));
+        Read<TrainInfoReq>(s, SMsgDefine.REQ_Train_Info);
+        Answer(s, SMsgDefine.MSG_Train_Info, new TrainInfoMsg { remain = 0, token = 2 }, () => Texts(w).Contains("16:00:00/16:00:00"));
         Tap(w, Str("PartnerTrain8")); // 16000 exp for 16000 gold
         Assert.Contains(Str("gold_not_enough"), Errors());
 
         Tap(w, Str("PartnerTrain9"));
         Tap(Hint, Str("sure_qr"));
-        Assert.Equal(1, Req<TrainExpReq>(SMsgDefine.REQ_Train_Exp).@double);
-        Answer(SMsgDefine.MSG_Train_Exp, new TrainExpMsg { remain = 50400, exp = 32000, train_count = 1 }, () => Texts(w).Any(t => t.StartsWith("02:00:0")));
+        Assert.Equal(1, Read<TrainExpReq>(s, SMsgDefine.REQ_Train_Exp).@double);
+        Answer(s, SMsgDefine.MSG_Train_Exp, new TrainExpMsg { remain = 50400, exp = 32000, train_count = 1 }, () => Texts(w).Any(t => t.StartsWith("02:00:0")));
         Tap(w, Str("PartnerTrain8")); // two hours passed: 2000 exp for 2000 gold
         Assert.Contains(string.Format(Str("PartnerTrain10"), 2000, Str("gold"), 2000), Texts(Hint));
         Tap(Hint, Str("sure_qr"));
-        Assert.Equal(0, Req<TrainExpReq>(SMsgDefine.REQ_Train_Exp).@double);
+        Assert.Equal(0, Read<TrainExpReq>(s, SMsgDefine.REQ_Train_Exp).@double);
     }
 
     [Fact]
@@ -125,29 +98,29 @@ public class PartnerGoddessVipTests
         s = TestData.EnterGame(TestData.Open(EFunction.Goddess));
         TapMain("Activity");
         Tap(UISingleton<UIActivityIn>.Instance, "Goddess");
-        Frame(SMsgDefine.REQ_GODDESS_INFO);
+        Read(s, SMsgDefine.REQ_GODDESS_INFO);
         GoddessInfoRsp info = new GoddessInfoRsp { gift_count = 3, good_men_count = 2 };
         info.goddesses.Add(new GoddessMsg { id = 1, friend_value = 40, stage = 1 });
         info.goddesses.Add(new GoddessMsg { id = 2, friend_value = 10 });
         UIGoddess w = UISingleton<UIGoddess>.Instance;
-        Answer(SMsgDefine.MSG_Goddess_Info, info, () => w.IsActive);
+        Answer(s, SMsgDefine.MSG_Goddess_Info, info, () => w.IsActive);
         Assert.Contains(string.Format(Str("goddess"), 1) + "  40/100", Texts(w));
         Assert.Contains(string.Format(Str("goddess"), 2) + "  10/200", Texts(w));
 
-        Tap(w.GameObj.transform.Find("Center/gift1").gameObject);
+        TestData.Tap(w.GameObj.transform.Find("Center/gift1").gameObject);
         UIGoddessGift gift = TipsSingleton<UIGoddessGift>.Instance;
         Tap(gift, Str("gd_gift_button"));
-        GoddessGiftReq req = Req<GoddessGiftReq>(SMsgDefine.REQ_Goddess_Gift);
+        GoddessGiftReq req = Read<GoddessGiftReq>(s, SMsgDefine.REQ_Goddess_Gift);
         Assert.Equal((1u, 0), (req.id, req.type));
-        Answer(SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 2 }, () => Texts(gift).Contains("40[11101010](+20)[-]/100"));
+        Answer(s, SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 2 }, () => Texts(gift).Contains("40[11101010](+20)[-]/100"));
         Tap(gift, Str("gd_good_mem"));
-        Req<GoddessGiftReq>(SMsgDefine.REQ_Goddess_GoodMen);
-        Answer(SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 3 }, () => Texts(gift).Contains("40[11101010](+30)[-]/100"));
+        Read<GoddessGiftReq>(s, SMsgDefine.REQ_Goddess_GoodMen);
+        Answer(s, SMsgDefine.MSG_Goddess_Gift, new GoddessGiftRsp { heart_count = 3 }, () => Texts(gift).Contains("40[11101010](+30)[-]/100"));
         Assert.Contains(LSingleton<MCsv>.Instance.Str("gd_good_mem_tip", "1"), Texts(gift)); // one good-men card spent
 
         Tap(gift, Str("sure_qr"));
-        Frame(SMsgDefine.REQ_Goddess_SureGift);
-        Answer(SMsgDefine.MSG_Goddess_SureGift, new GoddessSureGiftRsp { id = 1, friend_value = 70, stage = 1, gift_count = 2 },
+        Read(s, SMsgDefine.REQ_Goddess_SureGift);
+        Answer(s, SMsgDefine.MSG_Goddess_SureGift, new GoddessSureGiftRsp { id = 1, friend_value = 70, stage = 1, gift_count = 2 },
             () => Texts(w).Contains(string.Format(Str("goddess"), 1) + "  70/100"));
         Tap(w, Str("gd_total_attr"));
         Assert.Contains(Str("gd_active_goddess") + " : [10102315]1[-]", Texts(TipsSingleton<UIGoddessAttr>.Instance));
@@ -161,17 +134,17 @@ public class PartnerGoddessVipTests
         s = TestData.EnterGame(TestData.Open(EFunction.VenusLove), (SMsgDefine.MSG_DynAct_Login, acts));
         TapMain("Activity");
         Tap(UISingleton<UIActivityIn>.Instance, "Venus love");
-        Req<VenusLoveInfoReq>(SMsgDefine.REQ_VENUS_LOVE_INFO);
+        Read<VenusLoveInfoReq>(s, SMsgDefine.REQ_VENUS_LOVE_INFO);
         UIVenusLove w = UISingleton<UIVenusLove>.Instance;
-        Answer(SMsgDefine.MSG_VenusLove_Info, new VenusLoveInfoMsg(), () => w.IsActive);
+        Answer(s, SMsgDefine.MSG_VenusLove_Info, new VenusLoveInfoMsg(), () => w.IsActive);
         Assert.Contains("Meet at noon", Texts(w));
 
         GameObject heart = w.GameObj.GetComponentsInChildren<BoxCollider>().Select(c => c.gameObject).First(g => g.GetComponent<UISprite>()?.spriteName == "15003");
         UICamera.Notify(heart, "OnPress", true);
         UICamera.Notify(heart, "OnDrag", new Vector2(0, 91)); // from -155 up onto the mark
         UICamera.Notify(heart, "OnPress", false);
-        Req<VenusLoveReq>(SMsgDefine.REQ_Venus_Love);
-        Answer(SMsgDefine.MSG_VenusLove, new VenusLoveMsg { first = 1, second = 1, third = 1, remain = 7200 }, () => Texts(w).Contains(Str("VenusText5")));
+        Read<VenusLoveReq>(s, SMsgDefine.REQ_Venus_Love);
+        Answer(s, SMsgDefine.MSG_VenusLove, new VenusLoveMsg { first = 1, second = 1, third = 1, remain = 7200 }, () => Texts(w).Contains(Str("VenusText5")));
         Assert.Equal(UIVenusLove.Type.Waiting, w.mType);
     }
 
@@ -186,13 +159,13 @@ public class PartnerGoddessVipTests
         Assert.Contains("[ffffff]1阶[-] Fire Soul [ffffff]LV.3[-]", tips);
         Assert.Contains("115", tips); // patk 100 + 3 * 5
 
-        Tap(w.GameObj.transform.Find("Center/stage").gameObject);
+        TestData.Tap(w.GameObj.transform.Find("Center/stage").gameObject);
         UIHerosoulStageTips1 stage = TipsSingleton<UIHerosoulStageTips1>.Instance;
         Assert.Contains("Ice Soul", Texts(stage));
         Tap(stage, Str("soul_stage13")); // two souls set up: asked first
         Tap(Hint, Str("sure_qr"));
-        Req<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
-        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(2, 2), () => LSingleton<MHerosoulStage>.Instance.mCurIndex == 2);
+        Read<SoulStageFightReq>(s, SMsgDefine.REQ_SoulStage_Fight);
+        Answer(s, SMsgDefine.MSG_SoulStage_Info, Stage(2, 2), () => LSingleton<MHerosoulStage>.Instance.mCurIndex == 2);
         Tap(stage, Str("soul_stage13")); // stage 1 is passed now: no fight
         Assert.False(Hint.IsActive);
     }
@@ -202,19 +175,19 @@ public class PartnerGoddessVipTests
     {
         s = TestData.EnterGame();
         TapMain("Huntdevil");
-        Req<PHuntdevilInit>(SMsgDefine.REQ_Huntdevil_Init);
+        Read<PHuntdevilInit>(s, SMsgDefine.REQ_Huntdevil_Init);
         PHuntdevilOnCards cards = new PHuntdevilOnCards();
         cards.cards.Add(new PHuntdevilCard { index = 1, creater = "" });
         cards.cards.Add(new PHuntdevilCard { index = 2, state = 1, creater = "Bob", csvID = 2 });
         TestData.WriteMsg(s, SMsgDefine.MSG_Huntdevil_Init, new PHuntdevilOnInit { haveCount = 2 });
         UIExplore w = UISingleton<UIExplore>.Instance;
-        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Lake Wardens"));
+        Answer(s, SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Lake Wardens"));
         Assert.Contains(Str("hdt_tip1"), Texts(w));
 
-        Tap(w.GameObj.transform.Find("Center/cards/card1").gameObject);
-        Assert.Equal(1u, Req<PHuntdevilOpenCard>(SMsgDefine.REQ_Huntdevil_OpenCard).index);
+        TestData.Tap(w.GameObj.transform.Find("Center/cards/card1").gameObject);
+        Assert.Equal(1u, Read<PHuntdevilOpenCard>(s, SMsgDefine.REQ_Huntdevil_OpenCard).index);
         cards.cards[0] = new PHuntdevilCard { index = 1, state = 1, creater = "Ann", csvID = 1 };
-        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Forest Hunters"));
+        Answer(s, SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(w).Contains("Forest Hunters"));
         Assert.Contains(Str("left_bracket") + Str("team_leader") + Str("right_bracket") + "Ann", Texts(w));
     }
 
@@ -225,7 +198,7 @@ public class PartnerGoddessVipTests
         badges.badge.Add(new VipBadgeInfoMsg.VipBadge { lv = 1, active = 1 });
         s = TestData.EnterGame((SMsgDefine.MSG_VipBadge_Info, badges), (SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 300 }));
         // The role again, as the server sends it with the VIP levels.
-        Answer(SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, viplevel = 2, vipbadge_lv = 1, vipreallevel = 3, avatar = new PAvatar(), curPos = new PVector2() },
+        Answer(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, viplevel = 2, vipbadge_lv = 1, vipreallevel = 3, avatar = new PAvatar(), curPos = new PVector2() },
             () => TipsSingleton<UIVipBadge>.Instance.realLv == 3);
         TapMain("Vip");
         UIVip vip = UISingleton<UIVip>.Instance;
@@ -235,8 +208,8 @@ public class PartnerGoddessVipTests
         Tap(w, Str("vipbadge5"));
         Assert.Contains(string.Format(Str("vipbadge6"), 300), Texts(Hint));
         Tap(Hint, Str("sure_qr"));
-        Assert.Equal(2u, Req<VipBadgeActiveReq>(SMsgDefine.REQ_VipBadge_Active).lv);
-        Answer(SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 }, () => Texts(w).Contains(Str("vipbadge4")));
+        Assert.Equal(2u, Read<VipBadgeActiveReq>(s, SMsgDefine.REQ_VipBadge_Active).lv);
+        Answer(s, SMsgDefine.MSG_VipBadge_Active, new VipBadgeActiveMsg { lv = 2, viplv = 3 }, () => Texts(w).Contains(Str("vipbadge4")));
 
         Tap(vip, "Bronze Badge");
         Assert.Contains(Str("vipbadge2"), Texts(TipsSingleton<UIVipBadgeOther>.Instance));
@@ -249,16 +222,16 @@ public class PartnerGoddessVipTests
     {
         s = TestData.EnterGame(SoulsPush(), (SMsgDefine.MSG_SoulStage_Info, Stage(1, 0)));
         TapMain("HeroSoul");
-        Tap(UISingleton<UIHerosoulEx>.Instance.GameObj.transform.Find("Center/stage").gameObject);
+        TestData.Tap(UISingleton<UIHerosoulEx>.Instance.GameObj.transform.Find("Center/stage").gameObject);
         UIHerosoulStageTips1 stage = TipsSingleton<UIHerosoulStageTips1>.Instance;
         Tap(stage, Str("soul_stage13"));
         Assert.Contains(Str("soul_stage15"), Errors());
         Assert.False(Hint.IsActive);
 
-        Answer(SMsgDefine.MSG_SoulStage_Info, Stage(1, 4), () => Texts(stage).Count(t => t == "Fire Soul") == 3);
+        Answer(s, SMsgDefine.MSG_SoulStage_Info, Stage(1, 4), () => Texts(stage).Count(t => t == "Fire Soul") == 3);
         Tap(stage, Str("soul_stage13"));
         Assert.False(Hint.IsActive);
-        Req<SoulStageFightReq>(SMsgDefine.REQ_SoulStage_Fight);
+        Read<SoulStageFightReq>(s, SMsgDefine.REQ_SoulStage_Fight);
     }
 
     [Fact]
@@ -269,18 +242,18 @@ public class PartnerGoddessVipTests
         TapMain("Partner");
         UIPartner w = UISingleton<UIPartner>.Instance;
         Tap(w, Str("partner_table_3"));
-        Req<TrainInfoReq>(SMsgDefine.REQ_Train_Info);
-        Answer(SMsgDefine.MSG_Train_Info, new TrainInfoMsg(), () => Texts(w).Contains("08:00:00/08:00:00"));
+        Read<TrainInfoReq>(s, SMsgDefine.REQ_Train_Info);
+        Answer(s, SMsgDefine.MSG_Train_Info, new TrainInfoMsg(), () => Texts(w).Contains("08:00:00/08:00:00"));
         Tap(w, Str("PartnerTrain9"));
         Assert.Contains(Str("vip_not_enough"), Errors());
         Assert.False(Hint.IsActive);
 
         TapMain("Huntdevil");
-        Req<PHuntdevilInit>(SMsgDefine.REQ_Huntdevil_Init);
+        Read<PHuntdevilInit>(s, SMsgDefine.REQ_Huntdevil_Init);
         PHuntdevilOnCards cards = new PHuntdevilOnCards();
         cards.cards.Add(new PHuntdevilCard { index = 1, creater = "" });
-        Answer(SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(UISingleton<UIExplore>.Instance).Contains(Str("hdt_tip1")));
-        Tap(UISingleton<UIExplore>.Instance.GameObj.transform.Find("Center/cards/card1").gameObject);
+        Answer(s, SMsgDefine.MSG_Huntdevil_Cards, cards, () => Texts(UISingleton<UIExplore>.Instance).Contains(Str("hdt_tip1")));
+        TestData.Tap(UISingleton<UIExplore>.Instance.GameObj.transform.Find("Center/cards/card1").gameObject);
         Assert.Contains(Str("non_loot_count"), Errors());
     }
 
@@ -288,16 +261,16 @@ public class PartnerGoddessVipTests
     public void DiamondGiftNeedsDiamondsAndBadgeAboveTheVipLevelLeadsToTheVipScreen()
     {
         s = TestData.EnterGame(TestData.Open(EFunction.Goddess));
-        Answer(SMsgDefine.MSG_VipBadge_Info, new VipBadgeInfoMsg { activelv = 1 }, () => LSingleton<MVip>.Instance.mBadgeLv == 1);
+        Answer(s, SMsgDefine.MSG_VipBadge_Info, new VipBadgeInfoMsg { activelv = 1 }, () => LSingleton<MVip>.Instance.mBadgeLv == 1);
         TapMain("Activity");
         Tap(UISingleton<UIActivityIn>.Instance, "Goddess");
-        Frame(SMsgDefine.REQ_GODDESS_INFO);
+        Read(s, SMsgDefine.REQ_GODDESS_INFO);
         GoddessInfoRsp info = new GoddessInfoRsp();
         info.goddesses.Add(new GoddessMsg { id = 1, friend_value = 10 });
-        Answer(SMsgDefine.MSG_Goddess_Info, info, () => UISingleton<UIGoddess>.Instance.IsActive);
+        Answer(s, SMsgDefine.MSG_Goddess_Info, info, () => UISingleton<UIGoddess>.Instance.IsActive);
         Tap(UISingleton<UIGoddess>.Instance, Str("gd_total_attr")); // no active goddess: nothing to total
         Assert.False(TipsSingleton<UIGoddessAttr>.Instance.IsActive);
-        Tap(UISingleton<UIGoddess>.Instance.GameObj.transform.Find("Center/gift1").gameObject);
+        TestData.Tap(UISingleton<UIGoddess>.Instance.GameObj.transform.Find("Center/gift1").gameObject);
         Tap(TipsSingleton<UIGoddessGift>.Instance, Str("gd_gift_button_diamond"));
         Tap(Hint, Str("sure_qr"));
         Assert.Contains(Str("diamond_not_enough"), Errors());

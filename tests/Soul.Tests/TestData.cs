@@ -94,6 +94,44 @@ static class TestData
         return s;
     }
 
+    /// <summary>A tap as the player makes it: press, release, click, then a frame.</summary>
+    public static void Tap(GameObject go)
+    {
+        Xunit.Assert.NotNull(go);
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnPress", false);
+        UICamera.Notify(go, "OnClick", null);
+        EngineLoop.Tick();
+    }
+
+    public static void Tap(string path) { Tap(GameObject.Find(path)); }
+
+    /// <summary>The body of the client's next request with this id (others skipped).</summary>
+    public static byte[] Read(Stream s, int wanted)
+    {
+        int id;
+        byte[] body;
+        do body = ReadFrame(s, out id); while (id != wanted);
+        return body;
+    }
+
+    public static T Read<T>(Stream s, int wanted) { return ProtobufNet.Deserialize<T>(Read(s, wanted)); }
+
+    /// <summary>The gate answers; frames run until done holds.</summary>
+    public static void Answer(Stream s, int id, object msg, Func<bool> done)
+    {
+        WriteMsg(s, id, msg);
+        Xunit.Assert.True(TickUntil(done));
+    }
+
+    /// <summary>Reads the request req (others skipped), sends the replies; returns the request's body.</summary>
+    public static byte[] Reply(Stream s, int req, params (int id, object msg)[] replies)
+    {
+        byte[] body = Read(s, req);
+        foreach ((int id, object msg) in replies) WriteMsg(s, id, msg);
+        return body;
+    }
+
     public static void WriteMsg(Stream s, int id, object msg)
     {
         MemoryStream ms = new MemoryStream();
