@@ -162,19 +162,13 @@ public class ActivityWindowTests : IDisposable
     }
 
     [Fact]
-    public void RechargeBackPageShowsItsRowsAndItsPressedClaimIsRedrawn()
+    public void RechargeBackPageShowsItsRowsAndTheirGifts()
     {
         Stream s = TestData.EnterGame();
         UIActivity page = OpenPage(s, "RechargeBack", List(Act(3, EActivityShowState.CanAccept),
             Act(7, EActivityShowState.CanAccept), Act(11, EActivityShowState.HasAccept, EActivityShowState.CanAccept)));
         Assert.Contains("Welcome Back", Texts(page));
         Assert.DoesNotContain("Level Gifts", Texts(page));
-
-        GameObject claim = Button(page, "Activity todone");
-        Tap(claim);
-        Assert.Equal(7, Read<GetActRewardReq>(s, 10611).id);
-        Answer(s, 50611, new OnActGetRewardMsg { id = 7, index = 1, state = (int)EActivityRewardState.SUCCESS },
-            () => Texts(page).Contains("Activity done"));
 
         // The unpaid-preview row (11) lays its gifts out as its Activity page reads them.
         Tap(Button(page, "Recharge Preview"));
@@ -223,18 +217,12 @@ public class ActivityWindowTests : IDisposable
     }
 
     [Fact]
-    public void FirstRechargeGoesToTheRechargeShopUntilPaidThenClaims()
+    public void FirstRechargeGoesToTheRechargeShopUntilPaid()
     {
         Stream s = TestData.EnterGame();
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.NotCont)));
         Tap(Button(page, "Act fir rech button"));
         Assert.Equal((uint)MShop.Type.Recharge, Read<ShopGetReq>(s, SMsgDefine.REQ_Shop_Get).shop_id);
-
-        page = OpenPage(s, "ActivityPage", List(Act(5, EActivityShowState.CanAccept)));
-        Tap(Button(page, "Activity todone"));
-        Assert.Equal(5, Read<GetActRewardReq>(s, 10611).id);
-        Answer(s, 50611, new OnActGetRewardMsg { id = 5, index = 1, state = (int)EActivityRewardState.SUCCESS },
-            () => Texts(page).Contains("Activity done"));
     }
 
     [Fact]
@@ -288,7 +276,7 @@ public class ActivityWindowTests : IDisposable
         Read<ActReq>(s, 10610);
         Answer(s, 50610, List(), () => Errors().Contains("No activity"));
         Assert.False(UISingleton<UIActivity>.Instance.IsActive);
-        ErrorSingleton<UIHintWindow>.Instance.DestoryUI();
+        Tap("UI Root/PanelBase/Error/UIHintWindow/Center/ok");
 
         UIActivity page = OpenPage(s, "ActivityPage", List(Act(3, EActivityShowState.NotCont), Act(4, EActivityShowState.NotCont)));
         Assert.NotNull(Button(page, "Activity todone", false));

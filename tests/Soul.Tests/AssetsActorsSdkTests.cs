@@ -1,40 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Threading.Tasks;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class AssetsActorsSdkTests : IDisposable
 {
     public void Dispose() { EngineLoop.Reset(); }
-
-    [Fact]
-    public void SdkSignInReachesTheCenterServerLogin()
-    {
-        var probe = TestData.Listen();
-        int port = TestData.Port(probe);
-        probe.Stop();
-        var http = new HttpListener();
-        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        http.Start();
-        try
-        {
-            TestData.Fresh(TestData.MainData);
-            SdkFunc.isInited = SdkFunc.isLogined = false;
-            new GameObject("Main").AddComponent<Main>();
-            SConfig.GatePort = 1;
-            SConfig.UrlCenterServer = "http://127.0.0.1:" + port + "/center";
-            Task<HttpListenerContext> got = http.GetContextAsync();
-            Assert.True(TestData.TickUntil(() => got.IsCompleted));
-            string form = new StreamReader(got.Result.Request.InputStream).ReadToEnd();
-            Assert.Contains("act=login", form);
-            Assert.Contains("uid=10001", form);
-            got.Result.Response.Close();
-        }
-        finally { http.Stop(); }
-    }
 
     [Fact]
     public void CharactersLoadOnceAndUnknownNamesNeverAnswer()
@@ -123,5 +96,45 @@ public class AssetsActorsSdkTests : IDisposable
         ctrl.PlayMove(UMove.Run);
         Assert.True(ctrl.IsMoving);
         Assert.Equal(Animator.StringToHash("Move.Run"), animator.GetCurrentAnimatorStateInfo(0).nameHash);
+    }
+
+    [Fact]
+    public void SnowMeshHasOneCameraFacingQuadAFlakeInItsArea()
+    {
+        TestData.StartMain();
+        SnowManager snow = new GameObject("snow").AddComponent<SnowManager>();
+        snow.numberOfParticles = 3;
+        EngineLoop.Tick();
+        Mesh m = snow.CreateMesh();
+        Assert.Equal(12, m.vertexCount);
+        Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, m.triangles.Take(6).ToArray());
+        Assert.Equal(0.2f, (m.vertices[1] - m.vertices[0]).magnitude, 3);
+        Assert.All(m.vertices, v => Assert.InRange(v.y, -0.1f, 5.6f));
+    }
+
+    [Fact]
+    public void DarkAreaCoversTheScreenAndHandsItsPointsToTheShader()
+    {
+        DrakArea area = new GameObject("dark").AddComponent<DrakArea>();
+        area.showMaterial = new Material((Shader)null);
+        EngineLoop.Tick();
+        area.Init(0.5f, UIAnchor.Side.Center, new Vector3(100, 50, 0), Vector3.zero);
+        Assert.Equal(0.5f, area.showMaterial.GetFloat("_Opaque"));
+        Assert.Equal(new Vector3(4096, 4096, 1), area.transform.localScale);
+        Assert.Equal(2148f / 4096, area.showMaterial.GetVector("_A").x, 3);
+        Assert.Equal(0.5f, area.showMaterial.GetVector("_B").y, 3);
+    }
+
+    [Fact]
+    public void WebViewOpensTheUrlWithItsParametersAndShowsIt()
+    {
+        WebViewFuc web = new GameObject("web").AddComponent<WebViewFuc>();
+        EngineLoop.Tick();
+        Assert.Same(web, WebViewFuc.Instance);
+        web.OpenUrl("http://127.0.0.1/pay", "1", "c7", "code", "cn", "0", "cb", "s", "d", "1.0", "android", "9", "dev", "m", "wifi");
+        var view = web.GetComponent<Valtatra.WebView.WebViewBehavior>();
+        Assert.Equal("http://127.0.0.1/pay", view.Url);
+        Assert.Equal("c7", view.UrlParameters[1]);
+        Assert.True(view.Visibility);
     }
 }

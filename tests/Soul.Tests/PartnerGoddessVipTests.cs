@@ -196,10 +196,8 @@ public class PartnerGoddessVipTests
     {
         VipBadgeInfoMsg badges = new VipBadgeInfoMsg { activelv = 1, viplv = 2 };
         badges.badge.Add(new VipBadgeInfoMsg.VipBadge { lv = 1, active = 1 });
-        s = TestData.EnterGame((SMsgDefine.MSG_VipBadge_Info, badges), (SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 300 }));
-        // The role again, as the server sends it with the VIP levels.
-        Answer(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, viplevel = 2, vipbadge_lv = 1, vipreallevel = 3, avatar = new PAvatar(), curPos = new PVector2() },
-            () => TipsSingleton<UIVipBadge>.Instance.realLv == 3);
+        s = TestData.EnterGame((SMsgDefine.MSG_VipBadge_Info, badges), (SMsgDefine.MSG_Economy, new UpEconomyMsg { diamond = 300 }),
+            (SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, viplevel = 2, vipbadge_lv = 1, vipreallevel = 3, avatar = new PAvatar(), curPos = new PVector2() }));
         TapMain("Vip");
         UIVip vip = UISingleton<UIVip>.Instance;
         Tap(vip, Str("vip_badge"));
@@ -235,7 +233,7 @@ public class PartnerGoddessVipTests
     }
 
     [Fact]
-    public void TrainingByDiamondsNeedsVipThreeAndClosedCardsNeedALootChance()
+    public void TrainingByDiamondsNeedsVipThree()
     {
         PartnerInfoMsg p = new PartnerInfoMsg { level = 1, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
         s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), (SMsgDefine.MSG_Partner_Info, p));
@@ -247,7 +245,12 @@ public class PartnerGoddessVipTests
         Tap(w, Str("PartnerTrain9"));
         Assert.Contains(Str("vip_not_enough"), Errors());
         Assert.False(Hint.IsActive);
+    }
 
+    [Fact]
+    public void ClosedCardsNeedALootChance()
+    {
+        s = TestData.EnterGame();
         TapMain("Huntdevil");
         Read<PHuntdevilInit>(s, SMsgDefine.REQ_Huntdevil_Init);
         PHuntdevilOnCards cards = new PHuntdevilOnCards();
@@ -258,10 +261,9 @@ public class PartnerGoddessVipTests
     }
 
     [Fact]
-    public void DiamondGiftNeedsDiamondsAndBadgeAboveTheVipLevelLeadsToTheVipScreen()
+    public void DiamondGiftNeedsDiamonds()
     {
         s = TestData.EnterGame(TestData.Open(EFunction.Goddess));
-        Answer(s, SMsgDefine.MSG_VipBadge_Info, new VipBadgeInfoMsg { activelv = 1 }, () => LSingleton<MVip>.Instance.mBadgeLv == 1);
         TapMain("Activity");
         Tap(UISingleton<UIActivityIn>.Instance, "Goddess");
         Read(s, SMsgDefine.REQ_GODDESS_INFO);
@@ -274,7 +276,12 @@ public class PartnerGoddessVipTests
         Tap(TipsSingleton<UIGoddessGift>.Instance, Str("gd_gift_button_diamond"));
         Tap(Hint, Str("sure_qr"));
         Assert.Contains(Str("diamond_not_enough"), Errors());
+    }
 
+    [Fact]
+    public void BadgeAboveTheRealVipLevelLeadsToTheVipScreen()
+    {
+        s = TestData.EnterGame((SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, vipbadge_lv = 1, avatar = new PAvatar(), curPos = new PVector2() }));
         TapMain("Vip"); // the role's real VIP level (0) is below the next badge's
         Tap(UISingleton<UIVip>.Instance, Str("vip_badge"));
         Tap(TipsSingleton<UIVipBadge>.Instance, Str("VIPTaste24"));

@@ -57,7 +57,8 @@ static class TestData
     /// <summary>
     /// Starts the client as the player does, against a loopback center server (answers the login)
     /// and gate: the gate answers EnterGameReq with pushes, then the role (level 12, career 1, id
-    /// 10001) and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once
+    /// 10001; an EnterGameMsg among the pushes replaces it) and its stats (hp 1500/1800), as
+    /// player/replies.txt does. Returns the gate's side once
     /// the role is in; the center server stops after its answer.
     /// </summary>
     public static NetworkStream EnterGame(params (int id, object msg)[] pushes)
@@ -84,8 +85,9 @@ static class TestData
         int id;
         ReadFrame(s, out id);
         if (id != SMsgDefine.REQ_EnterGame) throw new IOException("first request " + id + ", not EnterGameReq");
-        foreach ((int pushId, object msg) in pushes) WriteMsg(s, pushId, msg);
-        WriteMsg(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
+        foreach ((int pushId, object msg) in pushes) if (!(msg is EnterGameMsg)) WriteMsg(s, pushId, msg);
+        object role = Array.Find(pushes, p => p.msg is EnterGameMsg).msg;
+        WriteMsg(s, SMsgDefine.MSG_EnterGame, role ?? new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
         var init = new InitEnterMsg();
         init.actors.Add(new PActorInfo { id = 10001, actor_type = 1, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 1500, hpmax = 1800 } });
         WriteMsg(s, SMsgDefine.MSG_InitEnter, init);

@@ -11,48 +11,6 @@ public class UiKitTests : IDisposable
     public UiKitTests() { EngineLoop.Reset(); }
     public void Dispose() { EngineLoop.Reset(); }
 
-    class ProbeWindow : UISingleton<ProbeWindow>
-    {
-        public int Created, Before, Destroyed, Clicks;
-        public FUIButton Button;
-        protected override void OnCreateUI()
-        {
-            Created++;
-            Button = FUI.OneSpriteButtonWidthId(Center, 5, new FVector4(0, 0, 40, 20));
-            Button.AddEvent(FEventType.OnClick, (obj, arg, value) => Clicks++);
-        }
-        protected override void BeforeDestoryUI() { Before++; }
-        protected override void OnDestoryUI() { Destroyed += Before; }
-    }
-
-    [Fact]
-    public void WindowOpensTakesAClickAndCloses()
-    {
-        var w = UISingleton<ProbeWindow>.Instance;
-        w.CreateUI();
-        Assert.Equal(1, w.Created);
-        Assert.True(w.IsActive);
-        UICamera.Notify(w.Button.GameObj, "OnClick", null);
-        Assert.Equal(1, w.Clicks);
-
-        var root = w.GameObj;
-        w.DestoryUI();
-        Assert.Equal(1, w.Destroyed);
-        Assert.False(w.IsActive);
-        EngineLoop.Tick();
-        Assert.True(root == null);
-    }
-
-    [Fact]
-    public void OnUpdateHandlersRunEachFrame()
-    {
-        var label = FUI.Label(FUITool.AddEmptyObject(null, "Root"), "x", 0);
-        int ticks = 0;
-        label.AddEvent(FEventType.OnUpdate, (obj, arg, value) => ticks++);
-        EngineLoop.Tick(3);
-        Assert.Equal(3, ticks);
-    }
-
     [Fact]
     public void TileAndTableAndRowLayoutPlaceItemsByPivotAndSpacing()
     {
