@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Shows actors in windows: UISpawn puts the actor's main model (its avatar's Main part, an ActorModel
-/// row whose asset AssetLoader loads from the character directory) and, if it rides, its mount's model
-/// under a parent; models are pooled by ActorModel id. ReqDespawn takes them away again, UpdateAvatar
-/// shows the actor's current look in the same place.
+/// Shows actors in windows: UISpawn puts the actor's model (and its mount's) under a parent, pooled by
+/// ActorModel id; ReqDespawn takes them away, UpdateAvatar shows the current look in the same place.
 /// </summary>
 public class ActorManager : AssetManager<ActorManager>
 {

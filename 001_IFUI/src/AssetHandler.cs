@@ -1,10 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One request for a pooled asset (an effect, an item, an actor): what to spawn (ID), where (parent,
-/// local position, euler direction), for how long (DestroyDelay, 0 = until despawned), the callbacks,
-/// and the instance once spawned. State moves Init -> StartSpawn/StartLoad -> Spawned -> Del, or to
-/// WaitDel/TimeOut on the way.
+/// One request for a pooled asset: what (ID), where (parent, position, direction), for how long
+/// (DestroyDelay, 0 = until despawned), the callbacks and the instance; State runs Init to Spawned to Del.
 /// </summary>
 public class AssetHandler
 {

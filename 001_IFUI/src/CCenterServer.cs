@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Calls to the center server: HTTP POSTs of form fields to SConfig.UrlCenterServer, each naming its
-/// call in "act". A login answer (form fields uid, token, merge_id) fills MCenterServer; an order
-/// answer starts the payment (CShop.ReChargeFunc, with the answer's time, bill_no and signature for
-/// GetOrderInfo). IsSceneLoadEnd says the start scene is ready, so SDK init may go on to login.
+/// Calls to the center server: form POSTs naming their call in "act". A login answer (uid, token,
+/// merge_id) fills MCenterServer; an order answer starts the payment (CShop.ReChargeFunc).
 /// </summary>
 public class CCenterServer
 {

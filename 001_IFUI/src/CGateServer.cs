@@ -5,10 +5,8 @@ using System.Threading;
 using UnityEngine;
 
 /// <summary>
-/// The gate server connection over TCP. A frame is a 4-byte little-endian body length, a 4-byte
-/// little-endian message id, then the protobuf body. Received frames go to MessageDispatcher's
-/// queue and reach their handlers on the main thread. Requests while not connected are dropped with
-/// a warning.
+/// The gate server connection over TCP: frames of body length, message id (4 bytes each, little-endian)
+/// and protobuf body; received ones reach their handlers through MessageDispatcher on the main thread.
 /// </summary>
 public class CGateServer
 {

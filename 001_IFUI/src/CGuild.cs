@@ -2,10 +2,8 @@ using System.Tool;
 using SoulProtocol;
 
 /// <summary>
-/// Guild requests (guild and member operations, rename) and the replies that fill MGuild and
-/// redraw the guild window when it is up. The ranking page, quit, notice, agree and refuse go under
-/// their own ids (their answers differ); the other operations share REQ_Guild_Op / REQ_Guild_MemOp.
-/// A role record without a guild (the answer to quit) closes the guild window.
+/// Guild requests and the replies that fill MGuild and redraw the guild window. Page, quit, notice, agree
+/// and refuse have their own ids; a role record without a guild (quit's answer) closes the window.
 /// </summary>
 public class CGuild : LSingleton<CGuild>
 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Csv: SkillStage. One stage of a skill level: id is skill id * 1000 + (level - 1) * 10 + stage - 1.
-/// A stage with addTarget / addStage (1-based skill and stage within a skill set) is merged into that
-/// base stage by MCsv.IdAndLvToStages instead of standing alone. fid, stage, atkAnim and atkPost are
-/// filled in by MCsv.
+/// Csv: SkillStage. id is skill id * 1000 + (level - 1) * 10 + stage - 1; a stage with addTarget /
+/// addStage is merged into that base stage by MCsv.IdAndLvToStages. fid, stage, atkAnim, atkPost come from MCsv.
 /// </summary>
 public class ECsvSkillStage : ECsvBase
 {

@@ -3,10 +3,8 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// The client's settings, read by Load from the plain key=value file Data/settings.txt (lines
-/// starting with '#' are comments): the gate server's host and port, the center and log server URLs,
-/// the SDK type and channel id, the update source (a folder, relative to the data folder or
-/// absolute). The local asset and config dirs are folders of the data folder.
+/// The client's settings, read by Load from Data/settings.txt (key=value, '#' comments): gate host and
+/// port, center and log URLs, SDK type and channel, update source; asset and config dirs of the data folder.
 /// </summary>
 public static class SConfig
 {

@@ -8,10 +8,8 @@ using Xunit;
 using static TestData;
 
 /// <summary>
-/// Mount, wing, suit and equipment, from the main screen: the gate pushes the package (sword with a
-/// red gem and an empty hole, helmet with two empty holes, red and green gems, mount feed, wing
-/// feathers), the fashions (blue robe and blue hat owned, the hat worn), the suits (knight complete,
-/// guard 2/5) and the partner (look 109, the fox charm owned); the windows' requests are answered here.
+/// Mount, wing, suit and equipment from the main screen: the gate pushes the package (gems, mount feed,
+/// feathers), fashions, suits and partner; the windows' requests are answered here.
 /// </summary>
 public class MountWingSuitTests : IDisposable
 {

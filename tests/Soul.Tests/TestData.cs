@@ -39,27 +39,13 @@ static class TestData
         return main;
     }
 
-    /// <summary>Starts the client, then connects its gate to a loopback listener; returns the server's side.</summary>
-    public static NetworkStream StartMainWithGate(out TcpListener listener)
-    {
-        StartMain();
-        listener = Listen();
-        if (!LSingleton<CGateServer>.Instance.Connect("127.0.0.1", Port(listener)))
-            throw new IOException("the gate did not connect");
-        NetworkStream s = listener.AcceptTcpClient().GetStream();
-        s.ReadTimeout = 3000;
-        return s;
-    }
-
     /// <summary>A push the gate sends while entering: a function the server opened.</summary>
     public static (int, object) Open(EFunction f) { return (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)f, state = 1 }); }
 
     /// <summary>
-    /// Starts the client as the player does, against a loopback center server (answers the login)
-    /// and gate: the gate answers EnterGameReq with pushes, then the role (level 12, career 1, id
-    /// 10001; an EnterGameMsg among the pushes replaces it) and its stats (hp 1500/1800), as
-    /// player/replies.txt does. Returns the gate's side once
-    /// the role is in; the center server stops after its answer.
+    /// Starts the client as the player does against a loopback center (answers the login) and gate, which
+    /// answers EnterGameReq with the pushes, the role (Arthur, level 12, unless a push is an EnterGameMsg)
+    /// and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once the role is in.
     /// </summary>
     public static NetworkStream EnterGame(params (int id, object msg)[] pushes)
     {

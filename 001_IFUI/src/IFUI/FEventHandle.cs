@@ -1,10 +1,8 @@
 namespace IFUI
 {
     /// <summary>
-    /// Event handler: receiveObj is what the event was added on (the FUIBase, or the GameObject
-    /// when added through FUITool), arguments is the argument given to AddEvent, and backArg is
-    /// what the event carries: the pressed state (bool) for OnPress, the delta (Vector2) for
-    /// OnDrag, null otherwise.
+    /// Event handler: receiveObj is what the event was added on, arguments the argument given to AddEvent,
+    /// backArg what the event carries (bool pressed for OnPress, Vector2 delta for OnDrag, else null).
     /// </summary>
     public delegate void FEventHandle(object receiveObj, object arguments, object backArg);
 }

@@ -3,10 +3,8 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// A text. The root carries the UILabel; its scale is the font size. The font id is either an
-    /// index into FUIStyleLabels.FontList, or eight digits 1SCCZZEE: S the style (0 normal, 1 bold,
-    /// 2 italic, 3 bold italic), CC the colour (see Colors, from 10), ZZ the size in pixels, EE the
-    /// effect (15 outline, 11 to 14 shadow, else none). -1 leaves the default (23 px, white).
+    /// A text; its scale is the font size. The font id is an index into FUIStyleLabels.FontList or 1SCCZZEE:
+    /// S style (0-3), CC colour (Colors, from 10), ZZ size, EE effect (15 outline, 11-14 shadow). -1: 23 px white.
     /// </summary>
     public class FUILabel : FUIBase
     {

@@ -4,10 +4,8 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// Kit helpers: the UI root and its layers, empty objects, colliders, events, fonts, sizes and
-    /// the stock UI animations. The UI root is "UI Root" with a "Camera" (Camera + UICamera) and a
-    /// "PanelBase" (UIPanel) holding one layer object per window kind: Main, UI, Tips, Error, drawn
-    /// in that order. The screen is 720 units high; its width follows the screen's aspect.
+    /// Kit helpers: the UI root ("UI Root" with its "Camera" and "PanelBase" holding the layers Main, UI,
+    /// Tips, Error, drawn in that order), empty objects, colliders, events, fonts, sizes, stock animations.
     /// </summary>
     public class FUITool
     {

@@ -3,10 +3,8 @@ using UnityEngine;
 namespace IFUI
 {
     /// <summary>
-    /// Item buttons: an item's icon in the standard frame (sprite 14502), scaled, at pos, with the
-    /// count (when 0 or more) at the bottom right. The kit does not read the item table itself:
-    /// ItemIcon gives an item's icon id (default: the item id) and ItemClick, when set, is called
-    /// with (item id, back window, back argument) when an item button with tips is clicked.
+    /// Item buttons: an item's icon in the standard frame (sprite 14502) with its count. ItemIcon gives an
+    /// item's icon id, ItemClick (when set) is called with (item id, back window, back argument) on a click.
     /// </summary>
     public class IFUIEx
     {
