@@ -1,11 +1,6 @@
-// The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data),
-// creates the GameObject holding Main and runs frames (30 a second); the UI tree is printed after the
-// first frame and after the first second. Each line on standard input names a
-// GameObject path (as the tree prints it: a name shared by active siblings takes [k] from the second
-// on) that UICamera taps (press, release, click), or "drag <dx> <dy> <path>" to press, drag it and release;
-// a line "> text" types text into the input fields a tap selected. After a few frames the UI tree
-// (every active widget under the UI root: path, then text or sprite) is printed. End of input, or the client's
-// Application.Quit, ends the player.
+// The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data), creates
+// the GameObject holding Main and runs frames (30 a second). Each input line taps a GameObject path as the tree
+// prints it, or is "drag <dx> <dy> <path>" or "> text"; the UI tree is printed after each. Input's end or quit ends it.
 using System;
 using System.IO;
 using System.Threading;
