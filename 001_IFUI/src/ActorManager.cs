@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Shows actors in windows: UISpawn puts the actor's main model (its avatar's Main part, an ActorModel
-/// row whose asset AssetLoader loads from the character directory) under a parent, then its mount's
-/// and back piece's models under it; models are pooled by ActorModel id. ReqDespawn takes them away
-/// again, UpdateAvatar shows the actor's current look in the same place. Each model gets the
-/// animation controller (UMecAnimCtrl): the main model idles, and its controller rides and wears the rest.
+/// Shows actors in windows: UISpawn puts the actor's model (and its mount's) under a parent, pooled by
+/// ActorModel id; ReqDespawn takes them away, UpdateAvatar shows the current look in the same place.
+/// Each model gets the animation controller (UMecAnimCtrl): the main model idles, rides and wears the rest.
 /// </summary>
 public class ActorManager : AssetManager<ActorManager>
 {

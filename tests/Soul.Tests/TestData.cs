@@ -39,26 +39,13 @@ static class TestData
         return main;
     }
 
-    /// <summary>Starts the client, then connects its gate to a loopback listener; returns the server's side.</summary>
-    public static NetworkStream StartMainWithGate(out TcpListener listener)
-    {
-        StartMain();
-        listener = Listen();
-        if (!LSingleton<CGateServer>.Instance.Connect("127.0.0.1", Port(listener)))
-            throw new IOException("the gate did not connect");
-        NetworkStream s = listener.AcceptTcpClient().GetStream();
-        s.ReadTimeout = 3000;
-        return s;
-    }
-
     /// <summary>A push the gate sends while entering: a function the server opened.</summary>
     public static (int, object) Open(EFunction f) { return (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)f, state = 1 }); }
 
     /// <summary>
-    /// Starts the client as the player does, against a loopback center server (answers the login)
-    /// and gate: the gate answers EnterGameReq with the main screen's functions opened, the pushes, then the role (level 12, career 1, id
-    /// 10001) and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once
-    /// the role is in; the center server stops after its answer.
+    /// Starts the client as the player does against a loopback center (answers the login) and gate, which answers
+    /// EnterGameReq with the main screen's functions opened, the pushes, the role (Arthur, level 12, unless
+    /// a push is an EnterGameMsg) and its stats (hp 1500/1800), as player/replies.txt does. Returns the gate's side once the role is in.
     /// </summary>
     public static NetworkStream EnterGame(params (int id, object msg)[] pushes)
     {
@@ -85,8 +72,9 @@ static class TestData
         ReadFrame(s, out id);
         if (id != SMsgDefine.REQ_EnterGame) throw new IOException("first request " + id + ", not EnterGameReq");
         foreach (int f in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 14, 1401, 1402 }) WriteMsg(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = f, state = 1 });
-        foreach ((int pushId, object msg) in pushes) WriteMsg(s, pushId, msg);
-        WriteMsg(s, SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
+        foreach ((int pushId, object msg) in pushes) if (!(msg is EnterGameMsg)) WriteMsg(s, pushId, msg);
+        object role = Array.Find(pushes, p => p.msg is EnterGameMsg).msg;
+        WriteMsg(s, SMsgDefine.MSG_EnterGame, role ?? new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar(), curPos = new PVector2() });
         var init = new InitEnterMsg();
         init.actors.Add(new PActorInfo { id = 10001, actor_type = 1, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 1500, hpmax = 1800 } });
         WriteMsg(s, SMsgDefine.MSG_InitEnter, init);
@@ -98,12 +86,41 @@ static class TestData
     /// <summary>A tap as the player makes it (press, release, click, a frame); false, reaching nothing, where no enabled collider takes it.</summary>
     public static bool Tap(GameObject go)
     {
+        Xunit.Assert.NotNull(go);
         if (!UICamera.IsHit(go)) return false;
         UICamera.Notify(go, "OnPress", true);
         UICamera.Notify(go, "OnPress", false);
         UICamera.Notify(go, "OnClick", null);
         EngineLoop.Tick();
         return true;
+    }
+
+    public static bool Tap(string path) { return Tap(GameObject.Find(path)); }
+
+    /// <summary>The body of the client's next request with this id (others skipped).</summary>
+    public static byte[] Read(Stream s, int wanted)
+    {
+        int id;
+        byte[] body;
+        do body = ReadFrame(s, out id); while (id != wanted);
+        return body;
+    }
+
+    public static T Read<T>(Stream s, int wanted) { return ProtobufNet.Deserialize<T>(Read(s, wanted)); }
+
+    /// <summary>The gate answers; frames run until done holds.</summary>
+    public static void Answer(Stream s, int id, object msg, Func<bool> done)
+    {
+        WriteMsg(s, id, msg);
+        Xunit.Assert.True(TickUntil(done));
+    }
+
+    /// <summary>Reads the request req (others skipped), sends the replies; returns the request's body.</summary>
+    public static byte[] Reply(Stream s, int req, params (int id, object msg)[] replies)
+    {
+        byte[] body = Read(s, req);
+        foreach ((int id, object msg) in replies) WriteMsg(s, id, msg);
+        return body;
     }
 
     public static void WriteMsg(Stream s, int id, object msg)
