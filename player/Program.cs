@@ -73,8 +73,8 @@ static class Program
         if (!t.gameObject.activeInHierarchy) return;
         UILabel label = t.GetComponent<UILabel>();
         UISprite sprite = t.GetComponent<UISprite>();
-        if (label != null) Console.WriteLine(path + " \"" + label.text + "\"");
-        else if (sprite != null) Console.WriteLine(path + " [" + sprite.spriteName + "]");
+        if (label != null && label.enabled) Console.WriteLine(path + " \"" + label.text + "\"");
+        else if (sprite != null && sprite.enabled) Console.WriteLine(path + " [" + sprite.spriteName + "]");
         for (int i = 0; i < t.childCount; i++)
             Print(t.GetChild(i), path + "/" + Segment(t, i));
     }

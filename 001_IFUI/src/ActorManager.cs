@@ -111,7 +111,13 @@ public class ActorManager : AssetManager<ActorManager>
         UMecAnimCtrl rider = hanlder.Parent == null ? null : hanlder.Parent.GetComponent<UMecAnimCtrl>();
         ECsvActorModel csv = LSingleton<MCsv>.Instance.Get<ECsvActorModel>(hanlder.ID);
         if (rider != null && csv.type == EAvatar.Type.Pendant)
-            rider.SetPendentAnimator(hanlder.Xform);
+        {
+            // The rider takes the Animator of the parent of what it is handed: a point on the back piece.
+            Transform point = hanlder.Xform.Find("point") ?? new GameObject("point").transform;
+            point.parent = hanlder.Xform;
+            rider.SetPendentAnimator(point);
+            rider.PlayIdle();
+        }
         else if (rider != null)
             rider.SetMountAnimator(hanlder.Xform, csv.kind, csv.offset);
         foreach (KeyValuePair<EActor, Shown> kv in m_Shown)

@@ -164,6 +164,24 @@ public class CScene : LSingleton<CScene>
         LSingleton<MGuild>.Instance.DeleteInstance();
         LSingleton<MBattleChoose>.Instance.DeleteInstance();
         LSingleton<MBattle>.Instance.DeleteInstance();
+        LSingleton<MActivity>.Instance.DeleteInstance();
+        LSingleton<MDynamicAct>.Instance.DeleteInstance();
+        LSingleton<MPackage>.Instance.DeleteInstance();
+        LSingleton<MFashion>.Instance.DeleteInstance();
+        LSingleton<MSuit>.Instance.DeleteInstance();
+        LSingleton<MShop>.Instance.DeleteInstance();
+        LSingleton<MMount>.Instance.DeleteInstance();
+        LSingleton<MWing>.Instance.DeleteInstance();
+        LSingleton<MGoddess>.Instance.DeleteInstance();
+        LSingleton<MHerosoul>.Instance.DeleteInstance();
+        LSingleton<MHerosoulStage>.Instance.DeleteInstance();
+        LSingleton<MMakeHuntdevil>.Instance.DeleteInstance();
+        LSingleton<MWarFame>.Instance.DeleteInstance();
+        LSingleton<CPartner>.Instance.mInit = false;
+        // Empty bytes: the sign-in state with its defaults.
+        LSingleton<CSignin>.Instance.OnInfo(null);
+        IFUI.UISingleton<UIRoleBack>.Instance.Show(null);
+        IFUI.MainSingleton<UIMain>.Instance.mFuncFlicker = false;
     }
 
     public void QuitStage()

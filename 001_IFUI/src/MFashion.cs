@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>The player's fashion: owned items (id -> time limit) and what is worn in each part, filled by CEquipment from the server.</summary>
-public class MFashion
+public class MFashion : LSingleton<MFashion>
 {
     /// <summary>Fashion parts: the last digit of a fashion id (UISuit.Menu DRESS..BACKSUIT).</summary>
     public enum Part

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>The shops' catalogues as the server sent them, per shop type; an item replaces the one with its id.</summary>
-public class MShop
+public class MShop : LSingleton<MShop>
 {
     public enum Type
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>The suits (Suit table) and the player's progress: which pieces are collected, and the suit worn (mSuitId).</summary>
-public class MSuit
+public class MSuit : LSingleton<MSuit>
 {
     /// <summary>One suit: the piece items by equipment part (index = part - 1), which are collected, and the counts.</summary>
     public class Suit

@@ -1,5 +1,5 @@
 /// <summary>The player's wing (null until the server sends it).</summary>
-public class MWing
+public class MWing : LSingleton<MWing>
 {
     public EWing TheEWing;
 

@@ -533,6 +533,7 @@ public class UIWing : LSingleton<UIWing>
                 id = MWing.WingLevelID(mCurEWing.stage, mCurEWing.level);
                 ECsvWingLevel csv = LSingleton<MCsv>.Instance.Get<ECsvWingLevel>(id);
                 mAttr = csv.attr;
+                mCurEWing = new EWing(mTmpEWing);
                 UpdateAvatar(mCsvWingStage);
                 mUi.Label_CombatUp.Active = false;
                 ShowResult(Result.UpStage);

@@ -118,7 +118,16 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void SystemTogglesMusicAndViewAndChangeRoleLogsInAndEntersAgain()
     {
-        TestData.EnterGame(TestData.Open(EFunction.Partner));
+        SoulInfoMsg souls = new SoulInfoMsg();
+        souls.package.Add(new SoulInfoMsg.Soul { id = 10101, level = 9 });
+        PartnerInfoMsg partner = new PartnerInfoMsg { level = 2, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
+        partner.souls.Add(new PartnerInfoMsg.Soul { index = 1 });
+        Stream first = TestData.EnterGame(TestData.Open(EFunction.Explore), TestData.Open(EFunction.Partner), (SMsgDefine.MSG_Soul_Info, souls),
+            (SMsgDefine.MSG_Partner_Info, partner), (50633, new RoleBackAwardMsg { item_type = 1, item_id = 10001 }));
+        Tap("UI Root/PanelBase/UI/UIRoleBack/Center/BK/button");
+        // The claim's answer comes after the window went; the money behind it shows it was handled.
+        Reply(first, 10633, (50633, new RoleBackAwardMsg { get = true, item_type = 1, item_id = 10001 }));
+        Answer(first, SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = 1 }, () => LSingleton<MRole>.Instance.eEconomy.gold == 1);
         Tap(Main + "System");
         const string sys = "UI Root/PanelBase/UI/UISystem";
         Tap(Button(sys, "Music"));
@@ -145,13 +154,20 @@ public class GuildSystemBattleTests : IDisposable
         Assert.True(TestData.TickUntil(() => gate.Pending()));
         Stream s = gate.AcceptTcpClient().GetStream();
         gate.Stop();
-        // The second account: Partner not opened; the first account's windows and opened functions are gone.
+        // The second account: Partner opened, no souls, no award; the first account's windows, Explore, souls and award are gone.
         Assert.Equal(10002u, ProtobufNet.Deserialize<EnterGameReq>(Reply(s, SMsgDefine.REQ_EnterGame,
+            TestData.Open(EFunction.Partner), TestData.Open(EFunction.HeroSoul), TestData.Open(EFunction.Huntdevil),
             (SMsgDefine.MSG_EnterGame, new EnterGameMsg { objId = 10002, nick = "Bea", career = 1, level = 3, avatar = new PAvatar(), curPos = new PVector2() }))).roleId);
         Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
         Assert.False(UISingleton<UISystem>.Instance.IsActive);
+        Assert.False(UISingleton<UIRoleBack>.Instance.IsActive);
+        Tap(Main + "Huntdevil");
+        Assert.False(UISingleton<UIExplore>.Instance.IsActive);
+        Tap(Main + "HeroSoul");
+        Assert.True(UISingleton<UIHerosoulEx>.Instance.IsActive);
+        Assert.DoesNotContain("Fire Soul LV.9", Texts("UI Root/PanelBase/UI/UIHerosoulEx"));
         Tap(Main + "Partner");
-        Assert.False(UISingleton<UIPartner>.Instance.IsActive);
+        Assert.NotNull(Read(s, SMsgDefine.REQ_Partner_Info));
     }
 
     [Fact]
@@ -225,7 +241,8 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void AStageIsFoughtThroughTheScenesAnswersAndTheRewardGoesBackToTown()
     {
-        Stream s = EnterStage(1011, 101, Stage(0));
+        Stream s = EnterStage(1011, 101, Stage(0), (SMsgDefine.MSG_EnterGame,
+            new EnterGameMsg { objId = 10001, nick = "Arthur", career = 1, level = 12, avatar = new PAvatar { pendant = 9001 }, curPos = new PVector2() }));
         Assert.Equal(ESceneType.PVE, LSingleton<MScene>.Instance.SceneType);
         Assert.Equal(101101u, LSingleton<UIBattleDoorCtrl>.Instance.CurrentZoneId);
         Assert.False(MainSingleton<UIMain>.Instance.IsActive);
@@ -236,10 +253,16 @@ public class GuildSystemBattleTests : IDisposable
         spawn.actors.Add(new PActorInfo { id = 20001, actor_id = 7002, pos = new PVector2(), avatar = new PAvatar(), attr = new PActorAttr { hp = 15000, hpmax = 20000 } });
         GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
         EActor role = LSingleton<MBattle>.Instance.eActor;
-        Assert.True(TestData.TickUntil(() => role.xform != null && role.xform.GetComponent<UMecAnimCtrl>().IsIdle));
+        // The back piece (the wing) plays the role's idle and move, not its attack.
+        Func<Animator, int> clip = a => a.GetCurrentAnimatorStateInfo(0).nameHash;
+        Animator wing = null;
+        Assert.True(TestData.TickUntil(() => role.xform != null && role.xform.GetComponent<UMecAnimCtrl>().IsIdle
+            && (wing = role.xform.Find("wing_feather")?.GetComponent<Animator>()) != null));
+        Assert.Equal(Animator.StringToHash("Base.Idle"), clip(wing));
         Tap(arrows.transform.Find("sprite_16011").gameObject);
         Reply(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 101101 }));
         Assert.True(role.xform.GetComponent<UMecAnimCtrl>().IsMoving);
+        Assert.Equal(Animator.StringToHash("Move.Run"), clip(wing));
         Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
         Reply(s, SMsgDefine.REQ_Fight_SpawnMonster, (SMsgDefine.MSG_Fight_Spawn, spawn));
         const string bar = "UI Root/PanelBase/UI/UIBattle/Center/bottom/boss bar";
@@ -257,6 +280,7 @@ public class GuildSystemBattleTests : IDisposable
         Reply(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_Hurt, hurt), (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, result));
         Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
         Assert.True(role.xform.GetComponent<UMecAnimCtrl>().IsSkilling);
+        Assert.NotEqual(clip(role.xform.GetComponent<Animator>()), clip(wing));
         Assert.True(monster.xform.GetComponent<UMecAnimCtrl>().IsDie);
         Assert.Null(GameObject.Find(bar));
         const string reward = "UI Root/PanelBase/UI/UIBattleFinishReward/Center";
@@ -302,12 +326,18 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void AMainScreenFunctionTheServerDidNotOpenIsLocked()
     {
-        TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }));
+        Stream s = TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }));
+        Func<bool> drawn = () => GameObject.Find(Main + "Guild/sprite_6027").GetComponent<UISprite>().enabled;
+        Assert.False(drawn());
         Tap(Main + "Guild");
         Tap(Main + "Huntdevil");
         Assert.False(UISingleton<UIGuildManage>.Instance.IsActive);
         Assert.False(UISingleton<UIExplore>.Instance.IsActive);
         Assert.Contains("Func Not Open", Texts("UI Root/PanelBase/Error"));
+        // Opened later, it is unlocked on the open main screen.
+        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 1 }, drawn);
+        Tap(Main + "Guild");
+        Assert.True(UISingleton<UIGuildManage>.Instance.IsActive);
     }
 
     // Rules the windows rest on.

@@ -178,6 +178,9 @@ public class MountWingSuitTests : IDisposable
         WingUpStageMsg stage = new WingUpStageMsg { stage = 2 };
         stage.addShow.AddRange(new uint[] { 5000, 6000 });
         Answer(s, SMsgDefine.MSG_Wing_UpStage, stage, () => Shows("Light Wings") && Shows(Str("level_info", "LV.0")));
+        // The stage just reached can be chosen at once.
+        Click(Str("Wing_Select"));
+        Assert.Equal(2u, Read<WingSelectReq>(s, SMsgDefine.REQ_Wing_Select).stage);
     }
 
     [Fact]

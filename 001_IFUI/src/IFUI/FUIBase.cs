@@ -207,7 +207,7 @@ namespace IFUI
         }
 
         /// <summary>Whether the element takes input (its collider is on).</summary>
-        public bool Enable
+        public virtual bool Enable
         {
             get { BoxCollider box = BoxCollider; return box == null || box.enabled; }
             set { BoxCollider box = BoxCollider; if (box != null) box.enabled = value; }

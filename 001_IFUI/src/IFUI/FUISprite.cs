@@ -71,6 +71,13 @@ namespace IFUI
             }
         }
 
+        /// <summary>A sprite not enabled is not drawn.</summary>
+        public override bool Enable
+        {
+            get { return base.Enable && mSprite.enabled; }
+            set { base.Enable = value; mSprite.enabled = value; }
+        }
+
         protected override void OnPivotChanged(UIWidget.Pivot oldPivot, UIWidget.Pivot newPivot)
         {
             mSprite.pivot = newPivot;
