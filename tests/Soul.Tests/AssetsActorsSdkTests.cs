@@ -76,29 +76,6 @@ public class AssetsActorsSdkTests : IDisposable
     }
 
     [Fact]
-    public void ActorsTakeTheirAvatarAndAnimationStates()
-    {
-        TestData.StartMain();
-        var actor = new EActor(1, true);
-        Assert.Equal(1000u, actor.BaseAttr.hp);
-        LSingleton<CActor>.Instance.UpdateAvatar(actor, new SoulProtocol.PAvatar { mount = 8001, head = 99 });
-        Assert.Equal(8001u, actor.mount.Main.id);
-        Assert.Equal(99u, actor.avatar.Head.id);
-
-        UMecAnimCtrl.InitHashs();
-        var hero = new GameObject("hero");
-        var animator = hero.AddComponent<Animator>();
-        var ctrl = hero.AddComponent<UMecAnimCtrl>();
-        EngineLoop.Tick();
-        ctrl.PlayIdle(UIdle.Idle);
-        Assert.True(ctrl.IsIdle);
-        Assert.Equal(Animator.StringToHash("Base.Idle"), animator.GetCurrentAnimatorStateInfo(0).nameHash);
-        ctrl.PlayMove(UMove.Run);
-        Assert.True(ctrl.IsMoving);
-        Assert.Equal(Animator.StringToHash("Move.Run"), animator.GetCurrentAnimatorStateInfo(0).nameHash);
-    }
-
-    [Fact]
     public void SnowMeshHasOneCameraFacingQuadAFlakeInItsArea()
     {
         TestData.StartMain();

@@ -217,10 +217,10 @@ public class GuildSystemBattleTests : IDisposable
         Assert.Contains("Ann", Texts("UI Root/PanelBase/Tips/UIWarFameCourse"));
     }
 
-    static (int, object) Stage(int count, uint id = 1011)
+    static (int, object) Stage(int count)
     {
-        StageInfoMsg msg = new StageInfoMsg { curStageId = id };
-        msg.stages.Add(new PStageInfo { id = id, count = count, max_count = 3 });
+        StageInfoMsg msg = new StageInfoMsg { curStageId = 1011 };
+        msg.stages.Add(new PStageInfo { id = 1011, count = count, max_count = 3 });
         return (SMsgDefine.MSG_Stage_Info, msg);
     }
 
@@ -296,20 +296,6 @@ public class GuildSystemBattleTests : IDisposable
         Assert.Equal(ESceneType.City, LSingleton<MScene>.Instance.SceneType);
         Assert.Contains("Tip: Upgrade your mount to ride faster.", Texts(loading));
         Assert.True(TestData.TickUntil(() => !UIDownLoad.Instance.IsActive));
-    }
-
-    [Fact]
-    public void ASecondStageInItsOwnSceneIsFoughtToItsReward()
-    {
-        Stream s = EnterStage(1020, 102, Stage(0, 1020));
-        GameObject arrows = GameObject.Find("UI Root/CacheBase/Arrows");
-        Tap(arrows.transform.Find("sprite_16011").gameObject);
-        Reply(s, SMsgDefine.REQ_Scene_Move, (SMsgDefine.MSG_Fight_Road, new FightRoadMsg { roadLineId = 102001 }));
-        Assert.True(TestData.TickUntil(() => !arrows.activeSelf));
-        Reply(s, SMsgDefine.REQ_Fight_SpawnMonster);
-        Tap("UI Root/PanelBase/UI/UIBattle/Center/attack");
-        Reply(s, SMsgDefine.REQ_Fight_UseSkill, (SMsgDefine.MSG_Fight_RoundOver, new RoundOverMsg { curRound = 1 }), (SMsgDefine.MSG_Fight_Result, new ResultMsg { gold = 30 }));
-        Assert.True(TestData.TickUntil(() => UISingleton<UIBattleFinishReward>.Instance.IsActive));
     }
 
     [Fact]

@@ -6,6 +6,7 @@ using IFUI;
 using SoulProtocol;
 using UnityEngine;
 using Xunit;
+using static TestData;
 
 /// <summary>The kit's rules under the jobs: tips close on a press outside, timers tick by the second, disabled buttons take no tap, prefs outlive a quit.</summary>
 public class KitRulesTests
@@ -13,14 +14,6 @@ public class KitRulesTests
     NetworkStream s;
 
     static GameObject At(string path) { return GameObject.Find("UI Root/PanelBase/" + path); }
-
-    /// <summary>The button under root whose label reads text or whose icon is the sprite.</summary>
-    static GameObject Button(string root, string text)
-    {
-        return At(root).GetComponentsInChildren<UIWidget>().LastOrDefault(w => (w as UILabel)?.text == text || (w as UISprite)?.spriteName == text)?.transform.parent.gameObject;
-    }
-
-    static string Str(string key) { return LSingleton<MCsv>.Instance.Str(key); }
 
     [Fact]
     public void ATipsWindowClosesOnATapOutsideItsPanel()
@@ -39,12 +32,12 @@ public class KitRulesTests
     {
         s = TestData.EnterGame(TestData.Open(EFunction.VenusLove));
         Assert.True(TestData.Tap(At("Main/UIMain/Center/Activity")));
-        Assert.True(TestData.Tap(Button("UI/UIActivityIn", "Venus love")));
+        Assert.True(TestData.Tap(Button("UI Root/PanelBase/UI/UIActivityIn", "Venus love")));
         TestData.WriteMsg(s, SMsgDefine.MSG_VenusLove_Info, new VenusLoveInfoMsg { remain = 7200 });
         Assert.True(TestData.TickUntil(() => UISingleton<UIVenusLove>.Instance.IsActive));
-        Assert.NotNull(Button("UI/UIVenusLove", "02:00:00"));
+        Assert.NotNull(Button("UI Root/PanelBase/UI/UIVenusLove", "02:00:00"));
         EngineLoop.Tick(45);
-        Assert.NotNull(Button("UI/UIVenusLove", "01:59:59"));
+        Assert.NotNull(Button("UI Root/PanelBase/UI/UIVenusLove", "01:59:59"));
     }
 
     [Fact]
@@ -55,11 +48,11 @@ public class KitRulesTests
         s = TestData.EnterGame((SMsgDefine.MSG_Package_Info, pack));
         Assert.True(TestData.Tap(At("Main/UIMain/Center/Equipment")));
         Assert.True(TestData.Tap(At("UI/UIEquipment/Center/gem10")));
-        Assert.True(TestData.Tap(Button("Tips/UIEquipmentStoneTip", Str("compoundBtn"))));
-        Assert.NotNull(Button("Tips/UIEquipmentStoneMerge", "(2/3)"));
+        Assert.True(TestData.Tap(Button("UI Root/PanelBase/Tips/UIEquipmentStoneTip", Str("compoundBtn"))));
+        Assert.NotNull(Button("UI Root/PanelBase/Tips/UIEquipmentStoneMerge", "(2/3)"));
         Thread.Sleep(100);
         while (s.DataAvailable) TestData.ReadFrame(s, out _);
-        Assert.False(TestData.Tap(Button("Tips/UIEquipmentStoneMerge", Str("heCheng"))));
+        Assert.False(TestData.Tap(Button("UI Root/PanelBase/Tips/UIEquipmentStoneMerge", Str("heCheng"))));
         Thread.Sleep(100);
         Assert.False(s.DataAvailable);
     }
@@ -71,14 +64,14 @@ public class KitRulesTests
         {
             TestData.EnterGame();
             Assert.True(TestData.Tap(At("Main/UIMain/Center/System")));
-            Assert.True(TestData.Tap(Button("UI/UISystem", "3203")));
-            Assert.True(TestData.Tap(Button("UI/UISystem", "3209")));
+            Assert.True(TestData.Tap(Button("UI Root/PanelBase/UI/UISystem", "3203")));
+            Assert.True(TestData.Tap(Button("UI Root/PanelBase/UI/UISystem", "3209")));
             Assert.True(TestData.Tap(At("Error/UIHintWindow/Center/ok")));
             Assert.True(Application.isQuitting);
 
             TestData.EnterGame();
             Assert.True(TestData.Tap(At("Main/UIMain/Center/System")));
-            Assert.NotNull(Button("UI/UISystem", "3210")); // music off
+            Assert.NotNull(Button("UI Root/PanelBase/UI/UISystem", "3210")); // music off
         }
         finally
         {

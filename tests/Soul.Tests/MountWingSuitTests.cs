@@ -63,15 +63,11 @@ public class MountWingSuitTests : IDisposable
 
     static bool Shows(string text, string root = "UI Root") { return Labels(root).Any(l => l.text == text); }
 
-    static string Str(string key, params string[] args) { return LSingleton<MCsv>.Instance.Str(key, args); }
-
     /// <summary>Clicks the button whose label reads text (under root).</summary>
     static void Click(string text, string root = "UI Root")
     {
         Tap(Labels(root).First(l => l.text == text).transform.parent.gameObject);
     }
-
-    static void ClickAt(string path) { Tap(GameObject.Find(path)); }
 
     /// <summary>Clicks the button drawn with sprite id.</summary>
     static void ClickSprite(int id)
@@ -101,8 +97,8 @@ public class MountWingSuitTests : IDisposable
     /// <summary>Opens the system screen on a tab (it opens on the tab shown last).</summary>
     static void OpenTab(string tab)
     {
-        ClickAt(MainScreen + "BaseSystem");
-        ClickAt("UI Root/PanelBase/UI/UIBaseSystem/Center/tab_" + tab);
+        Tap(MainScreen + "BaseSystem");
+        Tap("UI Root/PanelBase/UI/UIBaseSystem/Center/tab_" + tab);
     }
 
     void OpenMount(MountGetMsg mount)
@@ -282,9 +278,9 @@ public class MountWingSuitTests : IDisposable
     {
         const string Screen = "UI Root/PanelBase/UI/UIEquipment/Center/";
         Enter();
-        ClickAt(MainScreen + "Equipment");
-        ClickAt(Screen + "equip3");
-        ClickAt(Screen + "gem11");
+        Tap(MainScreen + "Equipment");
+        Tap(Screen + "equip3");
+        Tap(Screen + "gem11");
         Click(Str("inlay"));
         InlayReq inlay = Read<InlayReq>(s, SMsgDefine.REQ_Inlay);
         Assert.Equal((3, 1, 11), (inlay.pos, inlay.index, inlay.stone));
@@ -292,7 +288,7 @@ public class MountWingSuitTests : IDisposable
         inlaid.holes.Add(new InlayMsg.Hole { index = 1, id = 30101 });
         Answer(s, SMsgDefine.MSG_Inlay, inlaid, () => Shows("Green Gem Lv1", Screen + "hole3_1"));
 
-        ClickAt(Screen + "hole0_1");
+        Tap(Screen + "hole0_1");
         Click(Str("upLevel"));
         Click(Str("ok"));
         Assert.Equal(1, Read<StoneUpgradeReq>(s, SMsgDefine.REQ_StoneUpgrade).index);
@@ -300,7 +296,7 @@ public class MountWingSuitTests : IDisposable
         upgraded.holes.Add(new StoneUpgradeMsg.Hole { index = 1, id = 30002 });
         Answer(s, SMsgDefine.MSG_StoneUpgrade, upgraded, () => Shows("Red Gem Lv2", Screen + "hole0_1"));
 
-        ClickAt(Screen + "hole0_1");
+        Tap(Screen + "hole0_1");
         Click(Str("chaixieBaoshi"));
         Assert.True(Shows(Str("erase_tips", "400")));
         Click(Str("ok"));
@@ -315,8 +311,8 @@ public class MountWingSuitTests : IDisposable
     public void GemsAreCombinedAndTheWindowShowsTheNewCounts()
     {
         Enter();
-        ClickAt(MainScreen + "Equipment");
-        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/gem10");
+        Tap(MainScreen + "Equipment");
+        Tap("UI Root/PanelBase/UI/UIEquipment/Center/gem10");
         Click(Str("compoundBtn"));
         Assert.True(Shows("(7/3)"));
         Click(Str("heCheng"));
@@ -357,10 +353,10 @@ public class MountWingSuitTests : IDisposable
     public void InlayRefusesAGemOfTheWrongKindOrARepeatedAttribute()
     {
         Enter();
-        ClickAt(MainScreen + "Equipment");
+        Tap(MainScreen + "Equipment");
         foreach (var (gem, tip) in new[] { ("gem11", "inlay_error_tips5"), ("gem10", "inlay_error_tips7") })
         {
-            ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/" + gem);
+            Tap("UI Root/PanelBase/UI/UIEquipment/Center/" + gem);
             Drain();
             Click(Str("inlay"));
             Assert.True(Shows(Str(tip)), tip);
@@ -372,8 +368,8 @@ public class MountWingSuitTests : IDisposable
     public void GemRemovalNeedsGoldAndAnUpgradeItsMaterials()
     {
         Enter(100, 0, It(0, 20001, 1, 30001, 0), It(10, 30001, 1));
-        ClickAt(MainScreen + "Equipment");
-        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
+        Tap(MainScreen + "Equipment");
+        Tap("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
         Drain();
         Click(Str("chaixieBaoshi"));
         Click(Str("ok"));
@@ -383,7 +379,7 @@ public class MountWingSuitTests : IDisposable
         // Upgrading needs 3 gems: 1 held and the one set are short, so accepting only says so.
         TestData.WriteMsg(s, SMsgDefine.MSG_Economy, new UpEconomyMsg { gold = 1000 });
         Assert.True(TestData.TickUntil(() => LSingleton<MRole>.Instance.eEconomy.gold == 1000));
-        ClickAt("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
+        Tap("UI Root/PanelBase/UI/UIEquipment/Center/hole0_1");
         Click(Str("upLevel"));
         Click(Str("ok"));
         Assert.True(Shows("Red Gem Lv1" + Str("PartnerWeapon3")));

@@ -48,8 +48,6 @@ public class PartnerGoddessVipTests
 
     static string[] Errors() { return FUITool.GetLayer("Error").GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
 
-    static string Str(string key) { return LSingleton<MCsv>.Instance.Str(key); }
-
     static UIHintWindow Hint { get { return ErrorSingleton<UIHintWindow>.Instance; } }
 
     // ---- jobs ----
@@ -237,7 +235,7 @@ public class PartnerGoddessVipTests
     public void TrainingByDiamondsNeedsVipThree()
     {
         PartnerInfoMsg p = new PartnerInfoMsg { level = 1, actorid = 601, attr = new PActorAttr(), model = new PartnerInfoMsg.Model() };
-        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), TestData.Open(EFunction.Explore), (SMsgDefine.MSG_Partner_Info, p));
+        s = TestData.EnterGame(TestData.Open(EFunction.Partner), TestData.Open(EFunction.PartnerPeiXun), (SMsgDefine.MSG_Partner_Info, p));
         TapMain("Partner");
         UIPartner w = UISingleton<UIPartner>.Instance;
         Tap(w, Str("partner_table_3"));

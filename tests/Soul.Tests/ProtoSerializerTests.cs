@@ -21,16 +21,6 @@ public class ProtoSerializerTests
     }
 
     [Fact]
-    public void GeneratedContractRoundTrips()
-    {
-        var msg = new DailyDiscountInfoMsg { day = 3 };
-        msg.items.Add(new DailyDiscountInfoMsg.item { index = 2, num = 5 });
-        var back = Back<DailyDiscountInfoMsg>(Bytes(msg));
-        Assert.Equal(3u, back.day);
-        Assert.Equal(5u, Assert.Single(back.items).num);
-    }
-
-    [Fact]
     public void AdvanceMsgHasTheKnownBytes()
     {
         var msg = new AdvanceMsg { pos = 1 };

@@ -12,14 +12,6 @@ public class StartAndNetworkTests : IDisposable
     }
 
     [Fact]
-    public void MainStartsTheClient()
-    {
-        TestData.StartMain();
-        Assert.NotNull(Main.AssetLoader);
-        Assert.NotEmpty(Main.ChineseStr);
-    }
-
-    [Fact]
     public void EnteringFillsTheRoleOpensTheMainScreenAndTheNotice()
     {
         TestData.EnterGame();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -96,6 +97,14 @@ static class TestData
     }
 
     public static bool Tap(string path) { return Tap(GameObject.Find(path)); }
+
+    /// <summary>The button under the path root whose label reads text or whose icon is the sprite.</summary>
+    public static GameObject Button(string root, string text)
+    {
+        return GameObject.Find(root).GetComponentsInChildren<UIWidget>().LastOrDefault(w => (w as UILabel)?.text == text || (w as UISprite)?.spriteName == text)?.transform.parent.gameObject;
+    }
+
+    public static string Str(string key, params string[] args) { return LSingleton<MCsv>.Instance.Str(key, args); }
 
     /// <summary>The body of the client's next request with this id (others skipped).</summary>
     public static byte[] Read(Stream s, int wanted)

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace IFUI
@@ -16,7 +18,7 @@ namespace IFUI
         private FUIManage mBackUi;
         private object mBackArg;
         /// <summary>The open windows, for closing a layer's all at once.</summary>
-        private static readonly System.Collections.Generic.List<FUIManage> mOpened = new System.Collections.Generic.List<FUIManage>();
+        private static readonly List<FUIManage> mOpened = new List<FUIManage>();
 
         /// <summary>Layer under the UI root: Main, UI, Tips or Error.</summary>
         protected abstract string LayerName { get; }
@@ -150,7 +152,7 @@ namespace IFUI
         public static void DestoryAll(params string[] layers)
         {
             foreach (FUIManage ui in mOpened.ToArray())
-                if (System.Array.IndexOf(layers, ui.LayerName) >= 0)
+                if (Array.IndexOf(layers, ui.LayerName) >= 0)
                     ui.DestoryUI();
         }
 
