@@ -29,14 +29,6 @@ public class GuildSystemBattleTests : IDisposable
         return go == null ? new string[0] : go.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
     }
 
-    /// <summary>The button under path holding the label with text.</summary>
-    static GameObject Button(string path, string text)
-    {
-        Transform t = GameObject.Find(path).GetComponentsInChildren<UILabel>(true).First(l => l.text == text).transform;
-        while (t.gameObject.GetComponent<BoxCollider>() == null) t = t.parent;
-        return t.gameObject;
-    }
-
     static guild_member Member(uint id, string name, int jobs) { return new guild_member { role_id = id, role_name = name, jobs = jobs, level = 10 }; }
 
     static (int, object) Members(int type, params guild_member[] mem)
