@@ -143,7 +143,8 @@ public class CScene : LSingleton<CScene>
         if (!scene.GetIdleFight)
         {
             com.ragnarok.UIBattle.Instance.DestoryUI();
-            IFUI.MainSingleton<UIMain>.Instance.RealActive = true;
+            // Built again, not only shown: a function opened during the stage is drawn open.
+            IFUI.MainSingleton<UIMain>.Instance.CreateUI();
             return;
         }
         battle.eActor = LSingleton<MRole>.Instance.eActor;

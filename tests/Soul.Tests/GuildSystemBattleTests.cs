@@ -304,8 +304,10 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void AMainScreenFunctionTheServerDidNotOpenIsLocked()
     {
-        Stream s = TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }));
-        Func<bool> drawn = () => GameObject.Find(Main + "Guild/sprite_6027").GetComponent<UISprite>().enabled;
+        Stream s = TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }),
+            (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 0 }), Stage(0), TestData.Open(EFunction.TaskSection));
+        Func<string, bool> isDrawn = f => GameObject.Find(Main + f + "/sprite_6027").GetComponent<UISprite>().enabled;
+        Func<bool> drawn = () => isDrawn("Guild");
         Assert.False(drawn());
         Tap(Main + "Guild");
         Tap(Main + "Huntdevil");
@@ -316,6 +318,19 @@ public class GuildSystemBattleTests : IDisposable
         Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 1 }, drawn);
         Tap(Main + "Guild");
         Assert.True(UISingleton<UIGuildManage>.Instance.IsActive);
+
+        // Opened during a stage, it is unlocked on the main screen back in town.
+        Tap(Main + "Battle");
+        Tap(Button("UI Root/PanelBase/UI/UIBattleEnterFan", "Chapters"));
+        Reply(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101));
+        TestData.WriteMsg(s, SMsgDefine.MSG_Fight_Result, new ResultMsg());
+        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 1 }, () => UISingleton<UIBattleFinishReward>.Instance.IsActive);
+        Tap(Button("UI Root/PanelBase/UI/UIBattleFinishReward/Center", "Go back city"));
+        Reply(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
+        Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
+        Assert.True(isDrawn("Vip"));
+        Tap(Main + "Vip");
+        Assert.True(UISingleton<UIVip>.Instance.IsActive);
     }
 
     // Rules the windows rest on.
