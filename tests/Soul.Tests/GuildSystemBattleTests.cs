@@ -304,33 +304,28 @@ public class GuildSystemBattleTests : IDisposable
     [Fact]
     public void AMainScreenFunctionTheServerDidNotOpenIsLocked()
     {
-        Stream s = TestData.EnterGame((SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }),
-            (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 0 }), Stage(0), TestData.Open(EFunction.TaskSection));
-        Func<string, bool> isDrawn = f => GameObject.Find(Main + f + "/sprite_6027").GetComponent<UISprite>().enabled;
-        Func<bool> drawn = () => isDrawn("Guild");
-        Assert.False(drawn());
+        Stream s = EnterStage(1011, 101, Stage(0), (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 0 }),
+            (SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 0 }));
+        Func<string, bool> drawn = f => GameObject.Find(Main + f + "/sprite_6027").GetComponent<UISprite>().enabled;
+        // Opened during the stage, it is unlocked on the main screen back in town.
+        TestData.WriteMsg(s, SMsgDefine.MSG_Fight_Result, new ResultMsg());
+        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 1 }, () => UISingleton<UIBattleFinishReward>.Instance.IsActive);
+        Tap(Button("UI Root/PanelBase/UI/UIBattleFinishReward/Center", "Go back city"));
+        Reply(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
+        Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
+        Assert.True(drawn("Vip"));
+        Assert.False(drawn("Guild"));
         Tap(Main + "Guild");
         Tap(Main + "Huntdevil");
         Assert.False(UISingleton<UIGuildManage>.Instance.IsActive);
         Assert.False(UISingleton<UIExplore>.Instance.IsActive);
         Assert.Contains("Func Not Open", Texts("UI Root/PanelBase/Error"));
         // Opened later, it is unlocked on the open main screen.
-        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 1 }, drawn);
-        Tap(Main + "Guild");
-        Assert.True(UISingleton<UIGuildManage>.Instance.IsActive);
-
-        // Opened during a stage, it is unlocked on the main screen back in town.
-        Tap(Main + "Battle");
-        Tap(Button("UI Root/PanelBase/UI/UIBattleEnterFan", "Chapters"));
-        Reply(s, SMsgDefine.REQ_Scene_EnterStage, Transfer(101));
-        TestData.WriteMsg(s, SMsgDefine.MSG_Fight_Result, new ResultMsg());
-        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Vip, state = 1 }, () => UISingleton<UIBattleFinishReward>.Instance.IsActive);
-        Tap(Button("UI Root/PanelBase/UI/UIBattleFinishReward/Center", "Go back city"));
-        Reply(s, SMsgDefine.REQ_Scene_Quit, Transfer(1));
-        Assert.True(TestData.TickUntil(() => MainSingleton<UIMain>.Instance.IsActive));
-        Assert.True(isDrawn("Vip"));
+        Answer(s, SMsgDefine.MSG_FuncOpen, new FuncOpenMsg { id = (int)EFunction.Guild, state = 1 }, () => drawn("Guild"));
         Tap(Main + "Vip");
         Assert.True(UISingleton<UIVip>.Instance.IsActive);
+        Tap(Main + "Guild");
+        Assert.True(UISingleton<UIGuildManage>.Instance.IsActive);
     }
 
     // Rules the windows rest on.
