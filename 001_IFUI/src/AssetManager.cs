@@ -269,6 +269,7 @@ public class AssetManager<T> where T : class, new()
 				switch (hanlder.State)
 				{
 				case AssetHandler.eState.StartLoad:
+				case AssetHandler.eState.StartSpawn:
 					TimeOut(hanlder);
 					break;
 				case AssetHandler.eState.Spawned:
@@ -363,6 +364,18 @@ public class AssetManager<T> where T : class, new()
 					// find it and just spawn.
 					if (false == pool.ContainsKey(csv.fid))
 					{
+						if (kv.Value == null)
+						{
+							if (hanlder.State == AssetHandler.eState.WaitDel)
+							{
+								Del_Index2Hanlders(hanlder);
+							}
+							else
+							{
+								TimeOut(hanlder);
+							}
+							continue;
+						}
                         // The instance is made at (-100,-100,-100), away from the scene, and keeps
                         // the asset's name for the pool template.
                         GameObject go = GameObject.Instantiate(kv.Value as GameObject, Vector3.one * -100.0f, Quaternion.identity) as GameObject;
