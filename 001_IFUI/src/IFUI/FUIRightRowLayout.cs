@@ -102,7 +102,7 @@ namespace IFUI
                             gameObj.transform.localPosition = Vector3.zero;
                             break;
                         case UIWidget.Pivot.TopLeft:
-                            gameObj.transform.localPosition = new Vector3(localScal.x / 2, localScal.y / 2, 0);
+                            gameObj.transform.localPosition = new Vector3(localScal.x / 2, -localScal.y / 2, 0);
 
                             break;
                         case UIWidget.Pivot.Center:
@@ -341,7 +341,7 @@ namespace IFUI
                             // line, and the remainder comes back as subObj, or null when nothing
                             // is left over.
                             FUILabel subObj = ((FUILabel)obj2).SubLabel(mMaxWidth - (-nextPos.x + mPadding.x));
-                            Add(false, obj2);
+                            Add(isNextLine, obj2);
                             if (subObj != null)
                             {
                                 FUILabel labelBefor = subObj;
