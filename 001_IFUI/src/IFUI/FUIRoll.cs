@@ -247,7 +247,7 @@ namespace IFUI
                 // comparison.
                 if (Mathf.Abs(dis) <= mSpeed)
                 {
-                    if (dis > 0)
+                    if (mIsOrder)
                         spd = dis;
                     else
                         spd = -dis;
@@ -267,13 +267,13 @@ namespace IFUI
                             // An entry that passes one step beyond the end jumps to the opposite
                             // end, so the reel loops without gaps.
                             if (w.LocalPosition.y > mMaxPos + mPerDis)
-                                w.SetVector2Pos(0, mMinPos);
+                                w.SetVector2Pos(0, w.LocalPosition.y - mTotalDis - mPerDis);
                         }
                         else
                         {
                             w.LocalPosition = new Vector3(0, -spd);
                             if (w.LocalPosition.y < mMinPos - mPerDis)
-                                w.SetVector2Pos(0, mMaxPos);
+                                w.SetVector2Pos(0, w.LocalPosition.y + mTotalDis + mPerDis);
                         }
                         break;
                     case STYLE.HORIZONTAL:
@@ -281,13 +281,13 @@ namespace IFUI
                         {
                             w.LocalPosition = new Vector3(spd, 0);
                             if (w.LocalPosition.x > mMaxPos + mPerDis)
-                                w.SetVector2Pos(mMinPos, 0);
+                                w.SetVector2Pos(w.LocalPosition.x - mTotalDis - mPerDis, 0);
                         }
                         else
                         {
                             w.LocalPosition = new Vector3(-spd, 0);
                             if (w.LocalPosition.x < mMinPos - mPerDis)
-                                w.SetVector2Pos(mMaxPos, 0);
+                                w.SetVector2Pos(w.LocalPosition.x + mTotalDis + mPerDis, 0);
                         }
                         break;
                 }
