@@ -258,7 +258,7 @@ namespace IFUI
                 sizex += (float)boundsRows[i].size.x + padding.x;
             }
             sizex = sizex < 0 ? 0 : sizex;
-            for (i = 0; i < y; i++)
+            for (i = 0; i < ((x > 0) ? y + 1 : y); i++)
             {
                 sizey += (float)boundsCols[i].size.y + padding.y;
             }
