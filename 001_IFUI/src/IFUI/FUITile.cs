@@ -107,7 +107,7 @@ namespace IFUI
                     break;
                 case UIWidget.Pivot.TopLeft:
                     v.x = 0;
-                    v.y = 0;
+                    v.y = -1;
                     break;
                 case UIWidget.Pivot.Center:
                     v.x = 1;
