@@ -84,6 +84,7 @@ public class UIActivity : UISingleton<UIActivity>
             AssetManager<ActorManager>.Instance.ReqDespawn(eActor);
             eActor = null;
         }
+        ClearMountActors();
     }
 
     private Dictionary<int, FUIButton> activeButtons = new Dictionary<int, FUIButton>();
@@ -451,6 +452,7 @@ public class UIActivity : UISingleton<UIActivity>
     private void CreateItemActivity()
     {
         // 重新创建item base
+        ClearMountActors();
         if (RightPanelBase != null)
         {
             // The old panel is destroyed immediately rather than at the end of the frame. This
@@ -1399,6 +1401,7 @@ public class UIActivity : UISingleton<UIActivity>
         // The actor is built from the mount's model for the player's job and spawned at that
         // mount's configured UI offset and rotation.
         act = new EActor(mount.wing[MRole.Instance.eRole.job], false);
+        if (csvActivity == null) eFreeMount = act; else eDiaMount = act;
         AssetManager<ActorManager>.Instance.UISpawn(act, frame.transform, new Vector2(mount.uiPos[0], mount.uiPos[1]), new Vector3(mount.uiRotate[0], mount.uiRotate[1], mount.uiRotate[2]));
         frame.AddEvent(FEventType.OnDrag, OnDragMount, act);
         GameObject tempF = FUITool.GetAPanel(frame.GameObj, "cover").gameObject;
@@ -1434,6 +1437,19 @@ public class UIActivity : UISingleton<UIActivity>
         buyButt.BackSprite.LocalScal = new Vector3(187, 68, 1);
         buyButt.SetVector2Pos(0, -207);
         buyButt.AddEvent(FEventType.OnClick, OnBuyMount, cost);
+    }
+    private void ClearMountActors()
+    {
+        if (eFreeMount != null)
+        {
+            AssetManager<ActorManager>.Instance.ReqDespawn(eFreeMount);
+            eFreeMount = null;
+        }
+        if (eDiaMount != null)
+        {
+            AssetManager<ActorManager>.Instance.ReqDespawn(eDiaMount);
+            eDiaMount = null;
+        }
     }
     void OnBuyMount(object obj, object args, object backargs)
     {
