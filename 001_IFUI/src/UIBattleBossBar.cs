@@ -91,8 +91,10 @@ public class UIBattleBossBar : LSingleton<UIBattleBossBar>
                         if (go != null)
                         {
                             float VarPer = var * 100f;
-                            // The bar is only built on the first call after it was destroyed.
-                            // Later calls only refill the existing layers.
+                            // The bar is built on the first call after it was destroyed, or again for
+                            // a boss with another layer count. Later calls only refill the layers.
+                            if (mBarBase != null && (mSp == null || mSp.Length != l))
+                                Destory();
                             if (mBarBase == null)
                             {
                                 //初始化贴图
