@@ -67,6 +67,7 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
 
     Vector3 target = new Vector3();
     uint currentZoneId = 0;
+    bool skipNextZone = false;
 
     /// <summary>
     /// Builds the door map from the current scene and picks the first zone id. Other scene types,
@@ -284,6 +285,7 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
         Vector3 rolePos = LSingleton<MBattle>.Instance.eActor.xform.position;
         if (roadLine.finish_open_ids != null)
         {
+            bool zoneAdvanced = false;
             for (int i = 0; i < roadLine.finish_open_ids.Length; i++)
             {
                 string doorName = roadLine.finish_open_ids[i];
@@ -305,9 +307,11 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
                     {
                         closeMod = -closeMod;
                     }
-                    // Called once for each matching door, so two finished doors would each advance
-                    // the zone.
+                    // Called once for each matching door; only the first one advances the zone.
+                    skipNextZone = zoneAdvanced;
                     OnMoveCameraCB(doorFxObj);
+                    skipNextZone = false;
+                    zoneAdvanced = true;
                 }
             }
         }
@@ -325,7 +329,7 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
         ECsvFx csvFx = LSingleton<MCsv>.Instance.Get<ECsvFx>(45);
         // The zone is advanced before the close effect is cleaned up, so the new zone's triggers
         // are armed right away.
-        NextZone();
+        if (!skipNextZone) NextZone();
 
         AssetManager<FxManager>.Instance.DoAfterSeconds(doorObj, csvFx.dura, OndestoryCloseDoorFx);
 
