@@ -248,7 +248,7 @@ public class UIEquipmentStoneMerge : TipsSingleton<UIEquipmentStoneMerge>
     {
         UInt32 targetItemID = (UInt32)args;
         DestoryUI();
-        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(targetItemID, 0, false);
+        TipsSingleton<UIEquipmentStoneMerge>.Instance.CreateUI(targetItemID, LSingleton<CPackage>.Instance.GetItemWithId((int)targetItemID).packageId, false);
     }
 
     /// <summary>
