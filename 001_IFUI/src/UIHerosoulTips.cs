@@ -44,6 +44,7 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
     public void Show(int id) {
         mIndex = -1;
         mSoul = id;
+        mflag = 0;
         CreateUI();
     }
 
@@ -53,6 +54,7 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
     /// </summary>
     public void ShowWithIndex(int index, int equipindex = -1) {
         mSoul = -1;
+        mflag = 0;
         mEquipIndex = equipindex;
         LUtil.UseVariable(mEquipIndex);
         mIndex = index;
