@@ -23,6 +23,7 @@ public class UIHuntdevil_card
         if(actor != null)
         {
             AssetManager<ActorManager>.Instance.ReqDespawn(actor);
+            actor = null;
         }
     }
 
@@ -327,8 +328,8 @@ public class UIHuntdevil_card
 
                 if (LSingleton<MCsv>.Instance.TryGetValue<ECsvHuntdevil_team>(HDCard.CsvID, out HDTeam))
                 {
-                    // This actor is not released first; Update or DespActor must run before
-                    // another spawn, or the earlier model is never despawned.
+                    // Any earlier model is released before this one is spawned.
+                    DespActor();
                     actor = new EActor(HDTeam.model, true);
                     AssetManager<ActorManager>.Instance.UISpawn(actor, goInst.transform, new Vector2(0, -226), new Vector3(0, 145, 0));
                 }
