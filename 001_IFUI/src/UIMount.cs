@@ -475,7 +475,7 @@ public class UIMount : LSingleton<UIMount>
 
                 ECsvMountLevel csvMountLevel = LSingleton<MCsv>.Instance.Get<ECsvMountLevel>(levelID);
 
-                mAttr = csvMountLevel.attr;
+                mAttr = csvMountLevel.attr != null ? new Dictionary<CsvKey, int>(csvMountLevel.attr) : null;
             }
 
             if (mCurEMount.stage != mTmpEMount.stage)
@@ -823,7 +823,7 @@ public class UIMount : LSingleton<UIMount>
                 // maximum makes the next tick take the next entry. At lvMax the bar stays full.
                 if (mCurEMount.exp >= mCsvMountLevel.exp)
                 {
-                    mAttr = mCsvMountLevel.attr;
+                    mAttr = mCsvMountLevel.attr != null ? new Dictionary<CsvKey, int>(mCsvMountLevel.attr) : null;
                     mIsShowAttr = true;
 
                     if (mCurEMount.level < mCsvMountStage.lvMax)
