@@ -225,6 +225,11 @@ public class UIPartner : UISingleton<UIPartner>
 			AssetManager<ActorManager>.Instance.ReqDespawn(actor);
 		}
 		mPartnerActors.Clear();
+		if (mActor != null)
+		{
+			AssetManager<ActorManager>.Instance.ReqDespawn(mActor);
+			mActor = null;
+		}
 	}
 
 	#endregion
