@@ -193,7 +193,10 @@ public class UISuit : LSingleton<UISuit>
         {
             case Menu.SUIT:
                 id = ShowSuitList();
-                SuitSelect(id);
+                if (id != 0)
+                {
+                    SuitSelect(id);
+                }
                 break;
             case Menu.DRESS:
                 // 31 is the category that ShowDressList compares against the id's high digits. The
@@ -1155,7 +1158,10 @@ public class UISuit : LSingleton<UISuit>
             if(!flag && 0 != LSingleton<MRole>.Instance.eActor.avatar.Pendant.id)
             {
                 ECsvWingStage tmp = LSingleton<MCsv>.Instance.Get<ECsvWingStage>(stage);
-                mPreviewActor.avatar.Pendant.id = tmp.wing[LSingleton<MRole>.Instance.eActor.job];
+                if (mPreviewActor != null)
+                {
+                    mPreviewActor.avatar.Pendant.id = tmp.wing[LSingleton<MRole>.Instance.eActor.job];
+                }
                 csvKey = tmp.id;
             }
             uint wingLvl = LSingleton<MWing>.Instance.TheEWing.level; // 强化等级
