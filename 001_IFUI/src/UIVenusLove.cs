@@ -159,7 +159,7 @@ public class UIVenusLove: UISingleton<UIVenusLove>
 	
 	public void OnHeartPress(object obj,object args,object backargs)
 	{
-		if((bool)backargs)return;
+		if((bool)backargs || mFinished)return;
 		FUISprite sp = (FUISprite)obj;
 		// The drop zone is y from -85 to -40. A hit snaps the heart to -64, which matches the
 		// Finish layout, then reports completion once and blocks further drags; a miss sends it
