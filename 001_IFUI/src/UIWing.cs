@@ -524,7 +524,7 @@ public class UIWing : LSingleton<UIWing>
             {
                 id = MWing.WingLevelID(mCurEWing.stage, mCurEWing.level);
                 ECsvWingLevel csv = LSingleton<MCsv>.Instance.Get<ECsvWingLevel>(id);
-                mAttr = csv.attr;
+                mAttr = csv.attr != null ? new Dictionary<CsvKey, int>(csv.attr) : null;
             }
             // A stage change swaps the avatar to the new stage and plays the stage-up banner and
             // effect.
@@ -532,7 +532,7 @@ public class UIWing : LSingleton<UIWing>
             {
                 id = MWing.WingLevelID(mCurEWing.stage, mCurEWing.level);
                 ECsvWingLevel csv = LSingleton<MCsv>.Instance.Get<ECsvWingLevel>(id);
-                mAttr = csv.attr;
+                mAttr = csv.attr != null ? new Dictionary<CsvKey, int>(csv.attr) : null;
                 mCurEWing = new EWing(mTmpEWing);
                 UpdateAvatar(mCsvWingStage);
                 mUi.Label_CombatUp.Active = false;
@@ -679,7 +679,7 @@ public class UIWing : LSingleton<UIWing>
                 // level's values.
                 if (mCurEWing.exp >= mCsvWingLevel.exp)
                 {
-                    mAttr = mCsvWingLevel.attr;
+                    mAttr = mCsvWingLevel.attr != null ? new Dictionary<CsvKey, int>(mCsvWingLevel.attr) : null;
                     mIsShowAttr = true;
 
                     if (mCurEWing.level < mCsvWingStage.lvMax)
