@@ -218,6 +218,14 @@ public class MountWingSuitTests : IDisposable
     }
 
     [Fact]
+    public void SuitPageOpensWhenTheServerPushedNoSuit()
+    {
+        s = TestData.EnterGame(TestData.Open(EFunction.Wing));
+        OpenSuit();
+        Assert.True(Shows(Str("SuitText16")) && !Shows("Knight Suit"));
+    }
+
+    [Fact]
     public void SuitFashionsAndPartnerLookArePutOnWithTheAnswersRedrawn()
     {
         Enter();

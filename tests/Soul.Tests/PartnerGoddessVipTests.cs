@@ -142,6 +142,11 @@ public class PartnerGoddessVipTests
         UICamera.Notify(heart, "OnDrag", new Vector2(0, 91)); // from -155 up onto the mark
         UICamera.Notify(heart, "OnPress", false);
         Read<VenusLoveReq>(s, SMsgDefine.REQ_Venus_Love);
+        // The placed heart is done: pressed and released again, it sends nothing.
+        UICamera.Notify(heart, "OnPress", true);
+        UICamera.Notify(heart, "OnPress", false);
+        System.Threading.Thread.Sleep(100);
+        Assert.False(((System.Net.Sockets.NetworkStream)s).DataAvailable);
         Answer(s, SMsgDefine.MSG_VenusLove, new VenusLoveMsg { first = 1, second = 1, third = 1, remain = 7200 }, () => Texts(w).Contains(Str("VenusText5")));
         Assert.Equal(UIVenusLove.Type.Waiting, w.mType);
     }
