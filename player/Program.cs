@@ -1,4 +1,4 @@
-// The host: points the engine stand-in at the data folder (first argument, else ../001_IFUI/Data), creates
+// The host: points the engine stand-in at the data folder (first argument, else ../IFUI/Data), creates
 // the GameObject holding Main and runs frames (30 a second). Each input line taps a GameObject path as the tree
 // prints it ("# refused" where no enabled collider takes it, as in NGUI), or is "drag <dx> <dy> <path>"
 // or "> text"; the UI tree is printed after each. Input's end or quit ends it.
@@ -11,7 +11,7 @@ static class Program
 {
     static void Main(string[] args)
     {
-        EngineLoop.SetDataFolder(args.Length > 0 ? args[0] : Path.Combine("..", "001_IFUI", "Data"));
+        EngineLoop.SetDataFolder(args.Length > 0 ? args[0] : Path.Combine("..", "IFUI", "Data"));
         new GameObject("Main").AddComponent<global::Main>();
         RunFrames(1);
         PrintTree();

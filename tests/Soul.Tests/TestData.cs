@@ -11,7 +11,7 @@ using UnityEngine;
 static class TestData
 {
     public static readonly string Repo = FindRepo();
-    public static string MainData { get { return Path.Combine(Repo, "001_IFUI", "Data"); } }
+    public static string MainData { get { return Path.Combine(Repo, "IFUI", "Data"); } }
     public static string OwnData { get { return Path.Combine(Repo, "tests", "Soul.Tests", "data"); } }
 
     static string FindRepo()
