@@ -305,8 +305,6 @@ namespace IFUI
             {
                 return;
             }
-            FUIBase obj2 = obj as FUIBase;
-
             bool isNextLine = false;
             if (lineGameobj == null)
             {
@@ -324,13 +322,13 @@ namespace IFUI
             {
                 // -nextPos.x is the width already used. Padding is always counted here, even for
                 // the first child of a row, where no padding is actually applied.
-                if (-nextPos.x + mPadding.x + obj2.LocalScal.x > mMaxWidth)
+                if (-nextPos.x + mPadding.x + obj.LocalScal.x > mMaxWidth)
                 {
                     if (mSubLabel && typeof(T) == typeof(FUILabel))
                     {
                         // If the room left is less than twice the label's LabelScal.x, the label
                         // moves whole to a new line rather than leaving a sliver on this one.
-                        if (mMaxWidth - (-nextPos.x + mPadding.x) < (obj2 as FUILabel).LabelScal.x * 2)
+                        if (mMaxWidth - (-nextPos.x + mPadding.x) < (obj as FUILabel).LabelScal.x * 2)
                         {
                             isNextLine = true;
                         }
@@ -340,8 +338,8 @@ namespace IFUI
                             // Splits the label to fit the remaining room. It stays on the current
                             // line, and the remainder comes back as subObj, or null when nothing
                             // is left over.
-                            FUILabel subObj = ((FUILabel)obj2).SubLabel(mMaxWidth - (-nextPos.x + mPadding.x));
-                            Add(isNextLine, obj2);
+                            FUILabel subObj = (obj as FUILabel).SubLabel(mMaxWidth - (-nextPos.x + mPadding.x));
+                            Add(isNextLine, obj);
                             if (subObj != null)
                             {
                                 FUILabel labelBefor = subObj;
@@ -393,7 +391,7 @@ namespace IFUI
 
 
 
-            Add(isNextLine, obj2);
+            Add(isNextLine, obj);
         }
 
 
