@@ -192,7 +192,7 @@ public class AssetManager<T> where T : class, new()
 	{
 		if (hanlder.Xform != null)
 		{
-			Renderer r = (hanlder.Xform as Transform).GetComponent<Renderer>();
+			Renderer r = hanlder.Xform.GetComponent<Renderer>();
 			Material m = null;
 			if (r != null && m_MaterialAssets.TryGetValue(hanlder.ID, out m))
 			{

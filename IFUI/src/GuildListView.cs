@@ -233,7 +233,7 @@ public class GuildListView
             {
                 // The button index is passed as the event argument and cast back to
                 // GUILD_MAMAGE_PAGE, so button order must match the enum values.
-                m_GuildPageButton[i].AddEvent(FEventType.OnClick, OnSelectPageEvevt, (int)i);
+                m_GuildPageButton[i].AddEvent(FEventType.OnClick, OnSelectPageEvevt, i);
 
                 if (i == 1)
                 {

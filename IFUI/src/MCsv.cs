@@ -857,7 +857,7 @@ public class MCsv : LSingleton<MCsv>
             Dictionary<uint, ECsvBase> talents = GetDict<ECsvTalent>();
             foreach (KeyValuePair<uint, ECsvBase> i in talents)
             {
-                ECsvTalent csv = ((ECsvBase)i.Value) as ECsvTalent;
+                ECsvTalent csv = i.Value as ECsvTalent;
                 if (!mJobToTalents.TryGetValue(csv.job, out list))
                 {
                     mJobToTalents[csv.job] = list = new List<ECsvTalent>();

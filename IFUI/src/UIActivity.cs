@@ -1487,10 +1487,10 @@ public class UIActivity : UISingleton<UIActivity>
         // The end time is start plus duration in Unix seconds. The label is only rewritten while
         // at least one minute remains, so afterwards it keeps its last text ("-" if it never had
         // time left).
-        if ((uint)MActivity.Instance.flashSaleStartTime > 0 &&
-            (uint)MActivity.Instance.flashSaleLastTime != 0)
+        if (MActivity.Instance.flashSaleStartTime > 0 &&
+            MActivity.Instance.flashSaleLastTime != 0)
         {
-            DateTime timeEnd = LUtil.UnixTime2DateTime((uint)MActivity.Instance.flashSaleStartTime + (uint)MActivity.Instance.flashSaleLastTime);
+            DateTime timeEnd = LUtil.UnixTime2DateTime(MActivity.Instance.flashSaleStartTime + MActivity.Instance.flashSaleLastTime);
             TimeSpan totalTime = timeEnd - System.DateTime.Now;
             if (totalTime.Days > 0 || totalTime.Hours > 0 || totalTime.Minutes > 0)
             {
@@ -1585,10 +1585,10 @@ public class UIActivity : UISingleton<UIActivity>
     private void OnTimeUpdate(object obj, object arg, object isPress)
     {
         FUILabel timeLabel = (FUILabel)obj;
-        if ((uint)MActivity.Instance.flashSaleStartTime > 0 &&
-            (uint)MActivity.Instance.flashSaleLastTime != 0)
+        if (MActivity.Instance.flashSaleStartTime > 0 &&
+            MActivity.Instance.flashSaleLastTime != 0)
         {
-            DateTime timeEnd = LUtil.UnixTime2DateTime((uint)MActivity.Instance.flashSaleStartTime + (uint)MActivity.Instance.flashSaleLastTime);
+            DateTime timeEnd = LUtil.UnixTime2DateTime(MActivity.Instance.flashSaleStartTime + MActivity.Instance.flashSaleLastTime);
             TimeSpan totalTime = timeEnd - System.DateTime.Now;
             if (totalTime.Days > 0 || totalTime.Hours > 0 || totalTime.Minutes > 0)
             {
@@ -2008,7 +2008,7 @@ public class UIActivity : UISingleton<UIActivity>
         title.LocalPosition = new Vector3(72, 193);
         if (info.jsonOfInfo.Contains("btn_name"))
         {
-            new FUILabel(title.GameObj, ((object)info.jsonOfInfo["btn_name"]).ToString(), 12101715);
+            new FUILabel(title.GameObj, info.jsonOfInfo["btn_name"].ToString(), 12101715);
         }
 
         FUIPanel up = new FUIPanel(RightPanelBase, "top_bk", 5004);
@@ -2023,11 +2023,11 @@ public class UIActivity : UISingleton<UIActivity>
         new FUILabel(up.GameObj, MCsv.Instance.Str("activity_rule"), activityRuleTipsTitle, new FVector2(-321, 47), UIWidget.Pivot.Center);
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(up.GameObj, ((object)info.jsonOfInfo["timedesc"]).ToString(), activityRuleTips, new FVector2(-263, 98), UIWidget.Pivot.TopLeft).MaxWidth = 476;
+            new FUILabel(up.GameObj, info.jsonOfInfo["timedesc"].ToString(), activityRuleTips, new FVector2(-263, 98), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(up.GameObj, ((object)info.jsonOfInfo["content"]).ToString(), activityRuleTips, new FVector2(-263, 60), UIWidget.Pivot.TopLeft).MaxWidth = 476;
+            new FUILabel(up.GameObj, info.jsonOfInfo["content"].ToString(), activityRuleTips, new FVector2(-263, 60), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
 
         // 进度条
@@ -2084,7 +2084,7 @@ public class UIActivity : UISingleton<UIActivity>
                 btn.FrontSprite.Active = false;
                 btn.BackSprite.LocalScal = new Vector3(96, 96);
 
-                FUILabel Num = new FUILabel(backGroundColor.GameObj, ((object)award["amount"]).ToString(), activityRuleTips, new FVector2(38, -30), UIWidget.Pivot.BottomRight);
+                FUILabel Num = new FUILabel(backGroundColor.GameObj, award["amount"].ToString(), activityRuleTips, new FVector2(38, -30), UIWidget.Pivot.BottomRight);
                 Num.LocalScal = new Vector3(15, 15);
                 btn.AddEvent(FEventType.OnClick, OnItemInfo_ext, itemConfig.id);
                 new FUILabel(up.GameObj, itemConfig.name, 10101415, new FVector2(301, -19), UIWidget.Pivot.Center);
@@ -2274,18 +2274,18 @@ public class UIActivity : UISingleton<UIActivity>
         title.LocalPosition = new Vector3(72, 193);
         if (info.jsonOfInfo.Contains("btn_name"))
         {
-            new FUILabel(title.GameObj, ((object)info.jsonOfInfo["btn_name"]).ToString(), 12101715);
+            new FUILabel(title.GameObj, info.jsonOfInfo["btn_name"].ToString(), 12101715);
         }
         
         new FUILabel(RightPanelBase, MCsv.Instance.Str("activity_time"), activityRuleTipsTitle, new FVector2(-253, 141), UIWidget.Pivot.Center);
         new FUILabel(RightPanelBase, MCsv.Instance.Str("activity_rule"), activityRuleTipsTitle, new FVector2(-253, 101), UIWidget.Pivot.Center);
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString(), activityRuleTips, new FVector2(-195, 155), UIWidget.Pivot.TopLeft).MaxWidth = 476;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString(), activityRuleTips, new FVector2(-195, 155), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString(), activityRuleTips, new FVector2(-195, 115), UIWidget.Pivot.TopLeft).MaxWidth = 670;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString(), activityRuleTips, new FVector2(-195, 115), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
         FUIPanel line = new FUIPanel(RightPanelBase, "line", 5008);
@@ -2438,7 +2438,7 @@ public class UIActivity : UISingleton<UIActivity>
         title.LocalPosition = new Vector3(72, 193);
         if (info.jsonOfInfo.Contains("btn_name"))
         {
-            new FUILabel(title.GameObj, ((object)info.jsonOfInfo["btn_name"]).ToString(), 12101715);
+            new FUILabel(title.GameObj, info.jsonOfInfo["btn_name"].ToString(), 12101715);
         }
         new FUILabel(RightPanelBase, MCsv.Instance.Str("activity_time")
             , activityRuleTipsTitle, new FVector2(-253, 141), UIWidget.Pivot.Center);
@@ -2447,12 +2447,12 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString()
                 , activityRuleTips, new FVector2(-195, 155), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString()
                 , activityRuleTips, new FVector2(-195, 115), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
@@ -2632,11 +2632,11 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString(), activityRuleTips, new FVector2(78, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString(), activityRuleTips, new FVector2(78, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString(), activityRuleTips, new FVector2(78, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString(), activityRuleTips, new FVector2(78, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
         new FUILabel(RightPanelBase, MCsv.Instance.Str("partner_recharge_3"), activityRuleTips, new FVector2(52, -25), UIWidget.Pivot.Center);
@@ -2870,12 +2870,12 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString()
                 , activityRuleTips, new FVector2(-177, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString()
                 , activityRuleTips, new FVector2(-177, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
@@ -3009,12 +3009,12 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString()
                 , activityRuleTips, new FVector2(-177, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString()
                 , activityRuleTips, new FVector2(-177, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
@@ -3144,12 +3144,12 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString()
                 , activityRuleTips, new FVector2(-177, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString()
                 , activityRuleTips, new FVector2(-177, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
@@ -3376,12 +3376,12 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString()
                 , activityRuleTips, new FVector2(-177, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString()
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString()
                 , activityRuleTips, new FVector2(-177, 164), UIWidget.Pivot.TopLeft).MaxWidth = 670;
         }
 
@@ -3567,11 +3567,11 @@ public class UIActivity : UISingleton<UIActivity>
 
         if (info.jsonOfInfo.Contains("timedesc"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["timedesc"]).ToString(), activityRuleTips, new FVector2(37, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["timedesc"].ToString(), activityRuleTips, new FVector2(37, 202), UIWidget.Pivot.TopLeft).MaxWidth = 476;
         }
         if (info.jsonOfInfo.Contains("content"))
         {
-            new FUILabel(RightPanelBase, ((object)info.jsonOfInfo["content"]).ToString(), activityRuleTips, new FVector2(37, 164), UIWidget.Pivot.TopLeft).MaxWidth = 4272;
+            new FUILabel(RightPanelBase, info.jsonOfInfo["content"].ToString(), activityRuleTips, new FVector2(37, 164), UIWidget.Pivot.TopLeft).MaxWidth = 4272;
         }
 
         new FUILabel(RightPanelBase, MCsv.Instance.Str("partner_recharge_3"), activityRuleTips, new FVector2(9, -14), UIWidget.Pivot.Center);

@@ -59,7 +59,7 @@ public class UIEquipmentStoneMerge : TipsSingleton<UIEquipmentStoneMerge>
                 if (mdata.m1 != 0)
                 {
                     temp = temp+50;
-                    FUIButton butt = (FUIButton)IFUIEx.ButtonItem((uint)mdata.m1, WindowParent, new Vector2(-100.0f + temp, 234f));
+                    FUIButton butt = IFUIEx.ButtonItem((uint)mdata.m1, WindowParent, new Vector2(-100.0f + temp, 234f));
                     if (LSingleton<CPackage>.Instance.GetItemNum(mdata.m1) == 0)
                         butt.Enable = false;
                     else
@@ -72,7 +72,7 @@ public class UIEquipmentStoneMerge : TipsSingleton<UIEquipmentStoneMerge>
             }
         }
         //合成武器
-        UInt32 afterID = (UInt32)(curItemID + 1);
+        UInt32 afterID = curItemID + 1;
         ECsvMakingUse mdataAfter = null;
         // The next grade counts as a valid product only if its recipe takes this gem as m1;
         // otherwise only a message is shown and nothing below is built.
@@ -97,7 +97,7 @@ public class UIEquipmentStoneMerge : TipsSingleton<UIEquipmentStoneMerge>
             title.BackSprite.LocalScal = new Vector3(373f, 56f, 1);
             //合前武器
             ECsvItem itemBefore = LSingleton<MCsv>.Instance.Get<ECsvItem>(curItemID);
-            FUIButton b = (FUIButton)IFUIEx.ButtonItem(curItemID, WindowParent, new Vector2(-135, 58f), 0.7f);
+            FUIButton b = IFUIEx.ButtonItem(curItemID, WindowParent, new Vector2(-135, 58f), 0.7f);
             if (isTrackDown)
             {
                 if (LSingleton<MCsv>.Instance.ContainsKey<ECsvMakingUse>(curItemID))

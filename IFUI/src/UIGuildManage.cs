@@ -164,7 +164,7 @@ public class UIGuildManage : UISingleton<UIGuildManage> {
         EGuild tGuildData = LSingleton<MGuild>.Instance.GetGuildData();
         if (tGuildData != null) {
             if (tGuildData.guild_president_id == LSingleton<MRole>.Instance.eRole.id) {      // 如果自己帮的会长
-                string strGuildName = (string)tGuildData.guild_name;
+                string strGuildName = tGuildData.guild_name;
                 // A guild name containing "." prompts the president to rename the guild.
                 if (strGuildName.Contains(".")) {       
                     TipsSingleton<UIGuildReName>.Instance.Show(strGuildName);

@@ -100,8 +100,8 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
         if (mIndex != -1) {
             Soul soul = LSingleton<MHerosoul>.Instance.mSoulPackage[mIndex];
             Name = soul.name;
-            skill = (int)soul.skill;
-            skillex = (int)soul.skillex;
+            skill = soul.skill;
+            skillex = soul.skillex;
             star = soul.star;
             combat = soul.combat;
 
@@ -137,7 +137,7 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
             star = attr.star;
             // Power is read for the hero's first soul (hero * 100 + 1) at level 0, not for mSoul
             // itself.
-            combat = LSingleton<CHerosoul>.Instance.GetCombat((int)(hero * 100 + 1), 0);
+            combat = LSingleton<CHerosoul>.Instance.GetCombat(hero * 100 + 1, 0);
             for (int i = 0; i < KeyList.Length; i++) {
                 string key = KeyList[i].ToString();
                 if (key == "hp") key = "hpmax";

@@ -163,7 +163,7 @@ public class UIHuntdevil_card
             }
 
             // The instance row id is scene_id * 10, so scene 12 reads instance 120.
-            ECsvInstance scene = LSingleton<MCsv>.Instance.Get<ECsvInstance>((uint)(HDTeam.scene_id * 10));
+            ECsvInstance scene = LSingleton<MCsv>.Instance.Get<ECsvInstance>(HDTeam.scene_id * 10);
             if(scene != null)
             {
                 if (scene.drop_list1 != null)

@@ -219,7 +219,7 @@ public class UIMount : LSingleton<UIMount>
 
             mUi.Label_Exp = new FUILabel(leftPanel.GameObj, "1 / 1", 12102315, new FVector2(0, -211), UIWidget.Pivot.TopLeft);
 
-            mBlessClear = (int)LSingleton<MCsv>.Instance.Cost(MCsv.Cost_Bless);
+            mBlessClear = LSingleton<MCsv>.Instance.Cost(MCsv.Cost_Bless);
             mUi.Label_Bless1 = new FUILabel(leftPanel.GameObj, LSingleton<MCsv>.Instance.Str("Wing_Bless1"), 10102015, new FVector2(0, -175), UIWidget.Pivot.TopLeft);
             mUi.Label_Bless2 = new FUILabel(leftPanel.GameObj, LSingleton<MCsv>.Instance.Str("mount_tip8"), 10101815, new FVector2(0, -150), UIWidget.Pivot.TopLeft);
         }

@@ -585,7 +585,7 @@ public class UISuit : LSingleton<UISuit>
             object middle = mDressCacheButton[mDressSelectIndex];
             ((IFUI.FUIButton)middle).MiddleSprite.Active = false;
         }
-        DressSelect((uint)id);
+        DressSelect(id);
     }
 
     /// <summary>
@@ -717,7 +717,7 @@ public class UISuit : LSingleton<UISuit>
         defaultButton.AddCollider();
         // The default row passes the defaultModel id. RefreshLeft then binds 0 to the confirm
         // button, so the request asks for the default look.
-        defaultButton.AddEvent(IFUI.FEventType.OnClick, OnModelSelect, (uint)LSingleton<MRole>.Instance.ePartner.defaultModel);
+        defaultButton.AddEvent(IFUI.FEventType.OnClick, OnModelSelect, LSingleton<MRole>.Instance.ePartner.defaultModel);
 
         g_panel.AddObject(defaultButton.GameObj);
         
@@ -1092,7 +1092,7 @@ public class UISuit : LSingleton<UISuit>
             confirm.LocalPosition = new Vector3(0, -45);
             confirm.BackSprite.LocalScal = new Vector3(130, 68);
             // The equipped item's package id is passed so the forge page opens on that item.
-            confirm.AddEvent(IFUI.FEventType.OnPress, OnGoForge, (int)ep.packageId);
+            confirm.AddEvent(IFUI.FEventType.OnPress, OnGoForge, ep.packageId);
         }else{
             new IFUI.FUILabel(parent, "未装备", 11101715, new IFUI.FVector2(0, 230), UIWidget.Pivot.Center);
             IFUI.FUIPanel path = new IFUI.FUIPanel(parent, "0", res_id);
@@ -2085,8 +2085,8 @@ public class UISuit : LSingleton<UISuit>
                     if(epp != null) 
                     {
                         ECsvEquipment ce = LSingleton<MCsv>.Instance.Get<ECsvEquipment>((uint)epp.typeId);
-                        righthand = (uint)ce.right_hand;
-                        lefthand = (uint)ce.left_hand;
+                        righthand = ce.right_hand;
+                        lefthand = ce.left_hand;
                     }else{
                         // With no weapon equipped, the career's base model hands are used.
                         ECsvActor ca = LSingleton<MCsv>.Instance.Get<ECsvActor>((uint)LSingleton<MRole>.Instance.eActor.career);

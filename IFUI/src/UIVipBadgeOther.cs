@@ -36,7 +36,7 @@ public class UIVipBadgeOther : TipsSingleton<UIVipBadgeOther>
   string desc1 = isOpen ? LSingleton<MCsv>.Instance.Str("vipbadge2") : LSingleton<MCsv>.Instance.Str("vipbadge1");
   int coloer = isOpen ? 10101015 : 10102015;
 
-  var curlv = (uint)(isOpen ? vipBadgelv : 1);//当前角标等级
+  var curlv = isOpen ? vipBadgelv : 1;//当前角标等级
   var curCsv = LSingleton<MCsv>.Instance.Get<ECsvVipBadge>(curlv);
   // Index is curlv - 1; curlv is at least 1 here, so the unsigned subtraction does not wrap.
   var curPanel = new FUIButton(mBasePanel.GameObj, 6050, UIBaseSystem.VIPBADGE[curlv - 1], "");

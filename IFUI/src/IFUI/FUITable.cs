@@ -255,12 +255,12 @@ namespace IFUI
             int maxx = ((y > 0) ? columns : x);
             for (i = 0; i < maxx; i++)
             {
-                sizex += (float)boundsRows[i].size.x + padding.x;
+                sizex += boundsRows[i].size.x + padding.x;
             }
             sizex = sizex < 0 ? 0 : sizex;
             for (i = 0; i < ((x > 0) ? y + 1 : y); i++)
             {
-                sizey += (float)boundsCols[i].size.y + padding.y;
+                sizey += boundsCols[i].size.y + padding.y;
             }
             sizey = sizey < 0 ? 0 : sizey;
 
