@@ -158,17 +158,15 @@ public class AssetLoader : MonoBehaviour
     /// </summary>
     public void Clear(){
         loadAssetCoAlive_ = false;
-        foreach (LoadDynamicAssetMsg data in m_loadDynamicAssetMsgQueue)
+        foreach (LoadDynamicAssetMsg msg in m_loadDynamicAssetMsgQueue)
         {
-            LoadDynamicAssetMsg msg = (LoadDynamicAssetMsg)data;
             msg.DepsObjs.Clear();
             msg.PfDepsIndexs.ClearAssetBundle();
         }
         m_loadDynamicAssetMsgQueue.Clear();
 
-        foreach (LoadDynamicAssetMsg data in m_waitList)
+        foreach (LoadDynamicAssetMsg msg in m_waitList)
         {
-            LoadDynamicAssetMsg msg = (LoadDynamicAssetMsg)data;
             msg.DepsObjs.Clear();
             msg.PfDepsIndexs.ClearAssetBundle();
         }
@@ -348,8 +346,7 @@ public class AssetLoader : MonoBehaviour
         }
         switch (toSceneType) {
             case ESceneType.City:
-                foreach(var aname in MIcon.Instance.PreLoadCityAtlasNames()) {
-                    var name = aname;
+                foreach(var name in MIcon.Instance.PreLoadCityAtlasNames()) {
                     UIAsset asset;
                     if (uiAssets_.TryGetValue(name, out asset)) {
                         doNotCleanAssets[name] = asset;
@@ -358,9 +355,8 @@ public class AssetLoader : MonoBehaviour
                 }
             break;
             case ESceneType.PVE:
-            foreach (var aname in MIcon.Instance.PreLoadBattleAtlasNames())
+            foreach (var name in MIcon.Instance.PreLoadBattleAtlasNames())
             {
-                    var name = aname;
                     UIAsset asset;
                     if (uiAssets_.TryGetValue(name, out asset))
                     {

@@ -58,8 +58,7 @@ public class MCsv : LSingleton<MCsv>
         {
             MemoryStream ms = new MemoryStream(@byte);
             StreamReader sr = new StreamReader(ms);
-            CsvReader csv = new CsvReader(sr, true);
-            return csv;
+            return new CsvReader(sr, true);
         }
         else
         {
@@ -782,8 +781,7 @@ public class MCsv : LSingleton<MCsv>
         {
             foreach (KeyValuePair<uint, ECsvBase> kv in scend)
             {
-                KeyValuePair<uint, ECsvBase> cur = kv;
-                ECsvScene scene = cur.Value as ECsvScene;
+                ECsvScene scene = kv.Value as ECsvScene;
                 // Entries are grouped by enter_id and then sorted by stage_no, so each list is in
                 // ascending stage order.
                 if (!mEnterDoorScene.TryGetValue(scene.enter_id, out List<NoToScene> list))
@@ -802,8 +800,7 @@ public class MCsv : LSingleton<MCsv>
         var instances = LSingleton<MCsv>.Instance.GetDict<ECsvInstance>();
         foreach (KeyValuePair<uint, ECsvBase> kv in instances)
         {
-            KeyValuePair<uint, ECsvBase> cur = kv;
-            ECsvInstance instance = cur.Value as ECsvInstance;
+            ECsvInstance instance = kv.Value as ECsvInstance;
             // Instance ids carry their scene in every digit but the last: id 1023 belongs to scene
             // 102. If several instances share a scene and degree, the last one read wins.
             uint key = instance.id / 10;

@@ -41,13 +41,12 @@ public class SceneAssetsManager
             // Add throw and aborts Init.
             foreach (KeyValuePair<string, JsonData> kvd in PrefDepsInfo.Inst_Object)
             {
-                KeyValuePair<string, JsonData> TempData = kvd;
                 PrefabDepsData temp = new PrefabDepsData();
                 // A prefab with no "tex" or "mesh" list, or a malformed one, leaves TexDeps or
                 // MeshDeps null or partly filled instead of stopping the load.
                 try
                 {
-                    JsonData TexInfoD = TempData.Value["tex"];
+                    JsonData TexInfoD = kvd.Value["tex"];
                     temp.TexDeps = new DepsObj[TexInfoD.Count];
                     for (int i = 0; i < TexInfoD.Count; i++)
                     {
@@ -60,7 +59,7 @@ public class SceneAssetsManager
                 }
                 try
                 {
-                    JsonData MeshInfoD = TempData.Value["mesh"];
+                    JsonData MeshInfoD = kvd.Value["mesh"];
                     temp.MeshDeps = new DepsObj[MeshInfoD.Count];
                     for (int i = 0; i < MeshInfoD.Count; i++)
                     {
@@ -243,9 +242,8 @@ public class SceneAssetsManager
             JsonData TexMatProInfo = FileList.ReadJsonFile(SConfig.LocalSceneConfigDir + "TexMatProp.conf");
             foreach (KeyValuePair<string, JsonData> kvd in TexMatProInfo.Inst_Object)
             {
-                KeyValuePair<string, JsonData> TempData = kvd;
                 TexMatData temp = new TexMatData();
-                JsonData MatPropInfo = TempData.Value;
+                JsonData MatPropInfo = kvd.Value;
 
 
                 temp.MatPropArray = new MatProp[MatPropInfo.Count];

@@ -841,11 +841,9 @@ public class UIActivity : UISingleton<UIActivity>
             }
         }
 
-        uint itemId;
         uint wearPresentType;
-        foreach (uint ids in boodLog.Keys)
+        foreach (uint itemId in boodLog.Keys)
         {
-            itemId = ids;
             // Ids whose millions part is 1131 are avatar pieces. The last digit picks the slot: 1
             // for body, 2 for head, 3 for weapon. For example, 1131300071 goes to the body slot,
             // and a later piece for the same slot replaces it.
@@ -896,9 +894,8 @@ public class UIActivity : UISingleton<UIActivity>
 
         // Paid rewards are scanned after the unpaid ones, so their avatar pieces override those
         // slots in the preview.
-        foreach (uint ids in recharged.Keys)
+        foreach (uint itemId in recharged.Keys)
         {
-            itemId = ids;
             wearPresentType = itemId / 1000000;
             if (wearPresentType == 1131)
             {
@@ -2153,9 +2150,8 @@ public class UIActivity : UISingleton<UIActivity>
         // checked and confirmed on click.
         uint discountPrice = discount1 + discount2;
         bool buy = false;
-        List<uint> use = rsp.buy_box;
         // buy_box lists the days already bought, which limits the bundle to one purchase per day.
-        if (use.Contains((uint)perDay))
+        if (rsp.buy_box.Contains((uint)perDay))
         {
             buy = true;
         }

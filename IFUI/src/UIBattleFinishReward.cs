@@ -160,9 +160,8 @@ public class UIBattleFinishReward : IFUI.UISingleton<UIBattleFinishReward>
             itemButton.Name = DefItemID.ToString();
             items.AddItem(itemButton);
         }
-        foreach (var item in LSingleton<MBattle>.Instance.wards)
+        foreach (var kvp in LSingleton<MBattle>.Instance.wards)
         {
-            var kvp = item;
             // Only keys of 1000000 and up are listed; smaller keys are skipped.
             if (kvp.Key / 100000 >= 10)
             {

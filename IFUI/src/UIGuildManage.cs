@@ -221,9 +221,8 @@ public class UIGuildManage : UISingleton<UIGuildManage> {
             EGuildRole tGuildRole = LSingleton<MGuild>.Instance.GetRoleData();
             
             EGuild.BubbleSort(tGuild.list_mem);
-            foreach (EGuildMemData data in tGuild.list_mem)
+            foreach (EGuildMemData tGuildMem in tGuild.list_mem)
             {
-                EGuildMemData tGuildMem = data as EGuildMemData;
                 bool IsHighLight = false;
                 if (tGuildMem.role_id == tGuildRole.role_id)
                 {
@@ -264,8 +263,7 @@ public class UIGuildManage : UISingleton<UIGuildManage> {
             GameObject tObj = null;
             int nItemCount = 0;
             EGuild.ResBubbleSort(tGuild.list_req_mem);
-            foreach (EGuildMemData data in tGuild.list_req_mem) {
-                EGuildMemData tGuildMem = data as EGuildMemData;
+            foreach (EGuildMemData tGuildMem in tGuild.list_req_mem) {
                 tObj = FUITool.AddEmptyObject(tScrollGroup.GameObj, tGuildMem.role_id.ToString());
                 tObj.transform.localPosition = new Vector3(0f, -(nItemCount * 70), tObj.transform.localPosition.z);
                 GuildListViewItem tViewItem = new GuildListViewItem(tGuildMem.role_id.ToString(), tGuildMem.role_id.ToString());

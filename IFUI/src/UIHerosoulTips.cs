@@ -107,8 +107,7 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
 
             // The package soul's id is the key into the role attribute table; a missing key throws
             // here.
-            System.Collections.Generic.Dictionary<uint, ECsvBase> tmp = LSingleton<MCsv>.Instance.GetDict<ECsvRoleAttr>(null, null);
-            ECsvRoleAttr attr = (ECsvRoleAttr)tmp[(uint)(soul.id)];
+            ECsvRoleAttr attr = (ECsvRoleAttr)LSingleton<MCsv>.Instance.GetDict<ECsvRoleAttr>(null, null)[(uint)soul.id];
 
             for (int i = 0; i < KeyList.Length; i++) {
                 string key = KeyList[i].ToString();
@@ -225,12 +224,11 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
         // Skill id / 100 is the skill row and the full id is its level row, so 120305 reads skill
         // 1203.
         if (skill != 0) {
-            ECsvSkill tmp = LSingleton<MCsv>.Instance.Get<ECsvSkill>((uint)(skill / 100));
-            ECsvSkillLv tmp2 = LSingleton<MCsv>.Instance.Get<ECsvSkillLv>((uint)skill);
-            string desc = tmp2.desc;
+            ECsvSkill skillRow = LSingleton<MCsv>.Instance.Get<ECsvSkill>((uint)(skill / 100));
+            string desc = LSingleton<MCsv>.Instance.Get<ECsvSkillLv>((uint)skill).desc;
             if (string.IsNullOrEmpty(desc)) desc = "无";
 
-            FUIButton btn = new FUIButton(panel.GameObj, 12015, tmp.ico, desc, 10102315);
+            FUIButton btn = new FUIButton(panel.GameObj, 12015, skillRow.ico, desc, 10102315);
             btn.LocalPosition = new Vector3(0, -45);
             btn.BackSprite.LocalPosition = new Vector3(20, 0);
             btn.MiddleSprite.LocalPosition = new Vector3(20, 0);
@@ -246,12 +244,11 @@ public class UIHerosoulTips : TipsSingleton<UIHerosoulTips> {
         new FUILabel(panel.GameObj, LSingleton<MCsv>.Instance.Str("herosoul_text19"), 10101715, new FVector2(13, -120), UIWidget.Pivot.TopLeft);
 
         if (skillex != 0) {
-            ECsvSkill tmp = LSingleton<MCsv>.Instance.Get<ECsvSkill>((uint)(skillex / 100));
-            ECsvSkillLv tmp2 = LSingleton<MCsv>.Instance.Get<ECsvSkillLv>((uint)skillex);
-            string desc = tmp2.desc;
+            ECsvSkill skillRow = LSingleton<MCsv>.Instance.Get<ECsvSkill>((uint)(skillex / 100));
+            string desc = LSingleton<MCsv>.Instance.Get<ECsvSkillLv>((uint)skillex).desc;
             if (string.IsNullOrEmpty(desc)) desc = "无";
 
-            FUIButton btn = new FUIButton(panel.GameObj, 12015, tmp.ico, desc, 10102315);
+            FUIButton btn = new FUIButton(panel.GameObj, 12015, skillRow.ico, desc, 10102315);
             btn.LocalPosition = new Vector3(0, -190);
             btn.BackSprite.LocalPosition = new Vector3(20, 0);
             btn.MiddleSprite.LocalPosition = new Vector3(20, 0);

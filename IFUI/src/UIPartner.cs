@@ -62,9 +62,8 @@ public class UIPartner : UISingleton<UIPartner>
 			lvList.Add((int)equipCell.id);
 		}
 
-		foreach (int model in partnerLvByModel.Keys)
+		foreach (int partnerModel in partnerLvByModel.Keys)
 		{
-			int partnerModel = model;
 			List<int> lvList = partnerLvByModel[partnerModel];
 			lvList.Sort(delegate(int m1, int m2) { return m1.CompareTo(m2); });
 			// After an ascending sort, the first entry is the lowest level that uses this model,
@@ -508,9 +507,7 @@ public class UIPartner : UISingleton<UIPartner>
 		// Elapsed seconds = full session length minus what remains. mTrainExp is the VIP limit in
 		// thousandths of an hour, so 5000 gives 3600*5000/1000 = 18000 s; with 3000 s left this
 		// returns 15000.
-		int ret = 3600 * mTrainExp / 1000 - remainTime;           //已过去了时间
-
-		return ret;
+		return 3600 * mTrainExp / 1000 - remainTime;           //已过去了时间
 	}
 
 	public void OnAccele(System.Object obj, System.Object args, System.Object backargs)

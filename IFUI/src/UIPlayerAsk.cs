@@ -132,9 +132,7 @@ public class UIPlayerAsk : UISingleton<UIPlayerAsk>
         }
         else
         {
-            string tmpTxt = lrs.text;
-
-            LitJson.JsonData _jam_data = LitJson.JsonMapper.ToObject(tmpTxt);
+            LitJson.JsonData _jam_data = LitJson.JsonMapper.ToObject(lrs.text);
             // These two sdk types take fixed contact values and ignore the file's content, though
             // the file is still parsed.
             if (SConfig.sdktype == 230 || SConfig.sdktype == 233)

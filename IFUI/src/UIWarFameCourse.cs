@@ -102,9 +102,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         // Seat 1 on the left and its mirror seat 4 (4 - 1 + 1) share one node. The bottom arm keys
         // the seat itself and the up arm keys the pair, so the two halves of a round always sum to
         // size + 1.
-        foreach (var no in matchNo1)
+        foreach (uint index in matchNo1)
         {
-            uint index = no;
             GameObject go1 = FUITool.AddEmptyObject(courseRoot, "5 " + index.ToString());
             go1.transform.localPosition = pos1;
             FUISprite[]  bottom = new FUISprite[2];
@@ -133,9 +132,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
 
         }
-        foreach (var no in matchNo2)
+        foreach (uint index in matchNo2)
         {
-            uint index = no;
             GameObject go2 = FUITool.AddEmptyObject(courseRoot, "5 " + index.ToString());
             go2.transform.localPosition = pos2;
             FUISprite[] bottom = new FUISprite[2];
@@ -160,11 +158,9 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         }
         // Lights the line of every seat listed in win5. A seat number outside 1..4 would throw
         // KeyNotFoundException.
-        foreach (var t in mCourse.win5)
+        foreach (uint seat in mCourse.win5)
         {
-            uint index = t;
-            FUISprite[] one = winIcon5[index];
-            foreach (var icon in one)
+            foreach (var icon in winIcon5[seat])
             {
                 icon.IconId = 5017;
             }
@@ -176,9 +172,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         List<uint> matchNo5 = new List<uint>();
         List<uint> matchNo6 = new List<uint>();
 
-        foreach (var no in matchNo3)
+        foreach (uint index in matchNo3)
         {
-            uint index = no;
             GameObject go1 = FUITool.AddEmptyObject(courseRoot, "4 " + index.ToString());
             go1.transform.localPosition = pos1;
             FUISprite[] bottom = new FUISprite[2];
@@ -203,9 +198,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
 
         }
-        foreach (var no in matchNo4)
+        foreach (uint index in matchNo4)
         {
-            uint index = no;
             GameObject go2 = FUITool.AddEmptyObject(courseRoot, "4 " + index.ToString());
             go2.transform.localPosition = pos2;
             FUISprite[] bottom = new FUISprite[2];
@@ -229,11 +223,9 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
         }
         // win4 entries must be 1..8.
-        foreach (var t in mCourse.win4)
+        foreach (uint seat in mCourse.win4)
         {
-            uint index = t;
-            FUISprite[] one = winIcon4[index];
-            foreach (var icon in one)
+            foreach (var icon in winIcon4[seat])
             {
                 icon.IconId = 5017;
             }
@@ -245,9 +237,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         List<uint> matchNo7 = new List<uint>();
         List<uint> matchNo8 = new List<uint>();
 
-        foreach (var no in matchNo5)
+        foreach (uint index in matchNo5)
         {
-            uint index = no;
             GameObject go1 = FUITool.AddEmptyObject(courseRoot, "3 " + index.ToString());
             go1.transform.localPosition = pos1;
             FUISprite[] bottom = new FUISprite[2];
@@ -271,9 +262,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
 
         }
-        foreach (var no in matchNo6)
+        foreach (uint index in matchNo6)
         {
-            uint index = no;
             GameObject go2 = FUITool.AddEmptyObject(courseRoot, "3 " + index.ToString());
             go2.transform.localPosition = pos2;
             FUISprite[] bottom = new FUISprite[2];
@@ -296,11 +286,9 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
         }
         // win3 entries must be 1..16.
-        foreach (var t in mCourse.win3)
+        foreach (uint seat in mCourse.win3)
         {
-            uint index = t;
-            FUISprite[] one = winIcon3[index];
-            foreach (var icon in one)
+            foreach (var icon in winIcon3[seat])
             {
                 icon.IconId = 5017;
             }
@@ -313,9 +301,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         List<uint> matchNo9 = new List<uint>();
         List<uint> matchNo10 = new List<uint>();
 
-        foreach (var no in matchNo7)
+        foreach (uint index in matchNo7)
         {
-            uint index = no;
             GameObject go1 = FUITool.AddEmptyObject(courseRoot, "2 " + index.ToString());
             go1.transform.localPosition = pos1;
             FUISprite[] bottom = new FUISprite[2];
@@ -339,9 +326,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
 
         }
-        foreach (var no in matchNo8)
+        foreach (uint index in matchNo8)
         {
-            uint index = no;
             GameObject go2 = FUITool.AddEmptyObject(courseRoot, "2 " + index.ToString());
             go2.transform.localPosition = pos2;
             FUISprite[] bottom = new FUISprite[2];
@@ -365,11 +351,9 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
         }
         // win2 entries must be 1..32.
-        foreach (var t in mCourse.win2)
+        foreach (uint seat in mCourse.win2)
         {
-            uint index = t;
-            FUISprite[] one = winIcon2[index];
-            foreach (var icon in one)
+            foreach (var icon in winIcon2[seat])
             {
                 icon.IconId = 5017;
             }
@@ -381,9 +365,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         pos1 = new Vector3(-430, 270);
         pos2 = new Vector3(430, 270);
 
-        foreach (var no in matchNo9)
+        foreach (uint index in matchNo9)
         {
-            uint index = no;
             GameObject go1 = FUITool.AddEmptyObject(courseRoot, "1 " + index.ToString());
             go1.transform.localPosition = pos1;
             FUISprite[] bottom = new FUISprite[2];
@@ -409,9 +392,8 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
             up[1].Depth = depth--;
 
         }
-        foreach (var no in matchNo10)
+        foreach (uint index in matchNo10)
         {
-            uint index = no;
             GameObject go2 = FUITool.AddEmptyObject(courseRoot, "1 " + index.ToString());
             go2.transform.localPosition = pos2;
             FUISprite[] bottom = new FUISprite[2];
@@ -445,11 +427,9 @@ public class UIWarFameCourse : TipsSingleton<UIWarFameCourse>
         }
        
         // win1 entries must be 1..64.
-        foreach (var t in mCourse.win1)
+        foreach (uint seat in mCourse.win1)
         {
-            uint index = t;
-            FUISprite[] one = winIcon1[index];
-            foreach (var icon in one)
+            foreach (var icon in winIcon1[seat])
             {
                 icon.IconId = 5017;
             }

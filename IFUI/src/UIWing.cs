@@ -597,7 +597,7 @@ public class UIWing : LSingleton<UIWing>
             case Result.Crit:
                 tmp_SS = FUISprite.Create(go, 1121);
                 tmp_SS.LocalPosition = new Vector3(-80, 0, tmp_SS.LocalPosition.z);
-                UIFontSprite tmp_sprite = new UIFontSprite(go, value.ToString(), EFontSpriteStyle.HPGood);
+                new UIFontSprite(go, value.ToString(), EFontSpriteStyle.HPGood);
                 break;
             case Result.UpLevel:
                 FUISprite.Create(go, 1122);
