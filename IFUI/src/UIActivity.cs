@@ -318,7 +318,7 @@ public class UIActivity : UISingleton<UIActivity>
         // base IB
         GameObject ItemActivityBase = FUITool.AddEmptyObject(IBGroup.GameObj, "item base");
         ItemActivityBase.transform.localPosition = new Vector3(0, ButtonItemBaseY, 0);
-        List<int[]> booo = new List<int[]>();
+        List<int[]> activityOrder = new List<int[]>();
         int buttonOddPos = -1000;
         foreach (int activityId in MActivity.Instance.Activies.Keys)
         {
@@ -336,7 +336,7 @@ public class UIActivity : UISingleton<UIActivity>
                     {
                         buttonOddPos += 1;
                         addSucceed = true;
-                        booo.Add(new int[2] { activityId, buttonOddPos });
+                        activityOrder.Add(new int[2] { activityId, buttonOddPos });
                         break;
                     }
                 }
@@ -347,7 +347,7 @@ public class UIActivity : UISingleton<UIActivity>
                 ECsvActivity activity = MCsv.Instance.Get<ECsvActivity>((uint)activityId);
                 if (activity != null)
                 {
-                    booo.Add(new int[2] { activityId, activity.sort });
+                    activityOrder.Add(new int[2] { activityId, activity.sort });
                 }
                 else
                 {
@@ -357,13 +357,13 @@ public class UIActivity : UISingleton<UIActivity>
         }
         // The sort is ascending by key, so claimable activities come first, followed by the rest
         // in table order.
-        booo.Sort((a, b) => a[1].CompareTo(b[1]));
+        activityOrder.Sort((a, b) => a[1].CompareTo(b[1]));
         // The counter is reused as a row index for the vertical layout, counting only the buttons
         // actually placed.
         buttonOddPos = 0;
-        foreach (int[] eee in booo)
+        foreach (int[] entry in activityOrder)
         {
-            int activityId = eee[0];
+            int activityId = entry[0];
             ECsvActivity activity = MCsv.Instance.Get<ECsvActivity>((uint)activityId);
             if (activity == null)
             {
@@ -825,9 +825,9 @@ public class UIActivity : UISingleton<UIActivity>
         int rechargeIndex = 3;
         // 未充值物品
         ECsvActivity unRechargeItem = MCsv.Instance.Get<ECsvActivity>(11, true);
-        JsonData Unjsons = unRechargeItem.gift;
-        Dictionary<uint, int> boodLog = new Dictionary<uint, int>();
-        if (Unjsons == null)
+        JsonData unpaidGifts = unRechargeItem.gift;
+        Dictionary<uint, int> unpaidRewards = new Dictionary<uint, int>();
+        if (unpaidGifts == null)
         {
             LUtil.LogError("activity gift error : " + ChooseId);
         }
@@ -837,12 +837,12 @@ public class UIActivity : UISingleton<UIActivity>
             // dictionary for the preview list.
             for (int index = rechargeIndex - 1; index >= 0; index--)
             {
-                boodLog = MActivity.Instance.GetRewardList(Unjsons[index]["reward" + ((int)MRole.Instance.eRole.career).ToString()].ToUInt32(), boodLog);
+                unpaidRewards = MActivity.Instance.GetRewardList(unpaidGifts[index]["reward" + ((int)MRole.Instance.eRole.career).ToString()].ToUInt32(), unpaidRewards);
             }
         }
 
         uint wearPresentType;
-        foreach (uint itemId in boodLog.Keys)
+        foreach (uint itemId in unpaidRewards.Keys)
         {
             // Ids whose millions part is 1131 are avatar pieces. The last digit picks the slot: 1
             // for body, 2 for head, 3 for weapon. For example, 1131300071 goes to the body slot,
@@ -867,7 +867,7 @@ public class UIActivity : UISingleton<UIActivity>
 
         GameObject iconBtn = UIBattleRefReward.Instance.CreateRewardList(
                 icons.GameObj,
-                boodLog,
+                unpaidRewards,
                 new Vector3(-350, 0, 0), 10);
 
         iconBtn.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
@@ -1300,8 +1300,8 @@ public class UIActivity : UISingleton<UIActivity>
         combBg.LocalScal = new Vector3(62.0f, 115.0f, 1.0f);
         combBg.LocalPosition = new Vector3(100.5f, 150f, combBg.LocalPosition.z);
 
-        FUISprite num = FUISprite.Create(panel2.GameObj, 1052);
-        num.LocalPosition = new Vector3(-45, 105.0f, num.LocalPosition.z);
+        FUISprite combatIcon = FUISprite.Create(panel2.GameObj, 1052);
+        combatIcon.LocalPosition = new Vector3(-45, 105.0f, combatIcon.LocalPosition.z);
 
         uint Combat = 0;
         string Atts = "";
@@ -1334,10 +1334,10 @@ public class UIActivity : UISingleton<UIActivity>
         FUIButton buyButt = new FUIButton(panel2.GameObj, 3073, MCsv.Instance.Str("fast_buy"), 11102315);
         buyButt.LocalPosition = new Vector3(0.0f, -125.0f, buyButt.LocalPosition.z);
         buyButt.AddEvent(FEventType.OnClick, OnBuyWing, true);
-        FUIButton idkHow = new FUIButton(panel2.GameObj, 3072, MCsv.Instance.Str("wing_open"), 11102315);
-        idkHow.LocalScal = buyButt.LocalScal;
-        idkHow.LocalPosition = new Vector3(0.0f, -200f, idkHow.LocalPosition.z);
-        idkHow.AddEvent(FEventType.OnClick, OnBuyWing, false);
+        FUIButton openButton = new FUIButton(panel2.GameObj, 3072, MCsv.Instance.Str("wing_open"), 11102315);
+        openButton.LocalScal = buyButt.LocalScal;
+        openButton.LocalPosition = new Vector3(0.0f, -200f, openButton.LocalPosition.z);
+        openButton.AddEvent(FEventType.OnClick, OnBuyWing, false);
     }
 
     public void OnBuyWing(object obj, object args, object backargs)
@@ -2538,10 +2538,10 @@ public class UIActivity : UISingleton<UIActivity>
             foreach (var item in todayGain)
             {
                 uint GainItemId = item.Key;
-                uint num3 = (uint)item.Value;
-                ECsvItem itemConfig3 = MCsv.Instance.Get<ECsvItem>(GainItemId, true);
-                StringBuilder des = new StringBuilder(itemConfig3.name);
-                des.AppendFormat("[10102315]*{0}[-]", num3);
+                uint gainCount = (uint)item.Value;
+                ECsvItem gainItem = MCsv.Instance.Get<ECsvItem>(GainItemId, true);
+                StringBuilder des = new StringBuilder(gainItem.name);
+                des.AppendFormat("[10102315]*{0}[-]", gainCount);
                 new FUILabel(panel, des.ToString(), 10101815, new FVector2(-143f, -6.6f), UIWidget.Pivot.Left);
                 break;
             }
@@ -2569,10 +2569,10 @@ public class UIActivity : UISingleton<UIActivity>
             foreach (var item in nextGain)
             {
                 uint GainItemId = item.Key;
-                uint num3 = (uint)item.Value;
-                ECsvItem itemConfig3 = MCsv.Instance.Get<ECsvItem>(GainItemId, true);
-                StringBuilder des = new StringBuilder(itemConfig3.name);
-                des.AppendFormat("[10102315]*{0}[-]", num3);
+                uint gainCount = (uint)item.Value;
+                ECsvItem gainItem = MCsv.Instance.Get<ECsvItem>(GainItemId, true);
+                StringBuilder des = new StringBuilder(gainItem.name);
+                des.AppendFormat("[10102315]*{0}[-]", gainCount);
                 new FUILabel(panel, des.ToString(), 10101015, new FVector2(117f, -56f), UIWidget.Pivot.Left);
                 break;
             }

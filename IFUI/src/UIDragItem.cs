@@ -13,7 +13,7 @@ public class UIDragItem
 	public delegate void OnDragItem(IFUI.FUIButton itemButton);
 
 	private OnDragItem mCurrentItemCall;
-	const float isDragPoint = 5;
+	const float dragThreshold = 5;
 	const float dragMax = 300;
 	private Vector2 lastDelta = Vector2.zero;
 	private bool isStart = false;
@@ -39,13 +39,13 @@ public class UIDragItem
 	public void AddDone(bool isInitCurrent ,int initCurrent = 0)
 	{
 		button_count = buttons.Count;
-		BoxCollider im =IFUI.FUITool.AddCollider(ItemBase);
-		im.size = ColliderScal;
-		var cc = im.center;
-		var cc2 = ItemBase.transform.localPosition;
-		cc.x = cc2.x;
-		cc.y = cc2.y;
-		im.center = cc;
+		BoxCollider boxCollider =IFUI.FUITool.AddCollider(ItemBase);
+		boxCollider.size = ColliderScal;
+		var center = boxCollider.center;
+		var basePos = ItemBase.transform.localPosition;
+		center.x = basePos.x;
+		center.y = basePos.y;
+		boxCollider.center = center;
 		IFUI.FUITool.AddEvent(ItemBase,FEventType.OnPress,OnPress);
 		IFUI.FUITool.AddEvent(ItemBase,FEventType.OnDrag,OnDrag);
 		lastDragIndex = 0;
@@ -114,7 +114,7 @@ public class UIDragItem
 			// A release after less than 5 units of total drag on both axes is a tap. The tap is
 			// raycast by hand and sent as OnClick only to direct children of ItemBase, because the
 			// panel collider receives the press.
-			if(Mathf.Abs(lastDelta.x)<isDragPoint&&Mathf.Abs(lastDelta.y)<isDragPoint)
+			if(Mathf.Abs(lastDelta.x)<dragThreshold&&Mathf.Abs(lastDelta.y)<dragThreshold)
 			{
 				Ray ray = IFUI.FUITool.Camera.ScreenPointToRay(Input.mousePosition);
 				int mask = IFUI.FUITool.Camera.cullingMask & (int)IFUI.FUITool.UICamera.eventReceiverMask;

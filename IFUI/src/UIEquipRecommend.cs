@@ -39,16 +39,16 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
             LUtil.LogError("----------recommend equip id is not right-----------------" + mEquipID);
             return;
         }
-		var tem = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(mEquipID, true);
+		var avatar = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(mEquipID, true);
 		
 		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip1"),12101315, new FVector2(-5.1f,213.11f), FUI.Pivot_Center);
 		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip2"),12102315, new FVector2(136.3f,214f), FUI.Pivot_Center);
 		
 		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip3"),10102315, new FVector2(30f,126.5f), FUI.Pivot_Center);
-		StringBuilder tem_cost = new StringBuilder();
-		tem_cost.Append(tem.cost);
-		tem_cost.Append(LSingleton<MCsv>.Instance.Str("Shop_Diamond"));
-		new FUILabel(total.GameObj,tem_cost.ToString(),10101015, new FVector2(94.38f,126.5f), FUI.Pivot_Center);
+		StringBuilder costText = new StringBuilder();
+		costText.Append(avatar.cost);
+		costText.Append(LSingleton<MCsv>.Instance.Str("Shop_Diamond"));
+		new FUILabel(total.GameObj,costText.ToString(),10101015, new FVector2(94.38f,126.5f), FUI.Pivot_Center);
 		//line
 		var line = new FUIPanel(total.GameObj, "line", 5008);
 		line.LocalScal = new Vector3(300,4);
@@ -64,24 +64,24 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 		{
 			// The item has up to four attribute slots. The first slot with value 0 ends the list,
 			// so later slots are not shown.
-			if(tem["value"+i].ToInt()==0)
+			if(avatar["value"+i].ToInt()==0)
 			{
 				break;
 			}
 			//有属性增加
-			SCommon.Attr tem_attr_name = (SCommon.Attr)(tem["attr"+i].ToInt());
-			int tem_attr_value = (int)(tem["value"+i].ToFloat());
-			new FUILabel(total.GameObj, LSingleton<MCsv>.Instance.Str(tem_attr_name.ToString())+":", 10101815, next_attr_pos, FUI.Pivot_Center);
-			new FUILabel(total.GameObj, tem_attr_value.ToString(), 10102315, next_attr_pos+new FVector2(60,0), FUI.Pivot_Center);
+			SCommon.Attr attr = (SCommon.Attr)(avatar["attr"+i].ToInt());
+			int attrValue = (int)(avatar["value"+i].ToFloat());
+			new FUILabel(total.GameObj, LSingleton<MCsv>.Instance.Str(attr.ToString())+":", 10101815, next_attr_pos, FUI.Pivot_Center);
+			new FUILabel(total.GameObj, attrValue.ToString(), 10102315, next_attr_pos+new FVector2(60,0), FUI.Pivot_Center);
 			next_attr_pos+=next_attr_offset;
 		}
-		new FUILabel(total.GameObj, tem.cost.ToString(),10102315, new FVector2(103f,-137.7f), FUI.Pivot_Right);
+		new FUILabel(total.GameObj, avatar.cost.ToString(),10102315, new FVector2(103f,-137.7f), FUI.Pivot_Right);
 		var diamond = new FUIPanel(total.GameObj, "diamond", 3023);
 		diamond.LocalPosition = new Vector3(139f,-135);
 		new FUILabel(total.GameObj,LSingleton<MCsv>.Instance.Str("equip_recommend_tip6"),10102015, new FVector2(-135.8f,-261.8f), FUI.Pivot_Center);
 		
 		// The buy button only appears for items with access 0 or 11.
-		if(tem.access==0||tem.access == 11)
+		if(avatar.access==0||avatar.access == 11)
 		{
 			var charge = new FUIButton(total.GameObj, 3073, LSingleton<MCsv>.Instance.Str("Shop_Buy"), 11111511);
 			charge.LocalPosition = new Vector3(114, -200);
@@ -106,26 +106,26 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 		}	
 		mActor = new EActor(LSingleton<MRole>.Instance.eRole);
 
-		uint mHead = 0;
-		uint mBody = 0;
-		uint mlhand = 0;
-		uint mrhand = 0;
+		uint head = 0;
+		uint body = 0;
+		uint leftHand = 0;
+		uint rightHand = 0;
 
-		mHead = tem.head;
-		mBody = tem.body;
-		mlhand = tem.lefthand;
-		mrhand = tem.righthand;
+		head = avatar.head;
+		body = avatar.body;
+		leftHand = avatar.lefthand;
+		rightHand = avatar.righthand;
 		// Slots the item leaves at 0 keep the player's current part, so the preview shows the
 		// player wearing this item.
-		mHead = mHead==0?LSingleton<MRole>.Instance.eActor.avatar.Head.id:mHead;
-		mBody = mBody==0?LSingleton<MRole>.Instance.eActor.avatar.Body.id:mBody;
-		mlhand = mlhand==0?LSingleton<MRole>.Instance.eActor.avatar.LWeapon.id:mlhand;
-		mrhand = mrhand==0?LSingleton<MRole>.Instance.eActor.avatar.RWeapon.id:mrhand;
+		head = head==0?LSingleton<MRole>.Instance.eActor.avatar.Head.id:head;
+		body = body==0?LSingleton<MRole>.Instance.eActor.avatar.Body.id:body;
+		leftHand = leftHand==0?LSingleton<MRole>.Instance.eActor.avatar.LWeapon.id:leftHand;
+		rightHand = rightHand==0?LSingleton<MRole>.Instance.eActor.avatar.RWeapon.id:rightHand;
 
-		mActor.avatar.Head.id = mHead;
-		mActor.avatar.Body.id = mBody;
-		mActor.avatar.LWeapon.id = mlhand;
-		mActor.avatar.RWeapon.id = mrhand;
+		mActor.avatar.Head.id = head;
+		mActor.avatar.Body.id = body;
+		mActor.avatar.LWeapon.id = leftHand;
+		mActor.avatar.RWeapon.id = rightHand;
 
 		mActor.avatar.RWeapon.level = LSingleton<MRole>.Instance.eActor.avatar.RWeapon.level;
 		mActor.avatar.LWeapon.level = LSingleton<MRole>.Instance.eActor.avatar.LWeapon.level;
@@ -151,14 +151,14 @@ class UIEquipRecommend:IFUI.TipsSingleton<UIEquipRecommend>
 	{
 		uint itemId = (uint)args;
 		
-		var temaa = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(itemId, true);
-		var temaai = LSingleton<MCsv>.Instance.Get<ECsvItem>(itemId, true);
+		var avatar = LSingleton<MCsv>.Instance.Get<ECsvAvatar>(itemId, true);
+		var item = LSingleton<MCsv>.Instance.Get<ECsvItem>(itemId, true);
 		// The confirm window only opens when the diamonds cover the cost. Otherwise nothing is
 		// shown.
-		if(SCommon.MoneyCostEnough(SCommon.Money.diamond,(int)(temaa.cost)))
+		if(SCommon.MoneyCostEnough(SCommon.Money.diamond,(int)(avatar.cost)))
 		{
             ErrorSingleton<UIHintWindow>.Instance.CreateHintWindow(
-                string.Format(LSingleton<MCsv>.Instance.Str("SuitText23"),temaa.cost,temaai.name), OnConfirmBuy, itemId);
+                string.Format(LSingleton<MCsv>.Instance.Str("SuitText23"),avatar.cost,item.name), OnConfirmBuy, itemId);
 		}
 	}
 	public void OnConfirmBuy(object obj, object args, object backargs)

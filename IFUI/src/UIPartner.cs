@@ -120,17 +120,17 @@ public class UIPartner : UISingleton<UIPartner>
 		CTip.Instance.Map(EN_TIP_TYPE.partner_train, buttons[1], 66, 18, 3060);
 
 		{
-			FUIPanel mPanel = new FUIPanel(mMainPanel.GameObj, "common", 5003);
-			mPanel.LocalScal = new Vector3(1200, 602, 0);
-			mPanel.LocalPosition = new Vector3(0, -43);
+			FUIPanel panel = new FUIPanel(mMainPanel.GameObj, "common", 5003);
+			panel.LocalScal = new Vector3(1200, 602, 0);
+			panel.LocalPosition = new Vector3(0, -43);
 
-			//mPanel 正上方
-			FUISprite sp = FUISprite.Create(mPanel.GetAnchor(UIWidget.Pivot.Top), 5005);
-			sp.LocalScal = new Vector3(mPanel.LocalScal.x - 20, 46);
+			//panel 正上方
+			FUISprite sp = FUISprite.Create(panel.GetAnchor(UIWidget.Pivot.Top), 5005);
+			sp.LocalScal = new Vector3(panel.LocalScal.x - 20, 46);
 			sp.LocalPosition = new Vector3(0, -22);
 
-			FUISprite sp2 = FUISprite.Create(mPanel.GetAnchor(UIWidget.Pivot.Bottom), 5007);
-			sp2.LocalScal = new Vector3(mPanel.LocalScal.x - 20, 37);
+			FUISprite sp2 = FUISprite.Create(panel.GetAnchor(UIWidget.Pivot.Bottom), 5007);
+			sp2.LocalScal = new Vector3(panel.LocalScal.x - 20, 37);
 			sp2.LocalPosition = new Vector3(0, 15);
 
 			UIRes res = new UIRes(WindowParent,
@@ -262,21 +262,21 @@ public class UIPartner : UISingleton<UIPartner>
 		mTrainExp = 0;
 		mAcceleEnable = false;
 
-		FUIPanel mLeftPanel = new FUIPanel(mTrainRoot, "left", 5004);
-		mLeftPanel.LocalScal = new Vector3(255, 555);
-		mLeftPanel.LocalPosition = new Vector3(-453, -34);
+		FUIPanel leftPanel = new FUIPanel(mTrainRoot, "left", 5004);
+		leftPanel.LocalScal = new Vector3(255, 555);
+		leftPanel.LocalPosition = new Vector3(-453, -34);
 
-		FUIPanel mRightPanel = new FUIPanel(mTrainRoot, "right", 5004);
-		mRightPanel.LocalScal = new Vector3(897, 555);
-		mRightPanel.LocalPosition = new Vector3(133, -34);
+		FUIPanel rightPanel = new FUIPanel(mTrainRoot, "right", 5004);
+		rightPanel.LocalScal = new Vector3(897, 555);
+		rightPanel.LocalPosition = new Vector3(133, -34);
 
 
 		//副将属性
 		ECsvExpLvl cell = MCsv.Instance.Get<ECsvExpLvl>(MRole.Instance.ePartner.level);
-		new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("current_lv") + ":", 10101815, new FVector2(-318, 236), UIWidget.Pivot.Right);
-		new FUILabel(mRightPanel.GameObj, cell.aide_name, 10102315, new FVector2(-216, 236), UIWidget.Pivot.Right);
+		new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("current_lv") + ":", 10101815, new FVector2(-318, 236), UIWidget.Pivot.Right);
+		new FUILabel(rightPanel.GameObj, cell.aide_name, 10102315, new FVector2(-216, 236), UIWidget.Pivot.Right);
 
-		new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerWeapon1"), 10101715, new FVector2(-368, 185), UIWidget.Pivot.Right);
+		new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerWeapon1"), 10101715, new FVector2(-368, 185), UIWidget.Pivot.Right);
 		SCommon.Attr[] partnerAttrArr = new SCommon.Attr[]{
 			SCommon.Attr.hp,
 			SCommon.Attr.patk,
@@ -286,18 +286,18 @@ public class UIPartner : UISingleton<UIPartner>
 		};
 
 		FVector2 pos = new FVector2(-340, 154);
-		ECsvRoleAttr cell2 = MCsv.Instance.Get<ECsvRoleAttr>(600000);
+		ECsvRoleAttr partnerAttr = MCsv.Instance.Get<ECsvRoleAttr>(600000);
 		for (int i = 0; i < partnerAttrArr.Length; i++)
 		{
-			new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str(partnerAttrArr[i].ToString()) + ":", 10101815, pos, UIWidget.Pivot.Left);
+			new FUILabel(rightPanel.GameObj, MCsv.Instance.Str(partnerAttrArr[i].ToString()) + ":", 10101815, pos, UIWidget.Pivot.Left);
 			string defStr = partnerAttrArr[i].ToString();
 			if (defStr == "hp")
 				defStr = "hpmax";
 
 			// Stat = base + per-level step * level, read from role-attribute row 600000. The hp
 			// stat is stored under the hpmax column, hence the rename above.
-			int value = (int)(cell2[defStr].ToFloat() + cell2[defStr + "_step"].ToFloat() * MRole.Instance.ePartner.level);
-			new FUILabel(mRightPanel.GameObj, value.ToString(), 10102315, pos + new FVector2(40, 0), UIWidget.Pivot.Right);
+			int value = (int)(partnerAttr[defStr].ToFloat() + partnerAttr[defStr + "_step"].ToFloat() * MRole.Instance.ePartner.level);
+			new FUILabel(rightPanel.GameObj, value.ToString(), 10102315, pos + new FVector2(40, 0), UIWidget.Pivot.Right);
 			// Two stats per row: after every second entry the column resets and drops 35 units per
 			// row already filled.
 			if ((i+1) % 2 == 0)
@@ -308,26 +308,26 @@ public class UIPartner : UISingleton<UIPartner>
 
 		//下一级
 		uint tlevel = MRole.Instance.ePartner.level + 1;
-		ECsvExpLvl cell3 = null;
-		MCsv.Instance.TryGetValue<ECsvExpLvl>(tlevel, out cell3);
+		ECsvExpLvl nextLevelRow = null;
+		MCsv.Instance.TryGetValue<ECsvExpLvl>(tlevel, out nextLevelRow);
 		// The next-level column is drawn only if a next row exists with a non-empty name, so
 		// nothing is shown at the top level.
-		if (cell3 != null && cell3.aide_name != "")
+		if (nextLevelRow != null && nextLevelRow.aide_name != "")
 		{
-			new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("next_lv") + ":", 10101815, new FVector2(121, 236), UIWidget.Pivot.Right);
-			new FUILabel(mRightPanel.GameObj, cell3.aide_name, 10102315, new FVector2(224, 236), UIWidget.Pivot.Right);
+			new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("next_lv") + ":", 10101815, new FVector2(121, 236), UIWidget.Pivot.Right);
+			new FUILabel(rightPanel.GameObj, nextLevelRow.aide_name, 10102315, new FVector2(224, 236), UIWidget.Pivot.Right);
 
-			new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerWeapon1"), 10101715, new FVector2(83, 185), UIWidget.Pivot.Right);
+			new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerWeapon1"), 10101715, new FVector2(83, 185), UIWidget.Pivot.Right);
 			pos = new FVector2(117, 154);
 			for (int i = 0; i < partnerAttrArr.Length; i++)
 			{
-				new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str(partnerAttrArr[i].ToString()) + "：", 10101815, pos, UIWidget.Pivot.Left);
+				new FUILabel(rightPanel.GameObj, MCsv.Instance.Str(partnerAttrArr[i].ToString()) + "：", 10101815, pos, UIWidget.Pivot.Left);
 				string defStr = partnerAttrArr[i].ToString();
 				if (defStr == "hp")
 					defStr = "hpmax";
 
-				int value = (int)(cell2[defStr].ToFloat() + cell2[defStr + "_step"].ToFloat() * tlevel);
-				new FUILabel(mRightPanel.GameObj, value.ToString(), 10101015, pos + new FVector2(40, 0), UIWidget.Pivot.Right);
+				int value = (int)(partnerAttr[defStr].ToFloat() + partnerAttr[defStr + "_step"].ToFloat() * tlevel);
+				new FUILabel(rightPanel.GameObj, value.ToString(), 10101015, pos + new FVector2(40, 0), UIWidget.Pivot.Right);
 
 				if ((i + 1) % 2 == 0)
 					pos = new FVector2(117, 154 - 35 * ((i + 1) / 2));
@@ -340,15 +340,15 @@ public class UIPartner : UISingleton<UIPartner>
 		ECsvExpLvl cell_exp = MCsv.Instance.Get<ECsvExpLvl>(MRole.Instance.ePartner.level);
 		float expSlotValue = (float)cell_exp.aide_exp;
 
-		FUISprite spbg = FUISprite.Create(mRightPanel.GameObj, 3140, new FVector2(-369, 19), UIWidget.Pivot.Right);
+		FUISprite spbg = FUISprite.Create(rightPanel.GameObj, 3140, new FVector2(-369, 19), UIWidget.Pivot.Right);
 		spbg.LocalScal = new Vector3(55, 25);
 
-		FUISprite spbar = FUISprite.Create(mRightPanel.GameObj, 2073, new FVector2(-307, 18), UIWidget.Pivot.Right);
+		FUISprite spbar = FUISprite.Create(rightPanel.GameObj, 2073, new FVector2(-307, 18), UIWidget.Pivot.Right);
 		spbar.LocalScal = new Vector3(685, 28);
 
 		if (expSlotValue != 0)
 		{
-			FUISprite spbar2 = FUISprite.Create(mRightPanel.GameObj, 2074, new FVector2(-303, 18), UIWidget.Pivot.Right);
+			FUISprite spbar2 = FUISprite.Create(rightPanel.GameObj, 2074, new FVector2(-303, 18), UIWidget.Pivot.Right);
 			// Level progress is exp / aide_exp, capped at 1 so overflow past the level requirement
 			// still draws a full bar. The check above skips levels whose aide_exp is 0, which
 			// would otherwise divide by zero.
@@ -368,8 +368,8 @@ public class UIPartner : UISingleton<UIPartner>
 			}
 		}
 
-		new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerTrain4"), 10101815, new FVector2(-215, -44), UIWidget.Pivot.Left);
-		mTrainObj = FUITool.AddEmptyObject(mRightPanel.GameObj, "token");
+		new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerTrain4"), 10101815, new FVector2(-215, -44), UIWidget.Pivot.Left);
+		mTrainObj = FUITool.AddEmptyObject(rightPanel.GameObj, "token");
 		mTrainObj.transform.localPosition = new Vector3(355, -73);
 		ECsvItem tokenCell = MCsv.Instance.Get<ECsvItem>(1903100001);
 		FUISprite.Create(mTrainObj, tokenCell.icon, new FVector2(-178, 34), UIWidget.Pivot.Left).LocalScal = new Vector3(39, 35);
@@ -389,69 +389,69 @@ public class UIPartner : UISingleton<UIPartner>
 
 		{
 			//培训时间条
-			FUISprite.Create(mRightPanel.GameObj, 16002, new FVector2(-375, -67), UIWidget.Pivot.Right).LocalScal = new Vector3(57, 72);
+			FUISprite.Create(rightPanel.GameObj, 16002, new FVector2(-375, -67), UIWidget.Pivot.Right).LocalScal = new Vector3(57, 72);
 
-			FUISprite.Create(mRightPanel.GameObj, 2073, new FVector2(-309, -78), UIWidget.Pivot.Right).LocalScal = new Vector3(635, 27);
+			FUISprite.Create(rightPanel.GameObj, 2073, new FVector2(-309, -78), UIWidget.Pivot.Right).LocalScal = new Vector3(635, 27);
 
-			mExpSlot = FUISprite.Create(mRightPanel.GameObj, 2075, new FVector2(-305, -78.5f), UIWidget.Pivot.Right);
+			mExpSlot = FUISprite.Create(rightPanel.GameObj, 2075, new FVector2(-305, -78.5f), UIWidget.Pivot.Right);
 			mExpSlot.LocalScal = new Vector3(625, 17);
 			mExpSlot.Active = false;
 			mMaxRate = 625;
 
-			mAcceleButton = new FUIButton(mRightPanel.GameObj, 10068);
+			mAcceleButton = new FUIButton(rightPanel.GameObj, 10068);
 
 			mAcceleButton.LocalPosition = new Vector3(358, -80);
 			mAcceleButton.AddEvent(FEventType.OnPress, OnAccele);
 
-			FUILabel timelapse = new FUILabel(mRightPanel.GameObj, string.Format("{0}/{1}", "00:00:00", SCommon.FormatTime(limitHour * 3600)), 10102315, new FVector2(-115, -44), UIWidget.Pivot.Right);
+			FUILabel timelapse = new FUILabel(rightPanel.GameObj, string.Format("{0}/{1}", "00:00:00", SCommon.FormatTime(limitHour * 3600)), 10102315, new FVector2(-115, -44), UIWidget.Pivot.Right);
 			timelapse.AddEvent(FEventType.OnUpdate, OnTimeUpdate, trainLimit);
 			ReText(timelapse, trainLimit, false);
 
 
 			//领取经验按钮
-			FUIButton btn1 = new FUIButton(mRightPanel.GameObj, 3072, 3075, 3022, MCsv.Instance.Str("PartnerTrain8"), 11102315);
-			btn1.FrontSprite.LocalScal = new Vector3(38, 40);
-			btn1.FrontSprite.LocalPosition = new Vector3(-55, 0);
-			btn1.Label.LocalPosition = new Vector3(21.5f, 0);
-			btn1.LocalPosition = new Vector3(-175, -200);
+			FUIButton goldFetchButton = new FUIButton(rightPanel.GameObj, 3072, 3075, 3022, MCsv.Instance.Str("PartnerTrain8"), 11102315);
+			goldFetchButton.FrontSprite.LocalScal = new Vector3(38, 40);
+			goldFetchButton.FrontSprite.LocalPosition = new Vector3(-55, 0);
+			goldFetchButton.Label.LocalPosition = new Vector3(21.5f, 0);
+			goldFetchButton.LocalPosition = new Vector3(-175, -200);
 			// The fetch handlers are attached only when experience is already available, so at
 			// zero the buttons stay inert and keep their middle sprite.
 			if (GetTrainExp() > 0)
 			{
-				btn1.MiddleSprite.Active = false;
-				btn1.AddEvent(FEventType.OnPress, OnFetchExp, 0); //传值时0 代表 金币
+				goldFetchButton.MiddleSprite.Active = false;
+				goldFetchButton.AddEvent(FEventType.OnPress, OnFetchExp, 0); //传值时0 代表 金币
 			}
 
 			//领取经验按钮
-			new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("parther_add_exp"), 10102315, new FVector2(284, -245), UIWidget.Pivot.Left);
-			FUIButton btn2 = new FUIButton(mRightPanel.GameObj, 3074, 3075, 3023, MCsv.Instance.Str("PartnerTrain9"), 11102315);
-			btn2.FrontSprite.LocalScal = new Vector3(38, 40);
-			btn2.FrontSprite.LocalPosition = new Vector3(-55, 0);
-			btn2.Label.LocalPosition = new Vector3(21.5f, 0);
-			btn2.LocalPosition = new Vector3(279, -200);
+			new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("parther_add_exp"), 10102315, new FVector2(284, -245), UIWidget.Pivot.Left);
+			FUIButton diamondFetchButton = new FUIButton(rightPanel.GameObj, 3074, 3075, 3023, MCsv.Instance.Str("PartnerTrain9"), 11102315);
+			diamondFetchButton.FrontSprite.LocalScal = new Vector3(38, 40);
+			diamondFetchButton.FrontSprite.LocalPosition = new Vector3(-55, 0);
+			diamondFetchButton.Label.LocalPosition = new Vector3(21.5f, 0);
+			diamondFetchButton.LocalPosition = new Vector3(279, -200);
 
 			if (GetTrainExp() > 0)
 			{
-				btn2.MiddleSprite.Active = false;
-				btn2.AddEvent(FEventType.OnPress, OnFetchExp, 1); //传值时 1 代表 钻石
+				diamondFetchButton.MiddleSprite.Active = false;
+				diamondFetchButton.AddEvent(FEventType.OnPress, OnFetchExp, 1); //传值时 1 代表 钻石
 			}
 
 			//vip尊享头像弹出
-			FUIButton vipimg = new FUIButton(mRightPanel.GameObj, 3060, "", -1);
+			FUIButton vipimg = new FUIButton(rightPanel.GameObj, 3060, "", -1);
 			vipimg.BackSprite.LocalScal = new Vector3(26, 26);
 			vipimg.LocalPosition = new Vector3(-182, -120);
 			vipimg.AddEvent(FEventType.OnClick, OnVip);
 
 			//vip提示label
-			new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerTrain12"), 10102015, new FVector2(0, -120), UIWidget.Pivot.Left);
+			new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerTrain12"), 10102015, new FVector2(0, -120), UIWidget.Pivot.Left);
 
 		}
 
 		//舰船预览 名字 特效
-		new FUILabel(mLeftPanel.GameObj, MCsv.Instance.Str("PartnerTrain14"), 10102315, new FVector2(0, 90), UIWidget.Pivot.Left);   //战舰名字
+		new FUILabel(leftPanel.GameObj, MCsv.Instance.Str("PartnerTrain14"), 10102315, new FVector2(0, 90), UIWidget.Pivot.Left);   //战舰名字
 		Vector2 portraitPos = new Vector2(0, 171);
 		EActor actor = new EActor((uint)cell.model);
-		AssetManager<ActorManager>.Instance.UISpawn(actor, mLeftPanel.transform, portraitPos);
+		AssetManager<ActorManager>.Instance.UISpawn(actor, leftPanel.transform, portraitPos);
 		mPartnerActors.Add(actor);
 		
 		//战舰下一级
@@ -462,18 +462,18 @@ public class UIPartner : UISingleton<UIPartner>
 		}
 		if (mModelLv.ContainsKey(nextModle))
 		{
-			new FUILabel(mLeftPanel.GameObj, string.Format(MCsv.Instance.Str("PartnerTrain15"), mModelLv[nextModle]), 10102315, new FVector2(0, -110), UIWidget.Pivot.Left);   //战舰名字
+			new FUILabel(leftPanel.GameObj, string.Format(MCsv.Instance.Str("PartnerTrain15"), mModelLv[nextModle]), 10102315, new FVector2(0, -110), UIWidget.Pivot.Left);   //战舰名字
 
 			Vector2 portraitPos2 = new Vector2(0, -55);
 			EActor actor2 = new EActor((uint)nextModle);
-			AssetManager<ActorManager>.Instance.UISpawn(actor2, mLeftPanel.transform, portraitPos2);
+			AssetManager<ActorManager>.Instance.UISpawn(actor2, leftPanel.transform, portraitPos2);
 			mPartnerActors.Add(actor2);
 		}
 		
 		//- 培训预览按钮 -
-		FUIButton btn3 = new FUIButton(mLeftPanel.GameObj, 3072, MCsv.Instance.Str("PartnerTrain16"), 11102315);
-		btn3.LocalPosition = new Vector3(0, -205);
-		btn3.AddEvent(FEventType.OnClick, OnPreview, 0);
+		FUIButton previewButton = new FUIButton(leftPanel.GameObj, 3072, MCsv.Instance.Str("PartnerTrain16"), 11102315);
+		previewButton.LocalPosition = new Vector3(0, -205);
+		previewButton.AddEvent(FEventType.OnClick, OnPreview, 0);
 	}
 
 
@@ -676,19 +676,19 @@ public class UIPartner : UISingleton<UIPartner>
 
 		mWeaponRoot = FUITool.AddEmptyObject(mMainPanel.GameObj, "weapon");
 
-		FUIPanel mLeftPanel = new FUIPanel(mWeaponRoot, "left", 5004);
-		mLeftPanel.LocalScal = new Vector3(560, 540);
-		mLeftPanel.LocalPosition = new Vector3(-293, -36);
+		FUIPanel leftPanel = new FUIPanel(mWeaponRoot, "left", 5004);
+		leftPanel.LocalScal = new Vector3(560, 540);
+		leftPanel.LocalPosition = new Vector3(-293, -36);
 
-		FUISprite sp1 = FUISprite.Create(mLeftPanel.GetAnchor(UIWidget.Pivot.Top), 5006);
-		sp1.LocalScal = new Vector3(mLeftPanel.LocalScal.x - 20, 15);
+		FUISprite sp1 = FUISprite.Create(leftPanel.GetAnchor(UIWidget.Pivot.Top), 5006);
+		sp1.LocalScal = new Vector3(leftPanel.LocalScal.x - 20, 15);
 
-		FUIPanel mRightPanel = new FUIPanel(mWeaponRoot, "right", 5004);
-		mRightPanel.LocalScal = new Vector3(560, 540);
-		mRightPanel.LocalPosition = new Vector3(293, -36);
+		FUIPanel rightPanel = new FUIPanel(mWeaponRoot, "right", 5004);
+		rightPanel.LocalScal = new Vector3(560, 540);
+		rightPanel.LocalPosition = new Vector3(293, -36);
 
-		FUISprite sp2 = FUISprite.Create(mRightPanel.GetAnchor(UIWidget.Pivot.Top), 5006);
-		sp2.LocalScal = new Vector3(mRightPanel.LocalScal.x - 20, 15);
+		FUISprite sp2 = FUISprite.Create(rightPanel.GetAnchor(UIWidget.Pivot.Top), 5006);
+		sp2.LocalScal = new Vector3(rightPanel.LocalScal.x - 20, 15);
 
 
 		// Until partner data has arrived, only the empty frame is drawn and a request is sent; the
@@ -700,16 +700,16 @@ public class UIPartner : UISingleton<UIPartner>
 		else
 		{
 			//名字底框
-			FUIPanel mNamePanel = new FUIPanel(mLeftPanel.GameObj, "name", 3059);
-			mNamePanel.LocalPosition = new Vector3(0, 236);
+			FUIPanel namePanel = new FUIPanel(leftPanel.GameObj, "name", 3059);
+			namePanel.LocalPosition = new Vector3(0, 236);
 
 			//名字
 			ECsvExpLvl cell = MCsv.Instance.Get<ECsvExpLvl>(MRole.Instance.ePartner.level);
-			new FUILabel(mNamePanel.GameObj, cell.aide_name, 11101715, new FVector2(0, 0), UIWidget.Pivot.Left);
+			new FUILabel(namePanel.GameObj, cell.aide_name, 11101715, new FVector2(0, 0), UIWidget.Pivot.Left);
 
 			//- 战力 -
-			FUISprite.Create(mLeftPanel.GameObj, 1052, new FVector2(-46, -160), UIWidget.Pivot.Left);
-			new UIFontSprite(mLeftPanel.GameObj, MRole.Instance.ePartner.combat.ToString(), EFontSpriteStyle.Hurt, EFrontSprite.None, 0).LocalPosition = new Vector3(-2, -160);
+			FUISprite.Create(leftPanel.GameObj, 1052, new FVector2(-46, -160), UIWidget.Pivot.Left);
+			new UIFontSprite(leftPanel.GameObj, MRole.Instance.ePartner.combat.ToString(), EFontSpriteStyle.Hurt, EFrontSprite.None, 0).LocalPosition = new Vector3(-2, -160);
 			//经验
 			float targetExp = (float)cell.aide_exp;
 			if (targetExp != 0)
@@ -723,16 +723,16 @@ public class UIPartner : UISingleton<UIPartner>
 					{
 						rate = 242;
 					}
-					FUISprite.Create(mLeftPanel.GameObj, 2074, new FVector2(-93.4f, -173), UIWidget.Pivot.Right).LocalScal = new Vector3(rate, 15, 0);
+					FUISprite.Create(leftPanel.GameObj, 2074, new FVector2(-93.4f, -173), UIWidget.Pivot.Right).LocalScal = new Vector3(rate, 15, 0);
 				}
 			}
 
-			FUIButton fuiEquiplist = new FUIButton(mLeftPanel.GameObj, 3072, MCsv.Instance.Str("PartnerWeapon9"), 11102315);
+			FUIButton fuiEquiplist = new FUIButton(leftPanel.GameObj, 3072, MCsv.Instance.Str("PartnerWeapon9"), 11102315);
 			fuiEquiplist.LocalPosition = new Vector3(0, -234);
 			fuiEquiplist.AddEvent(FEventType.OnClick, OnAttr);
 
 			//战舰model
-			FUIPanel actorPanel = new FUIPanel(mLeftPanel.GameObj, "stage", 9053);
+			FUIPanel actorPanel = new FUIPanel(leftPanel.GameObj, "stage", 9053);
 			actorPanel.AddCollider();
 			actorPanel.AddEvent(FEventType.OnDrag, this.OnDrag);
 			
@@ -762,12 +762,12 @@ public class UIPartner : UISingleton<UIPartner>
 					ECsvItem cell2 = MCsv.Instance.Get<ECsvItem>((uint)eEquip.typeId);
 					// Weapon color is used as a 1-based index into the background table; quality 3
 					// and above also indexes the effect table from 0.
-					FUISprite bottomBackgr = FUISprite.Create(mLeftPanel.GameObj, UIBaseSystem.EQUIPMENT_BOTTOM[cell2.color - 1], new FVector2(eBottomPos.x, eBottomPos.y), UIWidget.Pivot.Left);
+					FUISprite bottomBackgr = FUISprite.Create(leftPanel.GameObj, UIBaseSystem.EQUIPMENT_BOTTOM[cell2.color - 1], new FVector2(eBottomPos.x, eBottomPos.y), UIWidget.Pivot.Left);
 					int item_icon = cell2.icon;
 					int equip_color = cell2.color;
 					
-					FUISprite bottomPanel = FUISprite.Create(mLeftPanel.GameObj, UIBaseSystem.EQUIPMENT_BOTTOM[(equip_color - 1)], new FVector2(eBottomPos.x, eBottomPos.y), UIWidget.Pivot.Left);
-					buttonEquipment = new FUIButton(mLeftPanel.GameObj, item_icon, 14502, 14503);
+					FUISprite bottomPanel = FUISprite.Create(leftPanel.GameObj, UIBaseSystem.EQUIPMENT_BOTTOM[(equip_color - 1)], new FVector2(eBottomPos.x, eBottomPos.y), UIWidget.Pivot.Left);
+					buttonEquipment = new FUIButton(leftPanel.GameObj, item_icon, 14502, 14503);
 					buttonEquipment.AddEvent(FEventType.OnPress, OnWeaponClick, i);
 					if (equip_color >= 3)				
 					{
@@ -792,8 +792,8 @@ public class UIPartner : UISingleton<UIPartner>
 			}
 
 			//战舰妹子
-			FUILabel fuilabeSoul = new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerHerosoul7"), 11101715, new FVector2(0, 228), UIWidget.Pivot.Left);
-			FUILabel tip = new FUILabel(mRightPanel.GameObj, MCsv.Instance.Str("PartnerHerosoul8"), 11101715, new FVector2(0, -95), UIWidget.Pivot.Left);
+			FUILabel fuilabeSoul = new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerHerosoul7"), 11101715, new FVector2(0, 228), UIWidget.Pivot.Left);
+			FUILabel tip = new FUILabel(rightPanel.GameObj, MCsv.Instance.Str("PartnerHerosoul8"), 11101715, new FVector2(0, -95), UIWidget.Pivot.Left);
 			
 			string[] skillReformTexts = new string[]
 			{
@@ -821,7 +821,7 @@ public class UIPartner : UISingleton<UIPartner>
 				if (soulId == -1)
 				{
 					//空图标
-					buttonEquipment = new FUIButton(mRightPanel.GameObj, 9050, 9081);
+					buttonEquipment = new FUIButton(rightPanel.GameObj, 9050, 9081);
 					buttonEquipment.BackSprite.Active = false;
 					buttonEquipment.BackSprite.LocalScal = new Vector3(110, 135);
 					new FUILabel(buttonEquipment.GameObj, handbookOpenTexts[i], 10102015, new FVector2(0, 90), UIWidget.Pivot.Left);
@@ -831,7 +831,7 @@ public class UIPartner : UISingleton<UIPartner>
 				}
 				else if (soulId == 0) //手册改造
 				{
-					buttonEquipment = new FUIButton(mRightPanel.GameObj, 9050, 9085, 9052);
+					buttonEquipment = new FUIButton(rightPanel.GameObj, 9050, 9085, 9052);
 					buttonEquipment.BackSprite.Active = false;
 					buttonEquipment.FrontSprite.Active = false;
 					buttonEquipment.BackSprite.LocalScal = new Vector3(110, 135);
@@ -847,7 +847,7 @@ public class UIPartner : UISingleton<UIPartner>
 					Soul equipCell = MHerosoul.Instance.mSoulPackage[soulId];
 					int soulKind = equipCell.icon;
 
-					buttonEquipment = new FUIButton(mRightPanel.GameObj, 9050, soulKind, 9052);
+					buttonEquipment = new FUIButton(rightPanel.GameObj, 9050, soulKind, 9052);
 					buttonEquipment.BackSprite.Active = false;
 					buttonEquipment.FrontSprite.Active = false;
 					buttonEquipment.BackSprite.LocalScal = new Vector3(110, 135);

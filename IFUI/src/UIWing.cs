@@ -232,8 +232,8 @@ public class UIWing : LSingleton<UIWing>
         tmp_stagedis.LocalScal = new Vector3(62, 115, 1);
         tmp_stagedis.LocalPosition = new Vector3(144, 184 + 1, tmp_stagedis.LocalPosition.z);
 
-        FUISprite tmp_sprite1 = FUISprite.Create(right.GameObj, 1052);
-        tmp_sprite1.LocalPosition = new Vector3(-60f, 145, tmp_sprite1.LocalPosition.z);
+        FUISprite combatIcon = FUISprite.Create(right.GameObj, 1052);
+        combatIcon.LocalPosition = new Vector3(-60f, 145, combatIcon.LocalPosition.z);
         mUi.Font_RightCombat = new UIFontSprite(right.GameObj, mCombat.ToString(), EFontSpriteStyle.Hurt);
         mUi.Font_RightCombat.LocalPosition = new Vector3(-10f, 145, mUi.Font_RightCombat.LocalPosition.z);
         mUi.Label_CombatUp = new FUILabel(right.GameObj, "CombatUp", 10101815, new FVector2(-92, 100), UIWidget.Pivot.Center);
@@ -591,12 +591,12 @@ public class UIWing : LSingleton<UIWing>
         UIPanel panel = FUITool.GetAPanel(mUi.Panel_Base.GameObj, "ShowResult");
         panel.transform.localPosition = new Vector3(-200f, -100f, -550);
         GameObject go = FUITool.AddEmptyObject(panel.gameObject, "UIAnimation");
-        FUISprite tmp_SS;
+        FUISprite critSprite;
         switch (res)
         {
             case Result.Crit:
-                tmp_SS = FUISprite.Create(go, 1121);
-                tmp_SS.LocalPosition = new Vector3(-80, 0, tmp_SS.LocalPosition.z);
+                critSprite = FUISprite.Create(go, 1121);
+                critSprite.LocalPosition = new Vector3(-80, 0, critSprite.LocalPosition.z);
                 new UIFontSprite(go, value.ToString(), EFontSpriteStyle.HPGood);
                 break;
             case Result.UpLevel:
