@@ -602,7 +602,7 @@ public class UIActivity : UISingleton<UIActivity>
         FUI.Label(RightPanelBase, line.actRuleTips, activityRuleTips, UIWidget.Pivot.Left, new FVector2(-194, 155));
 
 
-        if(ChooseId == 100)
+        if(ChooseId == (int)EDynamicActType.Recharge_Gift)
         {
             act = MDynamicAct.Instance.Get(EDynamicActType.Recharge_Gift);
             if (act.jsonOfInfo["recharge_mode"].ToInt32() == 20 || act.jsonOfInfo["recharge_mode"].ToInt32() == 21)
@@ -668,7 +668,7 @@ public class UIActivity : UISingleton<UIActivity>
             EActivityShowState state;
             // For activity 100, the claim state comes from get_award. A missing or unreadable
             // entry counts as not yet reached.
-            if (ChooseId == 100)
+            if (ChooseId == (int)EDynamicActType.Recharge_Gift)
             {
                 act = MDynamicAct.Instance.Get((EDynamicActType)ChooseId);
                 JsonData show = LitJson.JsonMapper.ToObject(act.jsonOfInfo["get_award"].ToJson());
@@ -723,7 +723,7 @@ public class UIActivity : UISingleton<UIActivity>
                         vipButt.LocalPosition = new Vector3(610, 0, 0);
                         vipButt.AddEvent(FEventType.OnClick, OnToVip, i);
                     }
-                    else if (ChooseId == 100)
+                    else if (ChooseId == (int)EDynamicActType.Recharge_Gift)
                     {
                         FUIButton vipButt = new FUIButton(TypeActivityItemBase, 3073, MCsv.Instance.Str("VIPText10"), toActiveLabelId);
                         vipButt.LocalPosition = new Vector3(610, 0, 0);

@@ -1586,7 +1586,7 @@ public class UISuit : LSingleton<UISuit>
             int starLevel = LSingleton<CEquipment>.Instance.GetEquipmentStar();
             // Every equipped piece must be tier 5 or higher. With no piece equipped, the gear is
             // not senior.
-            for (SCommon.Equipment e = SCommon.Equipment.ring; (int)e <= 6; ++e)
+            for (SCommon.Equipment e = SCommon.Equipment.ring; e <= SCommon.Equipment.belt; ++e)
             {
                 EItem equip = LSingleton<CPackage>.Instance.FindEquipmentWithPart(e);
                 if (equip != null)
@@ -1834,7 +1834,7 @@ public class UISuit : LSingleton<UISuit>
             EDynamicActInfo actInfo = LSingleton<MDynamicAct>.Instance.Get(EDynamicActType.Group_Buy);
             if (actInfo != null && actInfo.state == EDynamicActState.Progress)
             {
-                IFUI.UISingleton<UIActivity>.Instance.ChooseId = 103;
+                IFUI.UISingleton<UIActivity>.Instance.ChooseId = (int)EDynamicActType.Group_Buy;
                 LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.Activity);
             }
             else
@@ -1847,7 +1847,7 @@ public class UISuit : LSingleton<UISuit>
             EDynamicActInfo actInfo = LSingleton<MDynamicAct>.Instance.Get(EDynamicActType.Virgo_Box);
             if (actInfo != null && actInfo.state == EDynamicActState.Progress)
             {
-                IFUI.UISingleton<UIActivity>.Instance.ChooseId = 108;
+                IFUI.UISingleton<UIActivity>.Instance.ChooseId = (int)EDynamicActType.Virgo_Box;
                 LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.RechargeBack);
             }
             else
@@ -1880,7 +1880,7 @@ public class UISuit : LSingleton<UISuit>
         EDynamicActInfo actInfo = LSingleton<MDynamicAct>.Instance.Get(EDynamicActType.Partner_Act);
         if (actInfo != null && actInfo.state == EDynamicActState.Progress)//进行中
         {
-            IFUI.UISingleton<UIActivity>.Instance.ChooseId = 115;
+            IFUI.UISingleton<UIActivity>.Instance.ChooseId = (int)EDynamicActType.Partner_Act;
             LSingleton<CActivity>.Instance.ReqActivity(EActivityPanelType.RechargeBack);
         }
         else
