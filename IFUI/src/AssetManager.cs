@@ -362,20 +362,9 @@ public class AssetManager<T> where T : class, new()
 					ECsvItemModel csv = LSingleton<MCsv>.Instance.Get<ECsvItemModel>(hanlder.ID, true);
 					// The pool prefab is registered once per fid; later handlers in the same batch
 					// find it and just spawn.
-					if (false == pool.ContainsKey(csv.fid))
+					// A failed load (null) registers no prefab, so DoSpawn times the handler out.
+					if (false == pool.ContainsKey(csv.fid) && kv.Value != null)
 					{
-						if (kv.Value == null)
-						{
-							if (hanlder.State == AssetHandler.eState.WaitDel)
-							{
-								Del_Index2Hanlders(hanlder);
-							}
-							else
-							{
-								TimeOut(hanlder);
-							}
-							continue;
-						}
                         // The instance is made at (-100,-100,-100), away from the scene, and keeps
                         // the asset's name for the pool template.
                         GameObject go = GameObject.Instantiate(kv.Value as GameObject, Vector3.one * -100.0f, Quaternion.identity) as GameObject;

@@ -1375,10 +1375,10 @@ public class UIActivity : UISingleton<UIActivity>
 
         // Mount 1 is the free mount. Each CreateSingleMount call overwrites mMountID, so after
         // both calls it holds the diamond mount's id, which OnBuyMount checks.
-        CreateSingleMount(1, new Vector2(-116, -23), eFreeMount, null);
-        CreateSingleMount(diaMountID, new Vector2(303, -23), eDiaMount, line);
+        CreateSingleMount(1, new Vector2(-116, -23), ref eFreeMount, null);
+        CreateSingleMount(diaMountID, new Vector2(303, -23), ref eDiaMount, line);
     }
-    private void CreateSingleMount(uint mountid, Vector2 pos, EActor act, ECsvActivity csvActivity)
+    private void CreateSingleMount(uint mountid, Vector2 pos, ref EActor act, ECsvActivity csvActivity)
     {
         ECsvMount mount = null;
         if (!MCsv.Instance.TryGetValue<ECsvMount>(mountid, out mount)) return;
@@ -1398,7 +1398,6 @@ public class UIActivity : UISingleton<UIActivity>
         // The actor is built from the mount's model for the player's job and spawned at that
         // mount's configured UI offset and rotation.
         act = new EActor(mount.wing[MRole.Instance.eRole.job], false);
-        if (csvActivity == null) eFreeMount = act; else eDiaMount = act;
         AssetManager<ActorManager>.Instance.UISpawn(act, frame.transform, new Vector2(mount.uiPos[0], mount.uiPos[1]), new Vector3(mount.uiRotate[0], mount.uiRotate[1], mount.uiRotate[2]));
         frame.AddEvent(FEventType.OnDrag, OnDragMount, act);
         GameObject tempF = FUITool.GetAPanel(frame.GameObj, "cover").gameObject;
@@ -1437,16 +1436,9 @@ public class UIActivity : UISingleton<UIActivity>
     }
     private void ClearMountActors()
     {
-        if (eFreeMount != null)
-        {
-            AssetManager<ActorManager>.Instance.ReqDespawn(eFreeMount);
-            eFreeMount = null;
-        }
-        if (eDiaMount != null)
-        {
-            AssetManager<ActorManager>.Instance.ReqDespawn(eDiaMount);
-            eDiaMount = null;
-        }
+        AssetManager<ActorManager>.Instance.ReqDespawn(eFreeMount);
+        AssetManager<ActorManager>.Instance.ReqDespawn(eDiaMount);
+        eFreeMount = eDiaMount = null;
     }
     void OnBuyMount(object obj, object args, object backargs)
     {

@@ -285,7 +285,6 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
         Vector3 rolePos = LSingleton<MBattle>.Instance.eActor.xform.position;
         if (roadLine.finish_open_ids != null)
         {
-            bool zoneAdvanced = false;
             for (int i = 0; i < roadLine.finish_open_ids.Length; i++)
             {
                 string doorName = roadLine.finish_open_ids[i];
@@ -308,12 +307,11 @@ public class UIBattleDoorCtrl : LSingleton<UIBattleDoorCtrl>
                         closeMod = -closeMod;
                     }
                     // Called once for each matching door; only the first one advances the zone.
-                    skipNextZone = zoneAdvanced;
                     OnMoveCameraCB(doorFxObj);
-                    skipNextZone = false;
-                    zoneAdvanced = true;
+                    skipNextZone = true;
                 }
             }
+            skipNextZone = false;
         }
     }
 
